@@ -1,0 +1,9 @@
+using System.Collections;
+
+namespace JKLauncher
+{
+  struct DirectScanInfo
+  {
+    public ArrayList serverAddresses;
+  }
+}

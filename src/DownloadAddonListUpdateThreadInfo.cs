@@ -1,0 +1,8 @@
+namespace JKLauncher
+{
+  struct DownloadAddonListUpdateThreadInfo
+  {
+    public string listUpdate;
+    public int count;
+  }
+}

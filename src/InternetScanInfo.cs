@@ -1,0 +1,10 @@
+using ICSharpCode.SharpZipLib.Zip;
+using System.Security.Cryptography;
+
+namespace JKLauncher
+{
+  struct InternetScanInfo
+  {
+    public string internetScannerAddress;
+  }
+}

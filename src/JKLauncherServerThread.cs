@@ -1,0 +1,240 @@
+using System;
+using System.ComponentModel;
+using System.Net;
+using System.IO;
+using System.Xml;
+using ICSharpCode.SharpZipLib.Zip;
+using System.Security.Cryptography;
+
+namespace JKLauncher
+{
+  struct JKLauncherServerThreadInput
+  {
+    public string game;
+    // 'check' will only retrieve the patch meta info
+    public string action;
+  }
+
+  struct JKLauncherServerThreadOutput
+  {
+    public string status;
+
+    public string patchFeatures;
+    public string patchFileName;
+    public string patchExeHash;
+  }
+
+  class JKLauncherServerThread : BackgroundWorker
+  {
+    public JKLauncherServerThread()
+    {
+      // for progress status (download file)
+      this.WorkerReportsProgress = true;
+
+      // for cancelling feature
+      this.WorkerSupportsCancellation = true;
+
+      this.DoWork += new DoWorkEventHandler(JKLauncherServerThread_DoWork);
+    }
+
+    private void JKLauncherServerThread_DoWork(Object sender, DoWorkEventArgs args)
+    {
+      JKLauncherServerThreadInput myInput = (JKLauncherServerThreadInput)args.Argument;
+      JKLauncherServerThreadOutput myResult = new JKLauncherServerThreadOutput();
+      string fileURL;
+
+      // check latest jk.exe version
+      // =======================
+      HttpWebRequest testRequest = null;
+      HttpWebResponse testResponse = null;
+      Stream resStream = null;
+      try
+      {
+        if (this.CancellationPending)
+        {
+          args.Cancel = true;
+          return;
+        }
+
+        fileURL = JKLauncherApp.jklauncherSettings.JKLauncherServer;
+        fileURL += @"?action=GetPatchUpdate";
+        fileURL += @"&version=";
+        fileURL += myInput.game;
+
+        testRequest = (HttpWebRequest)WebRequest.Create(fileURL);
+        testResponse = (HttpWebResponse)testRequest.GetResponse();
+        resStream = testResponse.GetResponseStream();
+
+        XmlDocument xmlDoc = new XmlDocument();
+        xmlDoc.XmlResolver = null;
+        xmlDoc.Load(resStream);
+
+        if (this.CancellationPending)
+        {
+          if (testResponse != null)
+            testResponse.Close();
+
+          args.Cancel = true;
+          return;
+        }
+
+        XmlNodeList listOfPatchUpdate = xmlDoc.SelectNodes(@"/patchUpdate");
+        try
+        {
+          XmlNode pathUpdate = listOfPatchUpdate.Item(0);
+
+          myResult.patchFeatures = pathUpdate.SelectSingleNode("features").InnerText;
+
+          fileURL = pathUpdate.SelectSingleNode("url").InnerText;
+          myResult.patchExeHash = pathUpdate.SelectSingleNode("hash").InnerText;
+        }
+        catch { }
+      }
+      catch (WebException testWebException)
+      {
+        // check if the error happend because the webserver is just too slow
+        if (testWebException.Status == WebExceptionStatus.Timeout)
+        {
+          // should nicely disconnect from server or so
+          if (testResponse != null)
+            testResponse.Close();
+
+          myResult.status = "timeout";
+          args.Result = myResult;
+        }
+        else
+        {
+          myResult.status = "network error";
+          args.Result = myResult;
+        }
+        return;
+      }
+      catch
+      {
+        // should nicely disconnect from server or so
+        if (testResponse != null)
+          testResponse.Close();
+
+        myResult.status = "error";
+        args.Result = myResult;
+        return;
+      }
+      // =======================
+      if (testResponse != null)
+        testResponse.Close();
+
+      FileStream game;
+      if (myInput.game == "mots")
+      {
+        game = new FileStream(JKLauncherApp.jklauncherSettings.MotSGameExeFileName, FileMode.Open, FileAccess.Read);
+      }
+      else
+      {
+        game = new FileStream(JKLauncherApp.jklauncherSettings.JKGameExeFileName, FileMode.Open, FileAccess.Read);
+      }
+      byte[] hashValue;
+      SHA256 gameCrypt = new SHA256Managed();
+      hashValue = gameCrypt.ComputeHash(game);
+      game.Close();
+
+      System.Text.StringBuilder hexString = new System.Text.StringBuilder(hashValue.Length);
+      for (int i = 0; i < hashValue.Length; i++)
+      {
+        hexString.Append(hashValue[i].ToString("X2"));
+      }
+      string hash = hexString.ToString();
+      if (hash == myResult.patchExeHash)
+      {
+        myResult.patchFileName = "";
+        myResult.status = "up-to-date";
+        args.Result = myResult;
+      }
+      else
+      {
+        if (myInput.action == "check")
+        {
+          myResult.patchFileName = "";
+          myResult.status = "checked";
+          args.Result = myResult;
+        }
+        else
+        {
+          if (this.CancellationPending)
+          {
+            args.Cancel = true;
+            return;
+          }
+
+          string downloadFileName = JKLauncherApp.jklauncherSettings.JkUserDataFolder + @"\" + FileLocations.patchesFolder;
+          if (!Directory.Exists(downloadFileName))
+          {
+            Directory.CreateDirectory(downloadFileName);
+          }
+          try
+          {
+            FileDownloader myDownloader = new FileDownloader();
+            myDownloader.Download(fileURL, downloadFileName);
+
+            myResult.patchFileName = myDownloader.DownloadingTo;
+          }
+          catch
+          {
+            myResult.status = "error";
+            args.Result = myResult;
+            return;
+          }
+
+          // unzip file
+          try
+          {
+            string tmpphile = downloadFileName + "\\" + "temp" + @"\";
+            if (!Directory.Exists(tmpphile))
+            {
+              Directory.CreateDirectory(tmpphile);
+            }
+
+            using (ZipInputStream s = new ZipInputStream(File.OpenRead(myResult.patchFileName)))
+            {
+
+              ZipEntry theEntry;
+              while ((theEntry = s.GetNextEntry()) != null)
+              {
+                string directoryName = Path.GetFileName(theEntry.Name);
+                if (directoryName == string.Empty)
+                  continue;
+
+                string fileName = tmpphile + @"\" + directoryName;
+                using (FileStream streamWriter = File.Create(fileName))
+                {
+                  int size = 2048;
+                  byte[] data = new byte[2048];
+                  while (true)
+                  {
+                    size = s.Read(data, 0, data.Length);
+                    if (size > 0)
+                    {
+                      streamWriter.Write(data, 0, size);
+                    }
+                    else
+                    {
+                      break;
+                    }
+                  }
+                }
+              }
+            }
+          }
+          catch
+          {
+            myResult.status = "error";
+            args.Result = myResult;
+            return;
+          }
+
+          myResult.status = "downloaded";
+          args.Result = myResult;
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,11 @@
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace JKLauncher
+{
+  struct UnzipThreadInfo
+  {
+    public string zipFileName;
+    public string targetFolder;
+    public string fileExtension;
+  }
+}
