@@ -19,4 +19,22 @@ namespace JKLauncher
             get { return pastedText; }
         }
     }
+
+    /// <summary>
+    /// Event data carrying the visual name of the chat room that was closed.
+    /// </summary>
+    public class ChatRoomEventArgs : EventArgs
+    {
+        private readonly string roomName;
+
+        public ChatRoomEventArgs(string roomName)
+        {
+            this.roomName = roomName;
+        }
+
+        public string RoomName
+        {
+            get { return roomName; }
+        }
+    }
 }

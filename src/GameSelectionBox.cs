@@ -54,4 +54,19 @@ namespace JKLauncher
       get { return gameIsJk; }
     }
   }
+
+  public class PlayerSelectionChangedEventArgs : EventArgs
+  {
+    private readonly bool playerIsSelected;
+
+    public PlayerSelectionChangedEventArgs(bool playerIsSelected)
+    {
+      this.playerIsSelected = playerIsSelected;
+    }
+
+    public bool PlayerIsSelected
+    {
+      get { return playerIsSelected; }
+    }
+  }
 }

@@ -4,19 +4,360 @@ namespace JKLauncher {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("JKLauncherSettingsDataSet")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class JKLauncherSettingsDataSet : global::System.Data.DataSet {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class JKLauncherSettingsRow : global::System.Data.DataRow {
+
+            private JKLauncherSettingsDataTable tableJKLauncherSettings;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal JKLauncherSettingsRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableJKLauncherSettings = ((JKLauncherSettingsDataTable)(this.Table));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Drawing.Point MainFormLocation {
+                get {
+                    try {
+                        return ((global::System.Drawing.Point)(this[this.tableJKLauncherSettings.MainFormLocationColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MainFormLocation\' in table \'JKLauncherSettings\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJKLauncherSettings.MainFormLocationColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Drawing.Size MainFormWindowSize {
+                get {
+                    try {
+                        return ((global::System.Drawing.Size)(this[this.tableJKLauncherSettings.MainFormWindowSizeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MainFormWindowSize\' in table \'JKLauncherSettings\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJKLauncherSettings.MainFormWindowSizeColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Windows.Forms.FormWindowState MainFormWindowState {
+                get {
+                    try {
+                        return ((global::System.Windows.Forms.FormWindowState)(this[this.tableJKLauncherSettings.MainFormWindowStateColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MainFormWindowState\' in table \'JKLauncherSettings\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJKLauncherSettings.MainFormWindowStateColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public float MainFormSplitterPercentage {
+                get {
+                    return ((float)(this[this.tableJKLauncherSettings.MainFormSplitterPercentageColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.MainFormSplitterPercentageColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool LocalScannerIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.LocalScannerIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.LocalScannerIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool InternetScannerIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.InternetScannerIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.InternetScannerIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool DirectScannerIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.DirectScannerIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.DirectScannerIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public float PlayerListingSplitterPercentage {
+                get {
+                    return ((float)(this[this.tableJKLauncherSettings.PlayerListingSplitterPercentageColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.PlayerListingSplitterPercentageColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Drawing.Point GameOptionsFormLocation {
+                get {
+                    try {
+                        return ((global::System.Drawing.Point)(this[this.tableJKLauncherSettings.GameOptionsFormLocationColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GameOptionsFormLocation\' in table \'JKLauncherSettings\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableJKLauncherSettings.GameOptionsFormLocationColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string JKLauncherServer {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.JKLauncherServerColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKLauncherServerColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string JKGameExeFileName {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.JKGameExeFileNameColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKGameExeFileNameColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineDebugIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineDebugIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineDebugIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineDebugConIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineDebugConIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineDebugConIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineDebugLogIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineDebugLogIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineDebugLogIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineDevModeIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineDevModeIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineDevModeIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineDisplayConfigIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineDisplayConfigIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineDisplayConfigIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineDispStatsIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineDispStatsIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineDispStatsIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineFramerateIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineFramerateIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineFramerateIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineNoHudIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineNoHudIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineNoHudIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLinePathIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLinePathIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLinePathIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string JKCommandLinePath {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.JKCommandLinePathColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLinePathColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineVerboseIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineVerboseIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineVerboseIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineVerbose0IsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineVerbose0IsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineVerbose0IsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineVerbose1IsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineVerbose1IsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineVerbose1IsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineVerbose2IsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineVerbose2IsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineVerbose2IsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JKCommandLineWindowGuiIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JKCommandLineWindowGuiIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JKCommandLineWindowGuiIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JkCloseJKLauncherWhenGameEnteredIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JkCloseJKLauncherWhenGameEnteredIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JkCloseJKLauncherWhenGameEnteredIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public bool JkStopScanningWhenGameEnteredIsChecked {
+                get {
+                    return ((bool)(this[this.tableJKLauncherSettings.JkStopScanningWhenGameEnteredIsCheckedColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JkStopScanningWhenGameEnteredIsCheckedColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string JkUserDataFolder {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.JkUserDataFolderColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JkUserDataFolderColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string JkLevelsUpdate {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.JkLevelsUpdateColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JkLevelsUpdateColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string JkModsUpdate {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.JkModsUpdateColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.JkModsUpdateColumn] = value;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string MotSGameExeFileName {
+                get {
+                    return ((string)(this[this.tableJKLauncherSettings.MotSGameExeFileNameColumn]));
+                }
+                set {
+                    this[this.tableJKLauncherSettings.MotSGameExeFileNameColumn] = value;
+                }
+            }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool MotSCommandLineDebugIsChecked {

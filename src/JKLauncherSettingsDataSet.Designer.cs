@@ -12,6 +12,161 @@ namespace JKLauncher {
     [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class JKLauncherSettingsDataSet : global::System.Data.DataSet {
+        private JKLauncherSettingsDataTable tableJKLauncherSettings;
+        
+        private GameListingColumnDataTable tableGameListingColumn;
+        
+        private DirectGameDataTable tableDirectGame;
+        
+        private LevelDownloadDataTable tableLevelDownload;
+        
+        private LevelDataTable tableLevel;
+        
+        private ModDataTable tableMod;
+        
+        private ChatAccountDataTable tableChatAccount;
+        
+        private ChatNicknamesDataTable tableChatNicknames;
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public JKLauncherSettingsDataSet() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public JKLauncherSettingsDataTable JKLauncherSettings {
+            get {
+                return this.tableJKLauncherSettings;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public GameListingColumnDataTable GameListingColumn {
+            get {
+                return this.tableGameListingColumn;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public DirectGameDataTable DirectGame {
+            get {
+                return this.tableDirectGame;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public LevelDownloadDataTable LevelDownload {
+            get {
+                return this.tableLevelDownload;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public LevelDataTable Level {
+            get {
+                return this.tableLevel;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ModDataTable Mod {
+            get {
+                return this.tableMod;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ChatAccountDataTable ChatAccount {
+            get {
+                return this.tableChatAccount;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ChatNicknamesDataTable ChatNicknames {
+            get {
+                return this.tableChatNicknames;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        internal void InitVars() {
+            this.tableJKLauncherSettings = ((JKLauncherSettingsDataTable)(base.Tables["JKLauncherSettings"]));
+            if ((this.tableJKLauncherSettings != null)) {
+                this.tableJKLauncherSettings.InitVars();
+            }
+            this.tableGameListingColumn = ((GameListingColumnDataTable)(base.Tables["GameListingColumn"]));
+            if ((this.tableGameListingColumn != null)) {
+                this.tableGameListingColumn.InitVars();
+            }
+            this.tableDirectGame = ((DirectGameDataTable)(base.Tables["DirectGame"]));
+            if ((this.tableDirectGame != null)) {
+                this.tableDirectGame.InitVars();
+            }
+            this.tableLevelDownload = ((LevelDownloadDataTable)(base.Tables["LevelDownload"]));
+            if ((this.tableLevelDownload != null)) {
+                this.tableLevelDownload.InitVars();
+            }
+            this.tableLevel = ((LevelDataTable)(base.Tables["Level"]));
+            if ((this.tableLevel != null)) {
+                this.tableLevel.InitVars();
+            }
+            this.tableMod = ((ModDataTable)(base.Tables["Mod"]));
+            if ((this.tableMod != null)) {
+                this.tableMod.InitVars();
+            }
+            this.tableChatAccount = ((ChatAccountDataTable)(base.Tables["ChatAccount"]));
+            if ((this.tableChatAccount != null)) {
+                this.tableChatAccount.InitVars();
+            }
+            this.tableChatNicknames = ((ChatNicknamesDataTable)(base.Tables["ChatNicknames"]));
+            if ((this.tableChatNicknames != null)) {
+                this.tableChatNicknames.InitVars();
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitClass() {
+            this.DataSetName = "JKLauncherSettingsDataSet";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/JKLauncherSettingsDataSet.xsd";
+            this.EnforceConstraints = true;
+            this.tableJKLauncherSettings = new JKLauncherSettingsDataTable();
+            base.Tables.Add(this.tableJKLauncherSettings);
+            this.tableGameListingColumn = new GameListingColumnDataTable();
+            base.Tables.Add(this.tableGameListingColumn);
+            this.tableDirectGame = new DirectGameDataTable();
+            base.Tables.Add(this.tableDirectGame);
+            this.tableLevelDownload = new LevelDownloadDataTable();
+            base.Tables.Add(this.tableLevelDownload);
+            this.tableLevel = new LevelDataTable();
+            base.Tables.Add(this.tableLevel);
+            this.tableMod = new ModDataTable();
+            base.Tables.Add(this.tableMod);
+            this.tableChatAccount = new ChatAccountDataTable();
+            base.Tables.Add(this.tableChatAccount);
+            this.tableChatNicknames = new ChatNicknamesDataTable();
+            base.Tables.Add(this.tableChatNicknames);
+        }
+        
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
@@ -259,6 +414,577 @@ namespace JKLauncher {
                 this.columnChatTimestampIsEnabled = base.Columns["ChatTimestampIsEnabled"];
                 this.columnChatLogRawMessagesIsEnabled = base.Columns["ChatLogRawMessagesIsEnabled"];
                 this.columnSoundsAreEnabled = base.Columns["SoundsAreEnabled"];
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public JKLauncherSettingsDataTable() {
+                this.TableName = "JKLauncherSettings";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MainFormLocationColumn {
+                get {
+                    return this.columnMainFormLocation;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MainFormWindowSizeColumn {
+                get {
+                    return this.columnMainFormWindowSize;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MainFormWindowStateColumn {
+                get {
+                    return this.columnMainFormWindowState;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MainFormSplitterPercentageColumn {
+                get {
+                    return this.columnMainFormSplitterPercentage;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn LocalScannerIsCheckedColumn {
+                get {
+                    return this.columnLocalScannerIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn InternetScannerIsCheckedColumn {
+                get {
+                    return this.columnInternetScannerIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn DirectScannerIsCheckedColumn {
+                get {
+                    return this.columnDirectScannerIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn PlayerListingSplitterPercentageColumn {
+                get {
+                    return this.columnPlayerListingSplitterPercentage;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn GameOptionsFormLocationColumn {
+                get {
+                    return this.columnGameOptionsFormLocation;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKLauncherServerColumn {
+                get {
+                    return this.columnJKLauncherServer;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKGameExeFileNameColumn {
+                get {
+                    return this.columnJKGameExeFileName;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineDebugIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineDebugIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineDebugConIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineDebugConIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineDebugLogIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineDebugLogIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineDevModeIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineDevModeIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineDisplayConfigIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineDisplayConfigIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineDispStatsIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineDispStatsIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineFramerateIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineFramerateIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineNoHudIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineNoHudIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLinePathIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLinePathIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLinePathColumn {
+                get {
+                    return this.columnJKCommandLinePath;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineVerboseIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineVerboseIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineVerbose0IsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineVerbose0IsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineVerbose1IsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineVerbose1IsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineVerbose2IsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineVerbose2IsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCommandLineWindowGuiIsCheckedColumn {
+                get {
+                    return this.columnJKCommandLineWindowGuiIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JkCloseJKLauncherWhenGameEnteredIsCheckedColumn {
+                get {
+                    return this.columnJkCloseJKLauncherWhenGameEnteredIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JkStopScanningWhenGameEnteredIsCheckedColumn {
+                get {
+                    return this.columnJkStopScanningWhenGameEnteredIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JkUserDataFolderColumn {
+                get {
+                    return this.columnJkUserDataFolder;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JkLevelsUpdateColumn {
+                get {
+                    return this.columnJkLevelsUpdate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JkModsUpdateColumn {
+                get {
+                    return this.columnJkModsUpdate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSGameExeFileNameColumn {
+                get {
+                    return this.columnMotSGameExeFileName;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineDebugIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineDebugIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineDebugConIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineDebugConIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineDebugLogIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineDebugLogIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineDevModeIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineDevModeIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineDisplayConfigIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineDisplayConfigIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineDispStatsIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineDispStatsIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineFramerateIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineFramerateIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineNoHudIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineNoHudIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLinePathIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLinePathIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLinePathColumn {
+                get {
+                    return this.columnMotSCommandLinePath;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineVerboseIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineVerboseIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineVerbose0IsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineVerbose0IsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineVerbose1IsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineVerbose1IsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineVerbose2IsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineVerbose2IsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineWindowGuiIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineWindowGuiIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineCogLogIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineCogLogIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineFailIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineFailIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineFixedIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineFixedIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotSCommandLineRecordIsCheckedColumn {
+                get {
+                    return this.columnMotSCommandLineRecordIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsCloseJKLauncherWhenGameEnteredIsCheckedColumn {
+                get {
+                    return this.columnMotsCloseJKLauncherWhenGameEnteredIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsStopScanningWhenGameEnteredIsCheckedColumn {
+                get {
+                    return this.columnMotsStopScanningWhenGameEnteredIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsUserDataFolderColumn {
+                get {
+                    return this.columnMotsUserDataFolder;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsLevelsUpdateColumn {
+                get {
+                    return this.columnMotsLevelsUpdate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsModsUpdateColumn {
+                get {
+                    return this.columnMotsModsUpdate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn HostGameFormLocationColumn {
+                get {
+                    return this.columnHostGameFormLocation;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn HostGameFormJKIsCheckedColumn {
+                get {
+                    return this.columnHostGameFormJKIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn HostGameFormSPIsCheckedColumn {
+                get {
+                    return this.columnHostGameFormSPIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ListHostedGameOnInternetScannerIsCheckedColumn {
+                get {
+                    return this.columnListHostedGameOnInternetScannerIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JoinGameFormLocationColumn {
+                get {
+                    return this.columnJoinGameFormLocation;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ListJoinedGameOnInternetScannerIsCheckedColumn {
+                get {
+                    return this.columnListJoinedGameOnInternetScannerIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ActivateLevelsFormLocationColumn {
+                get {
+                    return this.columnActivateLevelsFormLocation;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ActivateLevelsJKIsCheckedColumn {
+                get {
+                    return this.columnActivateLevelsJKIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ActivateModsFormLocationColumn {
+                get {
+                    return this.columnActivateModsFormLocation;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ActivateModsJKIsCheckedColumn {
+                get {
+                    return this.columnActivateModsJKIsChecked;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKInstalledPatchDateColumn {
+                get {
+                    return this.columnJKInstalledPatchDate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKInstalledPatchFeaturesColumn {
+                get {
+                    return this.columnJKInstalledPatchFeatures;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKInstalledPatchExeHashColumn {
+                get {
+                    return this.columnJKInstalledPatchExeHash;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKCheckedPatchDateColumn {
+                get {
+                    return this.columnJKCheckedPatchDate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn JKLatestPatchFeaturesColumn {
+                get {
+                    return this.columnJKLatestPatchFeatures;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsInstalledPatchDateColumn {
+                get {
+                    return this.columnMotsInstalledPatchDate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsInstalledPatchFeaturesColumn {
+                get {
+                    return this.columnMotsInstalledPatchFeatures;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsInstalledPatchExeHashColumn {
+                get {
+                    return this.columnMotsInstalledPatchExeHash;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsCheckedPatchDateColumn {
+                get {
+                    return this.columnMotsCheckedPatchDate;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn MotsLatestPatchFeaturesColumn {
+                get {
+                    return this.columnMotsLatestPatchFeatures;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ChatTimestampIsEnabledColumn {
+                get {
+                    return this.columnChatTimestampIsEnabled;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn ChatLogRawMessagesIsEnabledColumn {
+                get {
+                    return this.columnChatLogRawMessagesIsEnabled;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public global::System.Data.DataColumn SoundsAreEnabledColumn {
+                get {
+                    return this.columnSoundsAreEnabled;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public virtual global::System.Collections.IEnumerator GetEnumerator() {
+                return this.Rows.GetEnumerator();
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void AddJKLauncherSettingsRow(JKLauncherSettingsRow row) {
+                this.Rows.Add(row);
             }
         }
     }
