@@ -254,6 +254,47 @@ namespace JKLauncher
                         )
                     );
 
+                // Cog Log, Fail, Fixed, Record
+                    motsCogLogCheckBox.DataBindings.Add(
+                        new Binding(
+                            "Checked",
+                            JKLauncherApp.jklauncherSettingsDataSet,
+                            "JKLauncherSettings.MotSCommandLineCogLogIsChecked",
+                            false,
+                            DataSourceUpdateMode.OnPropertyChanged
+                        )
+                    );
+
+                    motsFailCheckBox.DataBindings.Add(
+                        new Binding(
+                            "Checked",
+                            JKLauncherApp.jklauncherSettingsDataSet,
+                            "JKLauncherSettings.MotSCommandLineFailIsChecked",
+                            false,
+                            DataSourceUpdateMode.OnPropertyChanged
+                        )
+                    );
+
+                    motsFixedCheckBox.DataBindings.Add(
+                        new Binding(
+                            "Checked",
+                            JKLauncherApp.jklauncherSettingsDataSet,
+                            "JKLauncherSettings.MotSCommandLineFixedIsChecked",
+                            false,
+                            DataSourceUpdateMode.OnPropertyChanged
+                        )
+                    );
+
+                    motsRecordCheckBox.DataBindings.Add(
+                        new Binding(
+                            "Checked",
+                            JKLauncherApp.jklauncherSettingsDataSet,
+                            "JKLauncherSettings.MotSCommandLineRecordIsChecked",
+                            false,
+                            DataSourceUpdateMode.OnPropertyChanged
+                        )
+                    );
+
 
 
 // User Data Folder
@@ -563,8 +604,6 @@ namespace JKLauncher
                     commandLineOptions += " -windowgui";
                 }
 
-                // These four switches are read from settings only; the form binds no checkbox to
-                // them.
                 if (JKLauncherApp.jklauncherSettings.MotSCommandLineCogLogIsChecked)
                 {
                     commandLineOptions += " -coglog";
