@@ -165,7 +165,7 @@ namespace JKLauncher
             return;
           }
 
-          string downloadFileName = JKLauncherApp.jklauncherSettings.JkUserDataFolder + @"\" + FileLocations.patchesFolder;
+          string downloadFileName = (myInput.game == "mots" ? JKLauncherApp.jklauncherSettings.MotsUserDataFolder : JKLauncherApp.jklauncherSettings.JkUserDataFolder) + @"\" + FileLocations.patchesFolder;
           if (!Directory.Exists(downloadFileName))
           {
             Directory.CreateDirectory(downloadFileName);
