@@ -213,6 +213,11 @@ namespace JKLauncher
                 gameListingPane.PlayerDetailsVisibleChanged -= new GameListingWidget.PlayerDetailsVisibleChangedEventHandler(this.gameListingPane_PlayerDetailsVisibleChanged);
                 gameListingPane.Free();
 
+                // Mono's NotifyIcon is not in the components container, so the form does not
+                // dispose it; left to the finalizer it removes the tray icon after the display
+                // connection is gone.
+                trayIcon.Dispose();
+
                 // Cancelled the closing, allow it to continue happening
                 if (e.Cancel)
                 {
