@@ -20,7 +20,7 @@ namespace JKLauncher
             this.titleLabel.Text = title;
             this.textLabel.Text = text;
 
-            this.animator = new FormAnimator(this, FormAnimator.AnimationMethod.Slide, FormAnimator.AnimationDirection.Up, 500);
+            this.animator = new FormAnimator(this, FormAnimator.AnimationMethod.Slide, FormAnimator.AnimationDirection.Up, 250);
         }
 
         private void ToastForm_Load(object sender, EventArgs e)

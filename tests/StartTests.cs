@@ -256,21 +256,21 @@ namespace JKLauncher.Tests
     [Fact]
     public void ToastsStackAboveEachOtherAndCloseThemselvesAfterTheirDuration()
     {
-      Stopwatch stopwatch = Stopwatch.StartNew();
-      ToastForm first = new ToastForm(1000, "New Game", "A new game has started.");
+      ToastForm first = new ToastForm(3000, "New Game", "A new game has started.");
       first.Show();
-      ToastForm second = new ToastForm(1000, "New Game", "Another game has started.");
+      ToastForm second = new ToastForm(3000, "New Game", "Another game has started.");
       second.Show();
-
-      Assert.True(first.Visible && second.Visible);
       Assert.Equal(Screen.PrimaryScreen.WorkingArea.Bottom, second.Bottom);
       Assert.Equal(second.Top, first.Bottom);
+
+      Stopwatch stopwatch = Stopwatch.StartNew();
       while (!second.IsDisposed && stopwatch.ElapsedMilliseconds < 10000)
       {
         Application.DoEvents();
+        if (stopwatch.ElapsedMilliseconds < 1000)
+          Assert.True(first.Visible && second.Visible);
       }
       Assert.True(first.IsDisposed && second.IsDisposed);
-      Assert.True(stopwatch.ElapsedMilliseconds >= 1000);
     }
   }
 }

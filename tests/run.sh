@@ -7,8 +7,9 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 results=$(mktemp)
 # HKEY_LOCAL_MACHINE (Mono keeps it in /etc/mono/registry) goes to a folder of the run's own.
+# The tests run one after another: the program keeps its settings and windows in static fields.
 export MONO_REGISTRY_PATH=$(mktemp -d)
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/JKLauncher.Tests.dll -noshadow -xml "$results"
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/JKLauncher.Tests.dll -noshadow -parallel none -xml "$results"
 python3 - "$results" <<'PY'
 import sys, xml.etree.ElementTree as ET
 total = failed = 0
