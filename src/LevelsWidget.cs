@@ -48,6 +48,9 @@ namespace JKLauncher
             levelsBindingSource.DataSource = JKLauncherApp.jklauncherSettingsDataSet;
             levelsBindingSource.DataMember = "Level";
             levelsDataGridView.DataSource = levelsBindingSource;
+            // Mono's grid drops its generated columns when its handle is created, so the handle
+            // is created here, while the columns are still generated.
+            IntPtr gridHandle = levelsDataGridView.Handle;
 
             levelsDataGridView.AutoGenerateColumns = false;
             levelsDataGridView.Columns["Select"].DefaultCellStyle.BackColor = System.Drawing.SystemColors.ControlLight;
@@ -96,6 +99,10 @@ namespace JKLauncher
             // The description box follows the current row of the binding source, so it changes
             // whenever the grid selection moves.
             levelsDescriptionTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", levelsBindingSource, "Description", false, DataSourceUpdateMode.OnPropertyChanged));
+
+            // Mono's grid never raises CurrentCellDirtyStateChanged, so check box clicks are
+            // also committed on CellContentClick.
+            levelsDataGridView.CellContentClick += new DataGridViewCellEventHandler(levelsDataGridView_CellContentClick);
 
             levelsListerThread = new DownloadAddonListThread();
             levelsListerThread.ProgressChanged += new ProgressChangedEventHandler(levelsListerThread_ProgressChanged);
@@ -149,6 +156,9 @@ namespace JKLauncher
                                     "Refresh the list of levels available for download.");
             }
 
+            // Mono's binding fails when the current row lies past the end of a narrower filter,
+            // so the current row goes back to the top before the filter changes.
+            levelsBindingSource.Position = 0;
             ShowLevelsTab();
         }
 
@@ -221,6 +231,18 @@ namespace JKLauncher
                  levelsDataGridView.Columns[levelsDataGridView.CurrentCell.ColumnIndex].Name == "Active"))
             {
                 levelsDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                levelsBindingSource.EndEdit();
+
+                ShowLevelsTab();
+            }
+        }
+
+        private void levelsDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (levelsDataGridView.Columns[e.ColumnIndex].Name == "Select" ||
+                levelsDataGridView.Columns[e.ColumnIndex].Name == "Active")
+            {
+                levelsDataGridView.EndEdit();
                 levelsBindingSource.EndEdit();
 
                 ShowLevelsTab();
@@ -1175,6 +1197,9 @@ namespace JKLauncher
         private void SearchLevels(bool showAllWasSelected)
         {
             levelsSearchFilter = "";
+            // Mono's binding fails when the current row lies past the end of a narrower filter,
+            // so the current row goes back to the top before the filter changes.
+            levelsBindingSource.Position = 0;
 
             if (!showAllWasSelected)
             {

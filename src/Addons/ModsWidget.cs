@@ -50,6 +50,9 @@ namespace JKLauncher.Addons
             modsBindingSource.DataSource = JKLauncherApp.jklauncherSettingsDataSet;
             modsBindingSource.DataMember = "Mod";
             modsDataGridView.DataSource = modsBindingSource;
+            // Mono's grid drops its generated columns when its handle is created, so the handle
+            // is created here, while the columns are still generated.
+            IntPtr gridHandle = modsDataGridView.Handle;
             modsDataGridView.AutoGenerateColumns = false;
 
             modsDataGridView.Columns["Select"].DefaultCellStyle.BackColor = SystemColors.ControlLight;
@@ -82,6 +85,9 @@ namespace JKLauncher.Addons
             modsDataGridView.Columns["Filler"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
             this.modsDescriptionTextBox.DataBindings.Add(new Binding("Text", modsBindingSource, "Description", false, DataSourceUpdateMode.OnPropertyChanged));
+            // Mono's grid never raises CurrentCellDirtyStateChanged, so check box clicks are also
+            // committed on CellContentClick.
+            this.modsDataGridView.CellContentClick += new DataGridViewCellEventHandler(modsDataGridView_CellContentClick);
 
             this.modsListerThread = new DownloadAddonListThread();
             this.modsListerThread.ProgressChanged += new ProgressChangedEventHandler(modsListerThread_ProgressChanged);
@@ -115,6 +121,9 @@ namespace JKLauncher.Addons
                 toolTip1.SetToolTip(this.modsRefreshButton, "Refresh the list of mods you have.");
             else if (this.modsAvailableRadioButton.Checked)
                 toolTip1.SetToolTip(this.modsRefreshButton, "Refresh the list of mods available for download.");
+            // Mono's binding fails when the current row lies past the end of a narrower filter,
+            // so the current row goes back to the top before the filter changes.
+            this.modsBindingSource.Position = 0;
             ShowModsTab();
         }
 
@@ -174,6 +183,16 @@ namespace JKLauncher.Addons
             if (modsDataGridView.IsCurrentCellDirty && (modsDataGridView.Columns[modsDataGridView.CurrentCell.ColumnIndex].Name == "Select" || modsDataGridView.Columns[modsDataGridView.CurrentCell.ColumnIndex].Name == "Active"))
             {
                 modsDataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                this.modsBindingSource.EndEdit();
+                ShowModsTab();
+            }
+        }
+
+        private void modsDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (modsDataGridView.Columns[e.ColumnIndex].Name == "Select" || modsDataGridView.Columns[e.ColumnIndex].Name == "Active")
+            {
+                modsDataGridView.EndEdit();
                 this.modsBindingSource.EndEdit();
                 ShowModsTab();
             }
@@ -926,6 +945,9 @@ namespace JKLauncher.Addons
         private void SearchMods(bool showAllWasSelected)
         {
             this.modsSearchFilter = "";
+            // Mono's binding fails when the current row lies past the end of a narrower filter,
+            // so the current row goes back to the top before the filter changes.
+            this.modsBindingSource.Position = 0;
             if (!showAllWasSelected)
             {
                 if (this.modsSearchTextBox.Text != null && this.modsSearchTextBox.Text != "")
