@@ -585,12 +585,12 @@ namespace JKLauncher
 				int colonPosition = line.IndexOf(':',1);
 				if(colonPosition >= 1)
 				{
-					string[] tempSplit = line.Split(new Char[] { ',' });
+					string[] tempSplit = line.Substring(colonPosition + 1).Split(new Char[] { ',' });
 					// Builds alternating entries: the even slots take the space tokens after the
-					// nick, and the odd slots take the comma-separated pieces of the whole line.
+					// nick, and the odd slots take the comma-separated labels after the colon.
 					// The pair count is capped by the shorter source so neither index runs past
-					// its array. For example, 10 space tokens and 2 comma pieces give 2 pairs,
-					// that is 4 entries.
+					// its array. For example, "... bob 12 1700000000 :seconds idle, signon time"
+					// gives "12", "seconds idle", "1700000000", " signon time".
 					int pairCount = Math.Min(tempSplit.Length, split.Length - 4);
 					tempObject.users = new string[pairCount * 2];
 					for(int i=0; i<pairCount; ++i)

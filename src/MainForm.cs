@@ -428,16 +428,19 @@ namespace JKLauncher
         private void showGamingRoomToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.chatPane.ShowGamingRoom();
+            JoinGamingRoomToolStripMenuItem.Enabled = false;
         }
 
         private void showEditingRoomToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.chatPane.ShowEditingRoom();
+            JoinEditingRoomToolStripMenuItem.Enabled = false;
         }
 
         private void showChattingRoomToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.chatPane.ShowChattingRoom();
+            JoinChattingRoomToolStripMenuItem.Enabled = false;
         }
 
         private void changeNicknameToolStripMenuItem_Click(object sender, EventArgs e)

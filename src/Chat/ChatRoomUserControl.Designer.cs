@@ -28,14 +28,14 @@ namespace JKLauncher.Chat
         {
             this.components = new System.ComponentModel.Container();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            System.Windows.Forms.SplitContainer chatVerticalSplitContainer = new System.Windows.Forms.SplitContainer();
-            System.Windows.Forms.SplitContainer chatHorizontalSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.chatVerticalSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.chatHorizontalSplitContainer = new System.Windows.Forms.SplitContainer();
             System.Windows.Forms.SplitContainer splitContainer1 = new System.Windows.Forms.SplitContainer();
             System.Windows.Forms.SplitContainer splitContainer2 = new System.Windows.Forms.SplitContainer();
-            ExtendedRichTextBox chatOutputRichTextBox = new ExtendedRichTextBox();
-            ExtendedRichTextBox chatInputTextBox = new ExtendedRichTextBox();
-            System.Windows.Forms.TextBox chatPeopleCountTextBox = new System.Windows.Forms.TextBox();
-            System.Windows.Forms.DataGridView chatPeopleDataGridView = new System.Windows.Forms.DataGridView();
+            this.chatOutputRichTextBox = new ExtendedRichTextBox();
+            this.chatInputTextBox = new ExtendedRichTextBox();
+            this.chatPeopleCountTextBox = new System.Windows.Forms.TextBox();
+            this.chatPeopleDataGridView = new System.Windows.Forms.DataGridView();
             System.Windows.Forms.DataGridViewCellStyle columnHeadersCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewTextBoxColumn modesColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn nicknameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -154,7 +154,7 @@ namespace JKLauncher.Chat
             chatPeopleDataGridView.ReadOnly = true;
             chatPeopleDataGridView.RowHeadersVisible = false;
             chatPeopleDataGridView.RowTemplate.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            chatPeopleDataGridView.RowTemplate.Height = 16;
+            chatPeopleDataGridView.RowTemplate.Height = 18;
             chatPeopleDataGridView.RowTemplate.ReadOnly = true;
             chatPeopleDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             chatPeopleDataGridView.ShowCellErrors = false;
@@ -163,6 +163,7 @@ namespace JKLauncher.Chat
             chatPeopleDataGridView.Size = new System.Drawing.Size(174, 189);
             chatPeopleDataGridView.StandardTab = true;
             chatPeopleDataGridView.TabIndex = 15;
+            chatPeopleDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.chatPeopleDataGridView_CellDoubleClick);
             // 
             // modesColumn
             // 
@@ -205,8 +206,16 @@ namespace JKLauncher.Chat
             splitContainer2.Panel2.ResumeLayout(false);
             splitContainer2.ResumeLayout(false);
             chatVerticalSplitContainer.PerformLayout();
+            this.Controls.Add(chatVerticalSplitContainer);
         }
 
         #endregion
+
+        private System.Windows.Forms.SplitContainer chatVerticalSplitContainer;
+        private System.Windows.Forms.SplitContainer chatHorizontalSplitContainer;
+        internal ExtendedRichTextBox chatOutputRichTextBox;
+        internal ExtendedRichTextBox chatInputTextBox;
+        private System.Windows.Forms.TextBox chatPeopleCountTextBox;
+        private System.Windows.Forms.DataGridView chatPeopleDataGridView;
     }
 }

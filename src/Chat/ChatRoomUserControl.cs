@@ -90,6 +90,11 @@ namespace JKLauncher.Chat
 
         private void chatRoomInputTextBox_KeyDown(object sender, KeyEventArgs e)
         {
+            // Mono's text box inserts a Tab on KeyDown; handled here, it reaches KeyPress only.
+            if ( e.KeyCode == Keys.Tab )
+            {
+                e.Handled = true;
+            }
             if ( e.Control )
             {
                 if ( e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus )
@@ -223,7 +228,8 @@ namespace JKLauncher.Chat
                         }
                         else
                         {
-                            info.ircThread.SendText(info.chatRoomName, inputTextBox.Text);
+                            // A pasted newline would end the IRC line and send the rest as a command.
+                            info.ircThread.SendText(info.chatRoomName, inputTextBox.Text.Replace("\n", " "));
 
                             AppendText(info.outputRichTextBox, beginPromptString + info.ircThread.Nickname + endPromptString + inputTextBox.Text);
                         }
@@ -266,7 +272,7 @@ namespace JKLauncher.Chat
 
         // Using this so I don't get first char or last char cut off on scrollbars for text selection
         // http://www.informit.com/articles/article.aspx?p=30727
-        private void AppendText(ExtendedRichTextBox outputTextBox, string text)
+        internal static void AppendText(ExtendedRichTextBox outputTextBox, string text)
         {
             int selectionStart = 0;
             int selectionLength = 0;
@@ -318,6 +324,98 @@ namespace JKLauncher.Chat
                 outputTextBox.ScrollPoint = scrollPosition;
             }
 
+        }
+
+        /// <summary>
+        /// Appends a line someone said, written the way the user's own lines are echoed.
+        /// </summary>
+        public void AppendMessage(string nickname, string text)
+        {
+            AppendText(chatOutputRichTextBox, beginPromptString + nickname + endPromptString + text);
+        }
+
+        /// <summary>
+        /// Lists people from a names reply or a join. A name may start with its mode prefixes,
+        /// e.g. "@bob" is an op and "+bob" has voice; a person already listed is replaced.
+        /// </summary>
+        public void AddPeople(string[] names)
+        {
+            foreach ( string name in names )
+            {
+                string nickname = name.TrimStart('~', '&', '@', '%', '+');
+                RemovePerson(nickname);
+                chatPeopleDataGridView.Rows.Add(nickname, name.Substring(0, name.Length - nickname.Length));
+                nicknames.Add(nickname);
+            }
+            chatPeopleCountTextBox.Text = chatPeopleDataGridView.Rows.Count + " People";
+        }
+
+        /// <summary>
+        /// Takes a person off the list; false when the person was not in this room.
+        /// </summary>
+        public bool RemovePerson(string nickname)
+        {
+            DataGridViewRow row = FindPerson(nickname);
+            if ( row == null )
+            {
+                return false;
+            }
+            nicknames.Remove((string)row.Cells[0].Value);
+            chatPeopleDataGridView.Rows.Remove(row);
+            chatPeopleCountTextBox.Text = chatPeopleDataGridView.Rows.Count + " People";
+            return true;
+        }
+
+        /// <summary>
+        /// Renames a listed person; false when the person was not in this room.
+        /// </summary>
+        public bool RenamePerson(string oldNickname, string newNickname)
+        {
+            DataGridViewRow row = FindPerson(oldNickname);
+            if ( row == null )
+            {
+                return false;
+            }
+            nicknames[nicknames.IndexOf((string)row.Cells[0].Value)] = newNickname;
+            row.Cells[0].Value = newNickname;
+            return true;
+        }
+
+        /// <summary>
+        /// Sets or clears one mode prefix ('@' op, '%' halfop, '+' voice) of a listed person.
+        /// </summary>
+        public void SetPersonMode(string nickname, char mode, bool isSet)
+        {
+            DataGridViewRow row = FindPerson(nickname);
+            if ( row != null )
+            {
+                string modes = ( (string)row.Cells[1].Value ).Replace(mode.ToString(), "");
+                row.Cells[1].Value = isSet ? modes + mode : modes;
+            }
+        }
+
+        // Nicknames are compared without case, as IRC does.
+        private DataGridViewRow FindPerson(string nickname)
+        {
+            foreach ( DataGridViewRow row in chatPeopleDataGridView.Rows )
+            {
+                if ( string.Equals((string)row.Cells[0].Value, nickname, StringComparison.OrdinalIgnoreCase) )
+                {
+                    return row;
+                }
+            }
+            return null;
+        }
+
+        private void chatPeopleDataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // A double click on the column header has row index -1.
+            if ( e.RowIndex >= 0 )
+            {
+                TabPage chat = (TabPage)chatOutputRichTextBox.Tag;
+                ChatWidget.ChatTabInfo info = (ChatWidget.ChatTabInfo)chat.Tag;
+                info.ircThread.RequestInfo((string)chatPeopleDataGridView.Rows[e.RowIndex].Cells[0].Value);
+            }
         }
     }
 }
