@@ -425,8 +425,10 @@ namespace JKLauncher
           {
             if (server.rawLogWriter == null)
             {
-              Directory.CreateDirectory(FileLocations.logsChatFolder);
-              server.rawLogWriter = new StreamWriter(FileLocations.logsChatFolder + "\\" + server.serverAddress + ".log", true);
+              // The folder is named with '\\'; Mono needs its own separator to create it.
+              string logsChatFolder = FileLocations.logsChatFolder.Replace('\\', Path.DirectorySeparatorChar);
+              Directory.CreateDirectory(logsChatFolder);
+              server.rawLogWriter = new StreamWriter(Path.Combine(logsChatFolder, server.serverAddress + ".log"), true);
               server.rawLogWriter.AutoFlush = true;
             }
             server.rawLogWriter.WriteLine(output.statement);
@@ -616,6 +618,10 @@ namespace JKLauncher
       if (output.who != null)
       {
         line += " " + output.who;
+      }
+      if (output.whom != null)
+      {
+        line += " " + output.whom;
       }
       if (output.statement != null)
       {

@@ -315,12 +315,13 @@ namespace JKLauncher.Chat
                     outputTextBox.ScrollPosMax - outputTextBox.ClientRectangle.Height + 1);
             }
 
+            scrollPosition = outputTextBox.ScrollPoint;
             if ( outputTextBox.Focused )
             {
                 outputTextBox.SelectionStart = selectionStart;
                 outputTextBox.SelectionLength = selectionLength;
-                // Setting the selection scrolls the box, so the scroll position is restored after
-                // it.
+                // Setting the selection scrolls the box, so the scroll position chosen above is
+                // restored after it.
                 outputTextBox.ScrollPoint = scrollPosition;
             }
 
