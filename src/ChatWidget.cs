@@ -533,11 +533,12 @@ namespace JKLauncher
           {
             return;
           }
-          // Our own new nickname becomes the preferred one.
-          if (output.whom == server.ircThread.Nickname)
+          // Our own new nickname becomes the preferred one and is logged.
+          if (output.whom != server.ircThread.Nickname)
           {
-            JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames[0].Nickname = output.whom;
+            return;
           }
+          JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames[0].Nickname = output.whom;
           break;
 
         case "Op":
@@ -591,15 +592,18 @@ namespace JKLauncher
         case "Whois317":
           // users holds pairs of a value and its label, e.g. "12", "seconds idle",
           // "1700000000", "signon time".
-          for (int i = 0; server.personInfoForm != null && output.users != null && i + 1 < output.users.Length; i += 2)
+          if (server.personInfoForm != null && output.users != null)
           {
-            if (output.users[i + 1].Trim() == "seconds idle")
+            for (int i = 0; i + 1 < output.users.Length; i += 2)
             {
-              server.personInfoForm.IdleTime = output.users[i] + " seconds";
-            }
-            else if (output.users[i + 1].Trim() == "signon time")
-            {
-              server.personInfoForm.OnlineTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(Convert.ToDouble(output.users[i])).ToLocalTime().ToString();
+              if (output.users[i + 1].Trim() == "seconds idle")
+              {
+                server.personInfoForm.IdleTime = output.users[i] + " seconds";
+              }
+              else if (output.users[i + 1].Trim() == "signon time")
+              {
+                server.personInfoForm.OnlineTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(Convert.ToDouble(output.users[i])).ToLocalTime().ToString();
+              }
             }
           }
           return;
