@@ -92,7 +92,8 @@ namespace JKLauncher
       if (jklauncherSettings != null && !jklauncherSettings.SoundsAreEnabled)
         return;
 
-      soundLocation += ".wav";
+      // Under Mono a relative path with backslashes is not found; the sounds sit beside the program.
+      soundLocation = Application.StartupPath + "\\" + soundLocation + ".wav";
       if (Player.SoundLocation != soundLocation)
       {
         Player.SoundLocation = soundLocation;
