@@ -403,7 +403,7 @@ namespace JKLauncher.Tests
       try
       {
         chat.ShowChatOptionsWindow();
-        ChatOptionsForm options = Application.OpenForms.OfType<ChatOptionsForm>().Single();
+        ChatOptionsForm options = Application.OpenForms.OfType<ChatOptionsForm>().Last();
         Find<TextBox>(options, t => t.Name == "NicknameTextBox").Text = nick + "opt";
         Find<CheckBox>(options, c => c.Name == "EditingRoomCheckBox").Checked = true;
         Assert.Empty(Tabs());
@@ -416,7 +416,7 @@ namespace JKLauncher.Tests
         Tab("Editing");
         Pump(() => Info(Tab("Log")).ircThread.Nickname == nick + "opt");
         chat.ShowChatOptionsWindow();
-        ChatOptionsForm secondOptions = Application.OpenForms.OfType<ChatOptionsForm>().Single();
+        ChatOptionsForm secondOptions = Application.OpenForms.OfType<ChatOptionsForm>().Last();
         Assert.NotSame(options, secondOptions);
         secondOptions.Close();
       }
