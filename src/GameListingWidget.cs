@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -55,6 +56,14 @@ namespace JKLauncher
     private bool playerIsSelected;
     private PlayerInfo selectedPlayerInfo;
 
+    private HostGameForm hostGameWindow;
+    private JoinGameForm joinGameWindow;
+    private MultiplayerGameLobbyScanThread multiplayerGameLobbyScanThread;
+    // The game given to the lobby thread, and whether the thread has reported a message for it.
+    private GameInfo lobbyGameInfo;
+    private bool lobbyMessageIsReceived;
+    private UpdateDownloadCountThread listGameThread;
+
     public GameListingWidget()
     {
       InitializeComponent();
@@ -78,6 +87,11 @@ namespace JKLauncher
       internetScannerListThread = new BackgroundWorker();
       internetScannerListThread.DoWork += new DoWorkEventHandler(internetScannerListThread_DoWork);
       internetScannerListThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(internetScannerListThread_RunWorkerCompleted);
+
+      multiplayerGameLobbyScanThread = new MultiplayerGameLobbyScanThread();
+      multiplayerGameLobbyScanThread.ProgressChanged += new ProgressChangedEventHandler(multiplayerGameLobbyScanThread_ProgressChanged);
+      multiplayerGameLobbyScanThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(multiplayerGameLobbyScanThread_RunWorkerCompleted);
+      listGameThread = new UpdateDownloadCountThread();
     }
 
     /// <summary>
@@ -151,10 +165,33 @@ namespace JKLauncher
 
     public void ShowHostGameWindow()
     {
+      if (hostGameWindow == null)
+      {
+        hostGameWindow = new HostGameForm();
+        hostGameWindow.Owner = FindForm();
+        hostGameWindow.VisibleChanged += new EventHandler(hostGameWindow_VisibleChanged);
+      }
+      hostGameWindow.Show();
+      hostGameWindow.Activate();
     }
 
     public void ShowJoinGameWindow()
     {
+      if (joinGameWindow == null)
+      {
+        joinGameWindow = new JoinGameForm();
+        joinGameWindow.Owner = FindForm();
+        joinGameWindow.VisibleChanged += new EventHandler(joinGameWindow_VisibleChanged);
+      }
+      string episodeName;
+      string levelName;
+      GetEpisodeAndLevelNames(selectedGameInfo, out episodeName, out levelName);
+      joinGameWindow.Episode = episodeName;
+      joinGameWindow.Level = levelName;
+      joinGameWindow.GameApplicationGUID = selectedGameInfo.applicationGUID;
+      joinGameWindow.PasswordIsNeeded = (selectedGameInfo.sessionFlags & DPSESSION_PASSWORDREQUIRED) != 0;
+      joinGameWindow.Show();
+      joinGameWindow.Activate();
     }
 
     public void ShowGameDetailsWindow()
@@ -229,6 +266,111 @@ namespace JKLauncher
       {
         Clipboard.SetText(selectedPlayerInfo.gameDotAddress1 + ":" + selectedPlayerInfo.gamePort1);
       }
+    }
+
+    //
+    // Hosting and joining
+    //
+
+    private void hostGameWindow_VisibleChanged(object sender, EventArgs e)
+    {
+      if (hostGameWindow.Visible || !hostGameWindow.GameIsHosted)
+      {
+        return;
+      }
+      bool gameIsJk = hostGameWindow.GameApplicationGUID == ApplicationGUID.JediKnightApplicationGUID;
+      if (hostGameWindow.GameIsMultiplayer)
+      {
+        GameInfo game = new GameInfo();
+        game.hostStandardAddress = "";
+        game.applicationGUID = hostGameWindow.GameApplicationGUID;
+        StartLobbyThread(game);
+      }
+      else
+      {
+        string gameExeFileName = gameIsJk ? JKLauncherApp.jklauncherSettings.JKGameExeFileName : JKLauncherApp.jklauncherSettings.MotSGameExeFileName;
+        ProcessStartInfo startInfo = new ProcessStartInfo(gameExeFileName, gameIsJk ? JKLauncherApp.jkOptionsWindow.JKCommandLineOptions : JKLauncherApp.motsOptionsWindow.CommandLineOptions);
+        startInfo.WorkingDirectory = Path.GetDirectoryName(gameExeFileName);
+        Process.Start(startInfo);
+      }
+    }
+
+    private void joinGameWindow_VisibleChanged(object sender, EventArgs e)
+    {
+      if (joinGameWindow.Visible || !joinGameWindow.GameIsHosted)
+      {
+        return;
+      }
+      GameInfo game = selectedGameInfo;
+      game.gamePassword = joinGameWindow.GamePassword;
+      StartLobbyThread(game);
+    }
+
+    private void StartLobbyThread(GameInfo game)
+    {
+      lobbyGameInfo = game;
+      lobbyMessageIsReceived = false;
+      multiplayerGameLobbyScanThread.RunWorkerAsync(game);
+    }
+
+    private void multiplayerGameLobbyScanThread_ProgressChanged(object sender, ProgressChangedEventArgs e)
+    {
+      lobbyMessageIsReceived = true;
+      bool gameIsJk = lobbyGameInfo.applicationGUID == ApplicationGUID.JediKnightApplicationGUID;
+      bool gameIsHosted = lobbyGameInfo.hostStandardAddress == "";
+      switch ((CONST_DPSYSMSGTYPES)(int)e.UserState)
+      {
+        case CONST_DPSYSMSGTYPES.DPLSYS_DPLAYCONNECTSUCCEEDED:
+          if (GameEntered != null)
+          {
+            GameEntered(this, new GameEnteredEventArgs(true, gameIsJk));
+          }
+          if (gameIsJk ? JKLauncherApp.jklauncherSettings.JkStopScanningWhenGameEnteredIsChecked : JKLauncherApp.jklauncherSettings.MotsStopScanningWhenGameEnteredIsChecked)
+          {
+            StopScanning();
+          }
+          // The web server lists the game for the internet scanner; it takes a hosted game's
+          // address from the request.
+          if (gameIsHosted ? JKLauncherApp.jklauncherSettings.ListHostedGameOnInternetScannerIsChecked : JKLauncherApp.jklauncherSettings.ListJoinedGameOnInternetScannerIsChecked)
+          {
+            try
+            {
+              UpdateDownloadCountThreadInfo listGameInfo = new UpdateDownloadCountThreadInfo();
+              listGameInfo.url = JKLauncherApp.jklauncherSettings.JKLauncherServer + "?action=ListGame" + (gameIsHosted ? "" : "&address=" + lobbyGameInfo.hostStandardAddress);
+              listGameThread.RunWorkerAsync(listGameInfo);
+            }
+            catch
+            {
+            }
+          }
+          break;
+        case CONST_DPSYSMSGTYPES.DPLSYS_APPTERMINATED:
+          if (GameEntered != null)
+          {
+            GameEntered(this, new GameEnteredEventArgs(false, gameIsJk));
+          }
+          multiplayerGameLobbyScanThread.CancelAsync();
+          break;
+        case CONST_DPSYSMSGTYPES.DPLSYS_DPLAYCONNECTFAILED:
+          ShowGameCouldNotBeStarted();
+          multiplayerGameLobbyScanThread.CancelAsync();
+          break;
+      }
+    }
+
+    private void multiplayerGameLobbyScanThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      // The thread ends only when cancelled (or failing); before any message, the game never
+      // started.
+      if (!lobbyMessageIsReceived)
+      {
+        ShowGameCouldNotBeStarted();
+      }
+    }
+
+    private void ShowGameCouldNotBeStarted()
+    {
+      new ToastForm(5000, "Game", "The game could not be started.").Show();
     }
 
     //
