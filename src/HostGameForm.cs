@@ -463,6 +463,9 @@ namespace JKLauncher
             // AutoGenerateColumns off afterwards keeps later filter changes from rebuilding them
             // and undoing the visibility and size settings.
             LevelsDataGridView.DataSource = levelsBindingSource;
+            // Mono's grid drops its generated columns when its handle is created, so the handle
+            // is created here, while the columns are still generated.
+            IntPtr levelsGridHandle = LevelsDataGridView.Handle;
             LevelsDataGridView.AutoGenerateColumns = false;
 
             // Hide all but the name and file columns.
@@ -486,6 +489,7 @@ namespace JKLauncher
             // Bind the datagridview.
             ModsDataGridView.AutoGenerateColumns = true;
             ModsDataGridView.DataSource = modsBindingSource;
+            IntPtr modsGridHandle = ModsDataGridView.Handle;
             ModsDataGridView.AutoGenerateColumns = false;
 
             // Hide all but the name and file columns.
@@ -502,9 +506,8 @@ namespace JKLauncher
             // Try to load the user settings.
             try
             {
-                // If any step throws, the bindings after it are not added. The controls then keep
-                // their designer defaults, which are MotS and Multiplayer.
-                Location = JKLauncherApp.jklauncherSettings.HostGameFormLocation;
+                // If any step throws, the steps after it are not done. The location is unset until
+                // the window first closes, so it is read after the bindings.
                 jkRadioButton.DataBindings.Add(new System.Windows.Forms.Binding("Checked", JKLauncherApp.jklauncherSettingsDataSet,
                         "JKLauncherSettings.HostGameFormJKIsChecked", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 singlePlayerRadioButton.DataBindings.Add(new System.Windows.Forms.Binding("Checked", JKLauncherApp.jklauncherSettingsDataSet,
@@ -512,6 +515,7 @@ namespace JKLauncher
                 listGameOnInternetScannerCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked",
                         JKLauncherApp.jklauncherSettingsDataSet, "JKLauncherSettings.ListHostedGameOnInternetScannerIsChecked",
                         false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+                Location = JKLauncherApp.jklauncherSettings.HostGameFormLocation;
             }
             catch
             {
@@ -812,6 +816,12 @@ namespace JKLauncher
         {
             // A control can hold only one binding per property, and adding a second binding for
             // Checked throws. So the old game's bindings are cleared before adding this game's.
+            // Under Mono a cleared binding stays on its check box and still writes to its setting,
+            // so the other game's bindings stop writing.
+            motsCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            motsStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            jkCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            jkStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             closeJKLauncherWhenGameStartsCheckBox.DataBindings.Clear();
             stopScanningWhenGameEnteredCheckBox.DataBindings.Clear();
 
@@ -847,6 +857,12 @@ namespace JKLauncher
         {
             // Clear before adding, as in ShowJkActiveAddons, so that Checked never has two
             // bindings.
+            // Under Mono a cleared binding stays on its check box and still writes to its setting,
+            // so the other game's bindings stop writing.
+            jkCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            jkStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            motsCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            motsStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             closeJKLauncherWhenGameStartsCheckBox.DataBindings.Clear();
             stopScanningWhenGameEnteredCheckBox.DataBindings.Clear();
 

@@ -73,6 +73,9 @@ namespace JKLauncher
 			// hidden columns back.
 			LevelsDataGridView.AutoGenerateColumns = true;
 			LevelsDataGridView.DataSource = levelsBindingSource;
+			// Mono's grid drops its generated columns when its handle is created, so the handle
+			// is created here, while the columns are still generated.
+			IntPtr levelsGridHandle = LevelsDataGridView.Handle;
 			LevelsDataGridView.AutoGenerateColumns = false;
 			foreach(DataGridViewColumn column in LevelsDataGridView.Columns)
 			{
@@ -90,6 +93,7 @@ namespace JKLauncher
 			modsBindingSource.DataMember = "Mod";
 			ModsDataGridView.AutoGenerateColumns = true;
 			ModsDataGridView.DataSource = modsBindingSource;
+			IntPtr modsGridHandle = ModsDataGridView.Handle;
 			ModsDataGridView.AutoGenerateColumns = false;
 			foreach(DataGridViewColumn column in ModsDataGridView.Columns)
 			{
@@ -102,11 +106,12 @@ namespace JKLauncher
 			ModsDataGridView.Columns["File"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
 			// The saved location and the internet scanner binding are optional; on failure the
-			// form keeps its designer defaults.
+			// form keeps its designer defaults. The location is unset until the window first
+			// closes, so it is read after the binding.
 			try
 			{
-				this.Location = JKLauncherApp.jklauncherSettings.JoinGameFormLocation;
 				this.listGameOnInternetScannerCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", JKLauncherApp.jklauncherSettingsDataSet, "JKLauncherSettings.ListJoinedGameOnInternetScannerIsChecked", false, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+				this.Location = JKLauncherApp.jklauncherSettings.JoinGameFormLocation;
 			}
 			catch
 			{
@@ -453,6 +458,12 @@ namespace JKLauncher
 			// Both check boxes are shared between the two games, so the other game's bindings must
 			// be cleared before these are added; adding a second "Checked" binding to a control
 			// throws.
+			// Under Mono a cleared binding stays on its check box and still writes to its setting,
+			// so the other game's bindings stop writing.
+			motsCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+			motsStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+			jkCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+			jkStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
 			closeJKLauncherWhenGameStartsCheckBox.DataBindings.Clear();
 			stopScanningWhenGameEnteredCheckBox.DataBindings.Clear();
 			closeJKLauncherWhenGameStartsCheckBox.DataBindings.Add(jkCloseJKLauncherBinding);
@@ -478,6 +489,12 @@ namespace JKLauncher
 
 		private void ShowMotsActiveAddons()
 		{
+			// Under Mono a cleared binding stays on its check box and still writes to its setting,
+			// so the other game's bindings stop writing.
+			jkCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+			jkStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+			motsCloseJKLauncherBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+			motsStopScanningBinding.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
 			closeJKLauncherWhenGameStartsCheckBox.DataBindings.Clear();
 			stopScanningWhenGameEnteredCheckBox.DataBindings.Clear();
 			closeJKLauncherWhenGameStartsCheckBox.DataBindings.Add(motsCloseJKLauncherBinding);
