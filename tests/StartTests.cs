@@ -131,6 +131,32 @@ namespace JKLauncher.Tests
     }
 
     [Fact]
+    public void ExitSavesTheWindowPlacementAndTheNextStartReopensItSo()
+    {
+      MainForm mainForm = Start();
+      mainForm.Location = new System.Drawing.Point(40, 50);
+      mainForm.Size = new System.Drawing.Size(900, 640);
+      SplitContainer splitContainer = Get<SplitContainer>(mainForm, "mainFormSplitContainer");
+      splitContainer.SplitterDistance = splitContainer.Height / 4;
+      int splitterDistance = splitContainer.SplitterDistance;
+      Get<ToolStripMenuItem>(mainForm, "exitJKLauncherToolStripMenuItem").PerformClick();
+
+      JKLauncherApp.jklauncherSettingsDataSet = new JKLauncherSettingsDataSet();
+      MainForm nextMainForm = new MainForm();
+      try
+      {
+        Assert.Equal(new System.Drawing.Point(40, 50), nextMainForm.Location);
+        Assert.Equal(new System.Drawing.Size(900, 640), nextMainForm.Size);
+        Assert.Equal(FormWindowState.Normal, nextMainForm.WindowState);
+        Assert.InRange(Get<SplitContainer>(nextMainForm, "mainFormSplitContainer").SplitterDistance, splitterDistance - 2, splitterDistance + 2);
+      }
+      finally
+      {
+        nextMainForm.Dispose();
+      }
+    }
+
+    [Fact]
     public void AboutShowsTheNameTheDateAndTimeOfTheVersionTheCopyrightYearAndTheText()
     {
       MainForm mainForm = Start();
