@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.FileIO;
 
 namespace JKLauncher
 {
@@ -52,7 +53,7 @@ namespace JKLauncher
             this.Refresh();
             try
             {
-                this.CopyFolder(gameDataFolder, installFolder);
+                FileSystem.CopyDirectory(gameDataFolder, installFolder, true);
 
                 JKLauncherApp.jklauncherSettings.JKGameExeFileName = Path.Combine(installFolder, GameEngineFileNames.jk);
                 JKLauncherApp.jklauncherSettingsDataSet.WriteXml(JKLauncherApp.SettingsFile);
@@ -67,20 +68,6 @@ namespace JKLauncher
             {
                 this.Cursor = Cursors.Default;
                 this.installButton.Enabled = true;
-            }
-        }
-
-        // Copies the folder with its files and subfolders; files already there are replaced.
-        private void CopyFolder(String sourceFolder, String targetFolder)
-        {
-            Directory.CreateDirectory(targetFolder);
-            foreach (String file in Directory.GetFiles(sourceFolder))
-            {
-                File.Copy(file, Path.Combine(targetFolder, Path.GetFileName(file)), true);
-            }
-            foreach (String folder in Directory.GetDirectories(sourceFolder))
-            {
-                this.CopyFolder(folder, Path.Combine(targetFolder, Path.GetFileName(folder)));
             }
         }
 
