@@ -665,9 +665,11 @@ namespace JKLauncher
     {
       gameIsSelected = gamesDataGridView.SelectedRows.Count > 0;
       selectedGameInfo = new GameInfo();
+      DataRowView selectedRow = null;
       if (gameIsSelected)
       {
-        selectedGameInfo = (GameInfo)((DataRowView)gamesDataGridView.SelectedRows[0].DataBoundItem)["GameInfo"];
+        selectedRow = (DataRowView)gamesDataGridView.SelectedRows[0].DataBoundItem;
+        selectedGameInfo = (GameInfo)selectedRow["GameInfo"];
       }
       bool gameIsActive = selectedGameInfo.instanceGUID != Guid.Empty;
 
@@ -681,14 +683,12 @@ namespace JKLauncher
       }
       else
       {
-        string episodeName;
-        string levelName;
-        GetEpisodeAndLevelNames(selectedGameInfo, out episodeName, out levelName);
+        // The row holds the episode and level names read when the game was listed.
         gameDetailsTextBox.Text =
           "Name: " + selectedGameInfo.gameName + "\r\n" +
-          "Game: " + GetGameName(selectedGameInfo.applicationGUID) + "\r\n" +
-          "Episode: " + episodeName + "\r\n" +
-          "Level: " + levelName + "\r\n" +
+          "Game: " + selectedRow["Game"] + "\r\n" +
+          "Episode: " + selectedRow["Episode"] + "\r\n" +
+          "Level: " + selectedRow["Level"] + "\r\n" +
           "Players: " + selectedGameInfo.playerCount + "/" + selectedGameInfo.playerCountMaximum + "\r\n" +
           "Address: " + selectedGameInfo.hostStandardAddress + "\r\n" +
           "Scanner: " + selectedGameInfo.scanner + "\r\n" +
