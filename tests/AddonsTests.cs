@@ -47,7 +47,7 @@ namespace JKLauncher.Tests
       Directory.Delete(root, true);
     }
 
-    private static int FreePort()
+    internal static int FreePort()
     {
       TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
       listener.Start();

@@ -26,10 +26,7 @@ namespace JKLauncher.Tests
 
     public NgircdFixture()
     {
-      TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-      listener.Start();
-      Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-      listener.Stop();
+      Port = AddonsTests.FreePort();
 
       string folder = Path.GetDirectoryName(typeof(NgircdFixture).Assembly.Location);
       while (!File.Exists(Path.Combine(folder, "stubs/ngircd/ngircd.conf")))

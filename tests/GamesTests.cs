@@ -14,7 +14,7 @@ namespace JKLauncher.Tests
   // 127.0.0.1; only one can run at a time) and the web server stand-in.
   public class GamesTests : IDisposable
   {
-    static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs"));
+    internal static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs"));
 
     readonly SynchronizationContext oldContext = SynchronizationContext.Current;
     readonly JKLauncherSettingsDataSet dataSet = JKLauncherApp.jklauncherSettingsDataSet;
@@ -61,19 +61,26 @@ namespace JKLauncher.Tests
 
     void StartGameHost(params string[] args)
     {
-      ProcessStartInfo info = new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "gamehost", "gamehost.py") + "\" " + string.Join(" ", args));
+      host = StartGameHostProcess(string.Join(" ", args));
+    }
+
+    // Starts the game host stand-in and waits until it listens.
+    internal static Process StartGameHostProcess(string args)
+    {
+      ProcessStartInfo info = new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "gamehost", "gamehost.py") + "\" " + args);
       info.UseShellExecute = false;
       info.RedirectStandardOutput = true;
       info.RedirectStandardError = true;
-      host = Process.Start(info);
+      Process host = Process.Start(info);
       string line = host.StandardOutput.ReadLine();
       if (line == null || !line.Contains("listening"))
       {
         Assert.True(false, "The game host stand-in did not start (is UDP 127.0.0.1:47624 taken by another one?): " + host.StandardError.ReadToEnd());
       }
+      return host;
     }
 
-    static void Pump(Func<bool> done, int milliseconds)
+    internal static void Pump(Func<bool> done, int milliseconds)
     {
       Stopwatch stopwatch = Stopwatch.StartNew();
       while (!done() && stopwatch.ElapsedMilliseconds < milliseconds)

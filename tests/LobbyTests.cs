@@ -9,6 +9,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static JKLauncher.Tests.GamesTests;
 
 namespace JKLauncher.Tests
 {
@@ -19,8 +20,6 @@ namespace JKLauncher.Tests
   [Collection("JKLauncherApp settings")]
   public class LobbyTests : IDisposable
   {
-    static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs"));
-
     readonly SynchronizationContext oldContext = SynchronizationContext.Current;
     readonly string dir = Path.Combine(Path.GetTempPath(), "lobby test " + Path.GetRandomFileName());
     readonly string savedSettingsFile = JKLauncherApp.SettingsFile + ".lobbytests";
@@ -83,16 +82,6 @@ namespace JKLauncher.Tests
       return (T)parent.Controls.Find(name, true)[0];
     }
 
-    static void Pump(Func<bool> done, int milliseconds)
-    {
-      Stopwatch stopwatch = Stopwatch.StartNew();
-      while (!done() && stopwatch.ElapsedMilliseconds < milliseconds)
-      {
-        Application.DoEvents();
-        Thread.Sleep(20);
-      }
-    }
-
     JKLauncherSettingsDataSet.JKLauncherSettingsRow Settings
     {
       get { return JKLauncherApp.jklauncherSettings; }
@@ -131,14 +120,7 @@ namespace JKLauncher.Tests
 
     void StartGameHost(string args)
     {
-      ProcessStartInfo info = new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "gamehost", "gamehost.py") + "\" " + args);
-      info.UseShellExecute = false;
-      info.RedirectStandardOutput = true;
-      info.RedirectStandardError = true;
-      host = Process.Start(info);
-      string line = host.StandardOutput.ReadLine();
-      if (line == null || !line.Contains("listening"))
-        Assert.True(false, "The game host stand-in did not start (is UDP 127.0.0.1:47624 taken by another one?): " + host.StandardError.ReadToEnd());
+      host = StartGameHostProcess(args);
     }
 
     // The web server stand-in with an empty game list of its own, so that only listed games are in it.
@@ -149,10 +131,7 @@ namespace JKLauncher.Tests
       foreach (string file in new string[] { "server.py", "games.py" })
         File.Copy(Path.Combine(Stubs, "webserver", file), Path.Combine(folder, file));
       File.WriteAllText(Path.Combine(folder, "gamelist.txt"), "");
-      TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-      free.Start();
-      int port = ((IPEndPoint)free.LocalEndpoint).Port;
-      free.Stop();
+      int port = AddonsTests.FreePort();
       webServer = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(folder, "server.py") + "\" " + port) { UseShellExecute = false, RedirectStandardError = true });
       webServer.BeginErrorReadLine();
       Pump(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 5000);
