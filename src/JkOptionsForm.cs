@@ -126,16 +126,6 @@ namespace JKLauncher
             Registry.SetValue(registryKey, "CommandLine", command, RegistryValueKind.String);
 
             this.InitGameEngineFileNames();
-            
-            this.LevelsWidget.Init("jk", this.activeLevelsFolder, this.levelsFolder, 
-                                     "gob", "JK Level Files (*.gob)|*.gob",
-                                     JKLauncherApp.jklauncherSettings.JkUserDataFolder,
-                                     this.stopWatch);
-
-            this.ModsWidget.Init("jk", this.activeModsFolder, this.modsFolder, 
-                                     "gob", "JK Mod Files (*.gob)|*.gob",
-                                     JKLauncherApp.jklauncherSettings.JkUserDataFolder,
-                                     this.stopWatch);
 
 
             // JKLauncher Settings:  The following may not have been set in the JKLauncher Settings XML
@@ -342,6 +332,7 @@ namespace JKLauncher
             if (userDataPath != "")
             {
                 JKLauncherApp.jklauncherSettings.JkUserDataFolder = userDataPath;
+                this.InitGameEngineFileNames();
             }
         }
 
@@ -504,6 +495,16 @@ namespace JKLauncher
                 this.activeModsFolder = "";
                 this.modsFolder = "";
             }
+
+            this.LevelsWidget.Init("jk", this.activeLevelsFolder, this.levelsFolder, 
+                                     "gob", "JK Level Files (*.gob)|*.gob",
+                                     JKLauncherApp.jklauncherSettings.JkUserDataFolder,
+                                     this.stopWatch);
+
+            this.ModsWidget.Init("jk", this.activeModsFolder, this.modsFolder, 
+                                     "gob", "JK Mod Files (*.gob)|*.gob",
+                                     JKLauncherApp.jklauncherSettings.JkUserDataFolder,
+                                     this.stopWatch);
         }
         
         private void SaveChanges()

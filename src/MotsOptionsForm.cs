@@ -424,13 +424,6 @@ namespace JKLauncher
 
             InitGameEngineFileNames();
 
-// Init Levels
-
-            LevelsWidget.Init("mots", activeLevelsFolder, levelsFolder, "goo", "MotS Level Files (*.goo)|*.goo", JKLauncherApp.jklauncherSettings.MotsUserDataFolder, stopWatch);
-            // Both widgets share one stopwatch and the same user data folder, and use the same
-            // .goo extension.
-            ModsWidget.Init("mots", activeModsFolder, modsFolder, "goo", "MotS Mod Files (*.goo)|*.goo", JKLauncherApp.jklauncherSettings.MotsUserDataFolder, stopWatch);
-
 // Init Patch Changelogs
 
             if (JKLauncherApp.jklauncherSettings.MotsInstalledPatchDate == "")
@@ -740,6 +733,7 @@ namespace JKLauncher
             if (returnString != "")
             {
                 JKLauncherApp.jklauncherSettings.MotsUserDataFolder = returnString;
+                InitGameEngineFileNames();
             }
         }
 
@@ -961,6 +955,13 @@ namespace JKLauncher
                 activeModsFolder = "";
                 modsFolder = "";
             }
+
+// Init Levels
+
+            LevelsWidget.Init("mots", activeLevelsFolder, levelsFolder, "goo", "MotS Level Files (*.goo)|*.goo", JKLauncherApp.jklauncherSettings.MotsUserDataFolder, stopWatch);
+            // Both widgets share one stopwatch and the same user data folder, and use the same
+            // .goo extension.
+            ModsWidget.Init("mots", activeModsFolder, modsFolder, "goo", "MotS Mod Files (*.goo)|*.goo", JKLauncherApp.jklauncherSettings.MotsUserDataFolder, stopWatch);
         }
 
         /// <summary>
@@ -1220,12 +1221,12 @@ namespace JKLauncher
 
         /// <summary>
         /// Hashes gameExe with SHA-256 as 64 uppercase hex characters (32 bytes, two "X2" digits
-        /// each) and updates the installed-patch boxes. An empty gameExe returns with nothing
-        /// changed.
+        /// each) and updates the installed-patch boxes. An empty or missing gameExe returns with
+        /// nothing changed.
         /// </summary>
         private void CheckExe(string patchExeHash, string patchFeatures)
         {
-            if (gameExe == "")
+            if (gameExe == "" || !File.Exists(gameExe))
             {
                 return;
             }

@@ -92,6 +92,24 @@ namespace JKLauncher.Tests
       return progress.Text;
     }
 
+    // Presses a Game EXE "..." button and cancels the file dialog it opens.
+    private static void BrowseAndCancel(Form form, string button)
+    {
+      Timer cancel = new Timer { Interval = 200 };
+      cancel.Tick += delegate
+      {
+        foreach (Form open in Application.OpenForms)
+          if (open != form && open.Modal)
+          {
+            open.Close();
+            break;
+          }
+      };
+      cancel.Start();
+      Find<Button>(form, button).PerformClick();
+      cancel.Dispose();
+    }
+
     private static string PatchedExe(string version)
     {
       return File.ReadAllText(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/webserver/files/patches", version, "UnofficialPatch.dat")));
@@ -198,6 +216,36 @@ namespace JKLauncher.Tests
       Assert.Equal("a", File.ReadAllText(Path.Combine(to, "a.gob")));
       Assert.Equal("new b", File.ReadAllText(Path.Combine(to, "b.gob")));
       Assert.Equal(new[] { Path.Combine(from, "notes.txt") }, Directory.GetFiles(from));
+    }
+
+    [Fact]
+    public void AnExeChosenAfterAFirstStartReachesTheLevelsTabWithNoRestart()
+    {
+      JKTests.WriteGob(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Jedi Knight", "Episode")).FullName, "chosen.gob"),
+                       "episode.jk", "\"Chosen Pack\"\nend\n");
+      using (JkOptionsForm form = new JkOptionsForm())
+      {
+        form.ShowGeneralOptions();
+        Find<TextBox>(form, "jkGameExeTextBox").Text = Exe("Jedi Knight", "jk.exe", "placeholder");
+        BrowseAndCancel(form, "jkGameExeButton");
+        form.ShowLevels();
+        Find<Button>(form, "levelsRefreshButton").PerformClick();
+        Assert.True(((JKLauncherSettingsDataSet.LevelRow)JKLauncherApp.jklauncherSettingsDataSet.Level.Rows.Find("chosen.gob")).Active);
+        form.Hide();
+      }
+    }
+
+    [Fact]
+    public void AMissingMotsExeIsLeftUnchecked()
+    {
+      using (MotsOptionsForm form = new MotsOptionsForm())
+      {
+        form.ShowGeneralOptions();
+        Find<TextBox>(form, "GameExeTextBox").Text = Path.Combine(dir, "missing.exe");
+        BrowseAndCancel(form, "jkGameExeButton");
+        Assert.Equal("(Unchecked)", Find<TextBox>(form, "patchesInstalledDateTextBox").Text);
+        form.Hide();
+      }
     }
 
     [Fact]
