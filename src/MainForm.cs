@@ -275,9 +275,9 @@ namespace JKLauncher
             // set only when this click is what made the window visible.
             jklauncherIsOpeningViaMouseClick = false;
 
-            // Only a left click whose Clicks count is zero opens the window. A double click is
-            // handled separately in trayIcon_MouseDoubleClick.
-            if (e.Button == MouseButtons.Left && e.Clicks == 0)
+            // Only a single left click opens the window; .NET counts it as zero Clicks and Mono as
+            // one. A double click is handled separately in trayIcon_MouseDoubleClick.
+            if (e.Button == MouseButtons.Left && e.Clicks <= 1)
             {
                 if (!Visible)
                 {

@@ -34,6 +34,12 @@ namespace JKLauncher.Tests
       return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
+    private static void TrayClick(MainForm mainForm, string handler, int clicks)
+    {
+      typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+        .Invoke(mainForm, new object[] { null, new MouseEventArgs(MouseButtons.Left, clicks, 0, 0, 0) });
+    }
+
     private static MainForm Start()
     {
       MainForm mainForm = new MainForm();
@@ -109,6 +115,14 @@ namespace JKLauncher.Tests
         close.PerformClick();
         Assert.False(mainForm.Visible);
         Assert.False(mainForm.IsDisposed);
+
+        // A left click on the tray icon (Mono counts one click) shows the hidden window, and a
+        // double click on the shown window hides it again.
+        TrayClick(mainForm, "trayIcon_MouseClick", 1);
+        Assert.True(mainForm.Visible);
+        TrayClick(mainForm, "trayIcon_MouseClick", 1);
+        TrayClick(mainForm, "trayIcon_MouseDoubleClick", 2);
+        Assert.False(mainForm.Visible);
 
         // Something changes the DirectPlay value while the launcher runs; Exit writes back the value
         // it found at start.
