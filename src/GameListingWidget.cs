@@ -214,11 +214,12 @@ namespace JKLauncher
 
     public void PasteIPAddress()
     {
-      string address = Clipboard.GetText().Trim();
+      string address = "";
       // Only an address or a host name that resolves is taken; any other text is ignored.
       bool addressIsKnown = false;
       try
       {
+        address = Clipboard.GetText().Trim();
         addressIsKnown = address != "" && Dns.GetHostAddresses(address).Length > 0;
       }
       catch

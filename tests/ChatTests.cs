@@ -263,6 +263,9 @@ namespace JKLauncher.Tests
       bob.Send("PRIVMSG " + room + " :\u0001ACTION waves\u0001");
       WaitForText(gaming, "* " + nick + "bob waves");
       Assert.Contains("<" + nick + "bob> \thello room", Info(gaming).outputRichTextBox.Text);
+      string shown = Info(gaming).outputRichTextBox.Text;
+      Enter(gaming, "");
+      Assert.Equal(shown, Info(gaming).outputRichTextBox.Text);
       Enter(gaming, "hi bob");
       Enter(gaming, "/me bows");
       bob.WaitFor("PRIVMSG " + room + " :hi bob");

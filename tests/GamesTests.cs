@@ -276,6 +276,11 @@ namespace JKLauncher.Tests
       Assert.Equal(1, dataSet.DirectGame.Count);
       Assert.Equal("localhost", dataSet.DirectGame[0].Server_Address);
       Assert.True(JKLauncherApp.jklauncherSettings.DirectScannerIsChecked);
+
+      // Text another program copies after this one's own copy makes Mono's Clipboard.GetText throw.
+      Process.Start(new ProcessStartInfo("sh", "-c \"echo localhost | xclip -selection clipboard\"") { UseShellExecute = false }).WaitForExit();
+      Pump(() => false, 300);
+      widget.PasteIPAddress();
     }
 
     [Fact]

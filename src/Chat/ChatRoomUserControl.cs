@@ -212,9 +212,9 @@ namespace JKLauncher.Chat
                     TabPage chat = (TabPage)inputTextBox.Tag;
                     ChatWidget.ChatTabInfo info = (ChatWidget.ChatTabInfo)chat.Tag;
 
-                    // The multiline box may hold only the newline from Enter; such a line is not
-                    // sent.
-                    if ( inputTextBox.Text != "\n" )
+                    // The multiline box may be empty or hold only the newline from Enter; such a
+                    // line is not sent.
+                    if ( inputTextBox.Text != "\n" && inputTextBox.Text != "" )
                     {
                         if ( inputTextBox.Text.StartsWith("/me") )
                         {
