@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JKLauncher.Addons;
@@ -204,8 +203,7 @@ namespace JKLauncher.Tests
       DataGridView grid = (DataGridView)Find(widget, "modsDataGridView");
       DataGridViewRow gridRow = grid.Rows[0].Cells["File"].Value.Equals("newskins.goo") ? grid.Rows[0] : grid.Rows[1];
       grid.CurrentCell = gridRow.Cells["Select"];
-      typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["Select"].Index, gridRow.Index) });
+      ChatTests.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["Select"].Index, gridRow.Index));
       Assert.True(Find(widget, "modsDownloadButton").Enabled);
 
       Click(widget, "mods", "DownloadButton");

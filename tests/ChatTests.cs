@@ -207,7 +207,7 @@ namespace JKLauncher.Tests
       return null;
     }
 
-    static object Call(object target, string method, params object[] arguments)
+    internal static object Call(object target, string method, params object[] arguments)
     {
       return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, arguments);
     }
@@ -227,11 +227,6 @@ namespace JKLauncher.Tests
       DataGridView people = Find<DataGridView>(gaming);
       Pump(() => people.Rows.Count == peopleCount && people.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[1].Value == "@"));
       return gaming;
-    }
-
-    static ContextMenuStrip Menu(ChatWidget chat, string name)
-    {
-      return (ContextMenuStrip)chat.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chat);
     }
 
     [Fact]
@@ -473,8 +468,8 @@ namespace JKLauncher.Tests
       TabControl rooms = (TabControl)chatting.Parent;
       System.Drawing.Rectangle tabRect = rooms.GetTabRect(rooms.TabPages.IndexOf(chatting));
       Call(chat, "chatTabControl_MouseUp", rooms, new MouseEventArgs(MouseButtons.Right, 1, tabRect.X + 2, tabRect.Y + 2, 0));
-      Menu(chat, "chatRoomContextMenuStrip").Items[0].PerformClick();
-      Menu(chat, "chatRoomContextMenuStrip").Close();
+      LobbyTests.Get<ContextMenuStrip>(chat, "chatRoomContextMenuStrip").Items[0].PerformClick();
+      LobbyTests.Get<ContextMenuStrip>(chat, "chatRoomContextMenuStrip").Close();
 
       Assert.Equal("Chatting", closedRoom);
       Assert.DoesNotContain(chatting, Tabs());
@@ -509,15 +504,15 @@ namespace JKLauncher.Tests
       chat.ChatClosed += sender => chatClosed = true;
 
       Call(chat, "chatTabControl_MouseUp", servers, new MouseEventArgs(MouseButtons.Right, 1, serverTab.X + 2, serverTab.Y + 2, 0));
-      Menu(chat, "chatServerContextMenuStrip").Items[0].PerformClick();
-      Menu(chat, "chatServerContextMenuStrip").Close();
+      LobbyTests.Get<ContextMenuStrip>(chat, "chatServerContextMenuStrip").Items[0].PerformClick();
+      LobbyTests.Get<ContextMenuStrip>(chat, "chatServerContextMenuStrip").Close();
       bob.WaitFor(":" + nick + "!~jkplayer@127.0.0.1 QUIT");
       WaitForText(Tab("Log"), "Disconnected");
       Pump(() => !Info(gaming).ircThread.IsBusy);
 
       Call(chat, "chatTabControl_MouseUp", servers, new MouseEventArgs(MouseButtons.Right, 1, servers.Width - 2, serverTab.Y + 2, 0));
-      Menu(chat, "chatAccountsTabContextMenuStrip").Items[0].PerformClick();
-      Menu(chat, "chatAccountsTabContextMenuStrip").Close();
+      LobbyTests.Get<ContextMenuStrip>(chat, "chatAccountsTabContextMenuStrip").Items[0].PerformClick();
+      LobbyTests.Get<ContextMenuStrip>(chat, "chatAccountsTabContextMenuStrip").Close();
       Assert.True(chatClosed);
 
       chat.ConnectToServers();

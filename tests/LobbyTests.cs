@@ -72,7 +72,7 @@ namespace JKLauncher.Tests
       SynchronizationContext.SetSynchronizationContext(oldContext);
     }
 
-    static T Get<T>(object owner, string field) where T : class
+    internal static T Get<T>(object owner, string field) where T : class
     {
       return owner == null ? null : (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -211,7 +210,7 @@ namespace JKLauncher.Tests
       using (JkOptionsForm form = new JkOptionsForm())
       {
         // The folder dialog's OK hands the old and new folders to MoveFiles.
-        typeof(JkOptionsForm).GetMethod("MoveFiles", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { from, to, "*.gob" });
+        ChatTests.Call(form, "MoveFiles", from, to, "*.gob");
       }
       Assert.Equal("a", File.ReadAllText(Path.Combine(to, "a.gob")));
       Assert.Equal("new b", File.ReadAllText(Path.Combine(to, "b.gob")));

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -29,17 +28,6 @@ namespace JKLauncher.Tests
         File.Move(savedSettingsFile, JKLauncherApp.SettingsFile);
     }
 
-    private static T Get<T>(object owner, string field)
-    {
-      return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-    }
-
-    private static void TrayClick(MainForm mainForm, string handler, int clicks)
-    {
-      typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-        .Invoke(mainForm, new object[] { null, new MouseEventArgs(MouseButtons.Left, clicks, 0, 0, 0) });
-    }
-
     private static MainForm Start()
     {
       MainForm mainForm = new MainForm();
@@ -65,7 +53,7 @@ namespace JKLauncher.Tests
         Assert.Equal("http://serverlist.example/lister.php", settings.JKLauncherServer);
         Assert.True(settings.SoundsAreEnabled);
         Assert.Equal(ApplicationGUID.JediKnightApplicationGUID.ToString("B"), Registry.GetValue(DirectPlayJK, "Guid", null));
-        Assert.False(Get<ToolStripMenuItem>(mainForm, "openJKLauncherToolStripMenuItem").Enabled);
+        Assert.False(LobbyTests.Get<ToolStripMenuItem>(mainForm, "openJKLauncherToolStripMenuItem").Enabled);
       }
       finally
       {
@@ -103,8 +91,8 @@ namespace JKLauncher.Tests
       try
       {
         MainForm mainForm = Start();
-        ToolStripMenuItem open = Get<ToolStripMenuItem>(mainForm, "openJKLauncherToolStripMenuItem");
-        ToolStripMenuItem close = Get<ToolStripMenuItem>(mainForm, "closeJKLauncherToolStripMenuItem");
+        ToolStripMenuItem open = LobbyTests.Get<ToolStripMenuItem>(mainForm, "openJKLauncherToolStripMenuItem");
+        ToolStripMenuItem close = LobbyTests.Get<ToolStripMenuItem>(mainForm, "closeJKLauncherToolStripMenuItem");
 
         mainForm.Close();
         Assert.False(mainForm.Visible);
@@ -118,17 +106,17 @@ namespace JKLauncher.Tests
 
         // A left click on the tray icon (Mono counts one click) shows the hidden window, and a
         // double click on the shown window hides it again.
-        TrayClick(mainForm, "trayIcon_MouseClick", 1);
+        ChatTests.Call(mainForm, "trayIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         Assert.True(mainForm.Visible);
-        TrayClick(mainForm, "trayIcon_MouseClick", 1);
-        TrayClick(mainForm, "trayIcon_MouseDoubleClick", 2);
+        ChatTests.Call(mainForm, "trayIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        ChatTests.Call(mainForm, "trayIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
         Assert.False(mainForm.Visible);
 
         // Something changes the DirectPlay value while the launcher runs; Exit writes back the value
         // it found at start.
         Registry.SetValue(DirectPlayJK, "Path", "changed");
         JKLauncherApp.jklauncherSettings.JKLauncherServer = "http://127.0.0.1:1/lister.php";
-        Get<ToolStripMenuItem>(mainForm, "exitJKLauncherToolStripMenuItem").PerformClick();
+        LobbyTests.Get<ToolStripMenuItem>(mainForm, "exitJKLauncherToolStripMenuItem").PerformClick();
 
         Assert.True(mainForm.IsDisposed);
         Assert.Equal(@"C:\Games\Jedi Knight", Registry.GetValue(DirectPlayJK, "Path", null));
@@ -150,10 +138,10 @@ namespace JKLauncher.Tests
       MainForm mainForm = Start();
       mainForm.Location = new System.Drawing.Point(40, 50);
       mainForm.Size = new System.Drawing.Size(900, 640);
-      SplitContainer splitContainer = Get<SplitContainer>(mainForm, "mainFormSplitContainer");
+      SplitContainer splitContainer = LobbyTests.Get<SplitContainer>(mainForm, "mainFormSplitContainer");
       splitContainer.SplitterDistance = splitContainer.Height / 4;
       int splitterDistance = splitContainer.SplitterDistance;
-      Get<ToolStripMenuItem>(mainForm, "exitJKLauncherToolStripMenuItem").PerformClick();
+      LobbyTests.Get<ToolStripMenuItem>(mainForm, "exitJKLauncherToolStripMenuItem").PerformClick();
 
       JKLauncherApp.jklauncherSettingsDataSet = new JKLauncherSettingsDataSet();
       MainForm nextMainForm = new MainForm();
@@ -162,7 +150,7 @@ namespace JKLauncher.Tests
         Assert.Equal(new System.Drawing.Point(40, 50), nextMainForm.Location);
         Assert.Equal(new System.Drawing.Size(900, 640), nextMainForm.Size);
         Assert.Equal(FormWindowState.Normal, nextMainForm.WindowState);
-        Assert.InRange(Get<SplitContainer>(nextMainForm, "mainFormSplitContainer").SplitterDistance, splitterDistance - 2, splitterDistance + 2);
+        Assert.InRange(LobbyTests.Get<SplitContainer>(nextMainForm, "mainFormSplitContainer").SplitterDistance, splitterDistance - 2, splitterDistance + 2);
       }
       finally
       {
@@ -176,9 +164,9 @@ namespace JKLauncher.Tests
       MainForm mainForm = Start();
       try
       {
-        Get<ToolStripMenuItem>(mainForm, "aboutJKLauncherToolStripMenuItem").PerformClick();
-        AboutForm aboutWindow = Get<AboutForm>(mainForm, "aboutWindow");
-        string text = Get<TextBox>(aboutWindow, "aboutTextBox").Text;
+        LobbyTests.Get<ToolStripMenuItem>(mainForm, "aboutJKLauncherToolStripMenuItem").PerformClick();
+        AboutForm aboutWindow = LobbyTests.Get<AboutForm>(mainForm, "aboutWindow");
+        string text = LobbyTests.Get<TextBox>(aboutWindow, "aboutTextBox").Text;
 
         Version version = typeof(AboutForm).Assembly.GetName().Version;
         DateTime date = new DateTime(version.Major, version.Minor, version.Build, version.Revision / 100, version.Revision % 100, 0);
@@ -198,11 +186,11 @@ namespace JKLauncher.Tests
       MainForm mainForm = Start();
       try
       {
-        Get<ToolStripMenuItem>(mainForm, "optionsToolStripMenuItem2").PerformClick();
+        LobbyTests.Get<ToolStripMenuItem>(mainForm, "optionsToolStripMenuItem2").PerformClick();
         JKLauncherOptionsForm optionsWindow = JKLauncherApp.JKLauncherOptionsWindow;
         Assert.True(optionsWindow.Visible);
-        Get<TextBox>(optionsWindow, "jklauncherServerTextBox").Text = "http://127.0.0.1:8080/lister.php";
-        Get<CheckBox>(optionsWindow, "soundsAreEnabledCheckBox").Checked = false;
+        LobbyTests.Get<TextBox>(optionsWindow, "jklauncherServerTextBox").Text = "http://127.0.0.1:8080/lister.php";
+        LobbyTests.Get<CheckBox>(optionsWindow, "soundsAreEnabledCheckBox").Checked = false;
         optionsWindow.Close();
 
         Assert.False(optionsWindow.Visible);
@@ -227,11 +215,11 @@ namespace JKLauncher.Tests
       MainForm mainForm = Start();
       try
       {
-        Get<ToolStripMenuItem>(mainForm, "jkInstallReinstallToolStripMenuItem").PerformClick();
+        LobbyTests.Get<ToolStripMenuItem>(mainForm, "jkInstallReinstallToolStripMenuItem").PerformClick();
         JkInstallForm installWindow = JKLauncherApp.jkInstallWindow;
-        Get<TextBox>(installWindow, "cdFolderTextBox").Text = root;
-        Get<TextBox>(installWindow, "installFolderTextBox").Text = installFolder;
-        Button install = Get<Button>(installWindow, "installButton");
+        LobbyTests.Get<TextBox>(installWindow, "cdFolderTextBox").Text = root;
+        LobbyTests.Get<TextBox>(installWindow, "installFolderTextBox").Text = installFolder;
+        Button install = LobbyTests.Get<Button>(installWindow, "installButton");
 
         // A folder without gamedata is not a JK CD: nothing is copied or set.
         install.PerformClick();
@@ -240,7 +228,7 @@ namespace JKLauncher.Tests
 
         File.WriteAllText(Path.Combine(cd, "gamedata", "jk.exe"), "exe");
         File.WriteAllText(Path.Combine(cd, "gamedata", "Resource", "Res2.gob"), "gob");
-        Get<TextBox>(installWindow, "cdFolderTextBox").Text = cd;
+        LobbyTests.Get<TextBox>(installWindow, "cdFolderTextBox").Text = cd;
         install.PerformClick();
 
         string jkExe = Path.Combine(installFolder, "jk.exe");
@@ -248,7 +236,7 @@ namespace JKLauncher.Tests
         Assert.Equal("gob", File.ReadAllText(Path.Combine(installFolder, "Resource", "Res2.gob")));
         Assert.Equal(jkExe, ReadSettingsFile(JKLauncherApp.SettingsFile).JKGameExeFileName);
         JKLauncherApp.jkOptionsWindow.ShowGeneralOptions();
-        Assert.Equal(jkExe, Get<TextBox>(JKLauncherApp.jkOptionsWindow, "jkGameExeTextBox").Text);
+        Assert.Equal(jkExe, LobbyTests.Get<TextBox>(JKLauncherApp.jkOptionsWindow, "jkGameExeTextBox").Text);
       }
       finally
       {
@@ -264,17 +252,17 @@ namespace JKLauncher.Tests
       MainForm mainForm = Start();
       try
       {
-        SplitContainer panes = Get<SplitContainer>(mainForm, "mainFormSplitContainer");
-        ToolStripMenuItem showGames = Get<ToolStripMenuItem>(mainForm, "gamesAndPlayersToolStripMenuItem");
-        ToolStripMenuItem showChat = Get<ToolStripMenuItem>(mainForm, "chatRoomsToolStripMenuItem");
-        GameListingWidget gamesPane = Get<GameListingWidget>(mainForm, "gameListingPane");
-        ChatWidget chatPane = Get<ChatWidget>(mainForm, "chatPane");
+        SplitContainer panes = LobbyTests.Get<SplitContainer>(mainForm, "mainFormSplitContainer");
+        ToolStripMenuItem showGames = LobbyTests.Get<ToolStripMenuItem>(mainForm, "gamesAndPlayersToolStripMenuItem");
+        ToolStripMenuItem showChat = LobbyTests.Get<ToolStripMenuItem>(mainForm, "chatRoomsToolStripMenuItem");
+        GameListingWidget gamesPane = LobbyTests.Get<GameListingWidget>(mainForm, "gameListingPane");
+        ChatWidget chatPane = LobbyTests.Get<ChatWidget>(mainForm, "chatPane");
 
         // The panes raise these events when their close controls are used.
-        Get<Delegate>(gamesPane, "GameListingClosed").DynamicInvoke(gamesPane, EventArgs.Empty);
+        LobbyTests.Get<Delegate>(gamesPane, "GameListingClosed").DynamicInvoke(gamesPane, EventArgs.Empty);
         Assert.True(panes.Visible && panes.Panel1Collapsed);
         Assert.True(showGames.Enabled);
-        Get<Delegate>(chatPane, "ChatClosed").DynamicInvoke(chatPane);
+        LobbyTests.Get<Delegate>(chatPane, "ChatClosed").DynamicInvoke(chatPane);
         Assert.False(panes.Visible);
         Assert.True(showChat.Enabled);
 
