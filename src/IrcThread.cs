@@ -157,9 +157,9 @@ namespace JKLauncher
 			}
 			catch
 			{
-				// Returns without calling Disconnect(), so the connection opened above is left to
-				// the client.
+				// The connection opened above is closed before returning.
 				ReportProgress(0, "Login failed.");
+				Disconnect();
 				return;
 			}
 
@@ -567,12 +567,12 @@ namespace JKLauncher
 				tempObject.who = split[3];
 				tempObject.ident = split[4];
 				tempObject.host = split[5];
-				// The search starts at index 1 so the leading ':' of the prefix is skipped and the
-				// trailing-parameter colon is found. For example, ":srv 311 me bob ~b host.net *
-				// :Bob Smith" gives who=bob, ident=~b, host=host.net, whom="Bob Smith".
-				int colonPosition = line.IndexOf(':',1);
+				// The trailing parameter starts at the first " :", so the colons of an IPv6 host are
+				// passed over. For example, ":srv 311 me bob ~b host.net * :Bob Smith" gives
+				// who=bob, ident=~b, host=host.net, whom="Bob Smith".
+				int colonPosition = line.IndexOf(" :",1);
 				if(colonPosition >= 1)
-					tempObject.whom = line.Substring(colonPosition + 1);
+					tempObject.whom = line.Substring(colonPosition + 2);
 				else
 					tempObject.whom = "";
 

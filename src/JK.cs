@@ -72,7 +72,7 @@ namespace JKLauncher
               // ReadLine returns null at end of data, so Trim throws there and the catch ends the
               // search with the defaults kept.
               fileLineTrim = fileLine.Trim();
-              if (fileLineTrim != "" && fileLineTrim[0] != '#')
+              if (fileLineTrim != "" && fileLineTrim[0] != '#' && fileLineTrim.ToLower() != "end")
               {
                 fileLineSplit = fileLineTrim.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 
@@ -153,7 +153,7 @@ namespace JKLauncher
             {
               fileLine = textReader.ReadLine();
               fileLineTrim = fileLine.Trim();
-              if (fileLineTrim != "" && fileLineTrim[0] != '#')
+              if (fileLineTrim != "" && fileLineTrim[0] != '#' && fileLineTrim.ToLower() != "end")
               {
                 string[] tempText = fileLineTrim.Split(new char[] { '"' }, StringSplitOptions.RemoveEmptyEntries);
 

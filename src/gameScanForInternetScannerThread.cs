@@ -61,11 +61,12 @@ namespace JKLauncher
 							{
 								port = 2300;
 							}
-							// A SocketException with any other code falls through and is treated
-							// as started, so the later LocalEndpoint read can fail on a listener
-							// that never started.
 							continue;
 						}
+						// Any other code ends the run; the next run searches again.
+						gameRequestListener = null;
+						args.Result = "gameRequestListener.Start exception";
+						return;
 					}
 					catch
 					{
@@ -130,7 +131,7 @@ namespace JKLauncher
 				// thread terminates - error
 			}
 
-			UdpClient gameRequestSender;
+			UdpClient gameRequestSender = null;
 			try
 			{
 				// Instanciates a UdpClient object
@@ -143,6 +144,8 @@ namespace JKLauncher
 			catch
 			{
 				//yikes - local network is not up? Wait and hope for the best
+				if (gameRequestSender != null)
+					gameRequestSender.Close();
 			}
 
 			localHostGameInfo = new GameInfo();
@@ -350,7 +353,7 @@ namespace JKLauncher
 						offset += 8; //8 byte secondary struct
 						localHostGameInfo.players[i].directPlayID = BitConverter.ToUInt32(data, offset);
 						offset += 12;// ref was (offset += (sizeof(UINT) +       sizeof(WORD) +         sizeof(WORD) +        sizeof(WCHAR);)
-						String p = Encoding.Unicode.GetString(data, offset, 1024-offset);
+						String p = Encoding.Unicode.GetString(data, offset, data.Length-offset);
 						// Cast the byte array to a string
 						pinnedBuffer2 = GCHandle.Alloc(p, GCHandleType.Pinned);
 						localHostGameInfo.players[i].shortName = Marshal.PtrToStringUni(pinnedBuffer2.AddrOfPinnedObject());

@@ -345,6 +345,14 @@ namespace JKLauncher.Tests
       Assert.Matches("^[0-9]+ seconds$", info.IdleTime);
       Assert.NotEqual("<unknown>", info.OnlineTime);
       info.Close();
+
+      // The replies for someone on an IPv6 host, which ngircd on 127.0.0.1 does not give.
+      Call(Info(gaming).ircThread, "ParseLine", ":srv 311 " + nick + " carol ~c 2001:db8::1 * :Carol Jones");
+      Call(Info(gaming).ircThread, "ParseLine", ":srv 318 " + nick + " carol :End of WHOIS list");
+      Pump(() => (info = Application.OpenForms.OfType<ChatPersonInfoForm>().FirstOrDefault(f => f.Nickname == "carol")) != null);
+      Assert.Equal("2001:db8::1", info.Host);
+      Assert.Equal("Carol Jones", info.RealName);
+      info.Close();
     }
 
     [Fact]

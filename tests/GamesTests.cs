@@ -134,8 +134,10 @@ namespace JKLauncher.Tests
     [Fact]
     public void ScanThreadReadsTheHostsSessionSettingsAndPlayers()
     {
-      StartGameHost("--game mots --name Arena --episode JK1MP.GOB --level m2.jkl --max 6 --password --team-play",
-        "--time-limit --single-level --team-change --force-max 5 --tick-rate 150 --player Kyle --player Jan@10.1.2.3:2310");
+      // Ten players run the reply past its first 1024 bytes.
+      StartGameHost("--game mots --name Arena --episode JK1MP.GOB --level m2.jkl --max 10 --password --team-play",
+        "--time-limit --single-level --team-change --force-max 5 --tick-rate 150 --player Kyle --player Jan@10.1.2.3:2310",
+        "--player Mara --player Rahn --player Gorc --player Pic --player Boc --player Yun --player Jerec --player Sariss");
       GameScanForInternetScannerThread thread = new GameScanForInternetScannerThread();
       GameInfo? found = null;
       bool completed = false;
@@ -149,13 +151,13 @@ namespace JKLauncher.Tests
       Assert.NotEqual(Guid.Empty, game.instanceGUID);
       Assert.Equal(ApplicationGUID.MysteriesOfTheSithApplicationGUID, game.applicationGUID);
       Assert.Equal("127.0.0.1", game.hostStandardAddress);
-      Assert.Equal(new object[] { "Arena", "JK1MP.GOB", "m2.jkl", 6u, 2u }, new object[] { game.gameName, game.episodeGobName, game.levelFileName, game.playerCountMaximum, game.playerCount });
+      Assert.Equal(new object[] { "Arena", "JK1MP.GOB", "m2.jkl", 10u, 10u }, new object[] { game.gameName, game.episodeGobName, game.levelFileName, game.playerCountMaximum, game.playerCount });
       Assert.Equal(0x400u, game.sessionFlags & 0x400u);
       Assert.True(game.teamPlayIsSet && game.timeLimitIsSet && game.teamChangeIsAllowed);
       Assert.False(game.friendlyFireIsSet || game.scoreLimitIsSet || game.characterModelIsAllowed || game.cyclingLevelsIsSet);
       Assert.Equal(5, game.forceMax);
       Assert.Equal(150, game.tickRate);
-      Assert.Equal(new string[] { "Kyle", "Jan" }, Array.ConvertAll(game.players, p => p.shortName));
+      Assert.Equal(new string[] { "Kyle", "Jan", "Mara", "Rahn", "Gorc", "Pic", "Boc", "Yun", "Jerec", "Sariss" }, Array.ConvertAll(game.players, p => p.shortName));
       Assert.True(game.players[0].isValidJKPlayer && game.players[1].isValidJKPlayer);
       Assert.Equal("10.1.2.3", game.players[1].gameDotAddress1);
       Assert.Equal(2310, game.players[1].gamePort1);
