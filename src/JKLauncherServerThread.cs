@@ -88,7 +88,7 @@ namespace JKLauncher
           fileURL = pathUpdate.SelectSingleNode("url").InnerText;
           myResult.patchExeHash = pathUpdate.SelectSingleNode("hash").InnerText;
         }
-        catch { }
+        catch { throw; }
       }
       catch (WebException testWebException)
       {
@@ -123,19 +123,31 @@ namespace JKLauncher
       if (testResponse != null)
         testResponse.Close();
 
-      FileStream game;
-      if (myInput.game == "mots")
-      {
-        game = new FileStream(JKLauncherApp.jklauncherSettings.MotSGameExeFileName, FileMode.Open, FileAccess.Read);
-      }
-      else
-      {
-        game = new FileStream(JKLauncherApp.jklauncherSettings.JKGameExeFileName, FileMode.Open, FileAccess.Read);
-      }
+      FileStream game = null;
       byte[] hashValue;
-      SHA256 gameCrypt = new SHA256Managed();
-      hashValue = gameCrypt.ComputeHash(game);
-      game.Close();
+      try
+      {
+        if (myInput.game == "mots")
+        {
+          game = new FileStream(JKLauncherApp.jklauncherSettings.MotSGameExeFileName, FileMode.Open, FileAccess.Read);
+        }
+        else
+        {
+          game = new FileStream(JKLauncherApp.jklauncherSettings.JKGameExeFileName, FileMode.Open, FileAccess.Read);
+        }
+        SHA256 gameCrypt = new SHA256Managed();
+        hashValue = gameCrypt.ComputeHash(game);
+        game.Close();
+      }
+      catch
+      {
+        if (game != null)
+          game.Close();
+
+        myResult.status = "error";
+        args.Result = myResult;
+        return;
+      }
 
       System.Text.StringBuilder hexString = new System.Text.StringBuilder(hashValue.Length);
       for (int i = 0; i < hashValue.Length; i++)

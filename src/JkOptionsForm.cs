@@ -479,11 +479,11 @@ namespace JKLauncher
 
             try
             {
-                if (!Directory.Exists(this.activeLevelsFolder))
+                if (this.activeLevelsFolder != "" && !Directory.Exists(this.activeLevelsFolder))
                     Directory.CreateDirectory(this.activeLevelsFolder);
                 if (!Directory.Exists(this.levelsFolder))
                     Directory.CreateDirectory(this.levelsFolder);
-                if (!Directory.Exists(this.activeModsFolder))
+                if (this.activeModsFolder != "" && !Directory.Exists(this.activeModsFolder))
                     Directory.CreateDirectory(this.activeModsFolder);
                 if (!Directory.Exists(this.modsFolder))
                     Directory.CreateDirectory(this.modsFolder);
@@ -788,7 +788,7 @@ namespace JKLauncher
                 try
                 {
                     // Vanilla JK check
-                    Stream f = new FileStream(gameExe, FileMode.Open, FileAccess.Read);
+                    Stream f = new FileStream(unpatchedFile, FileMode.Open, FileAccess.Read);
                     byte[] hash;
                     SHA256 shaM = new SHA256Managed();
                     hash = shaM.ComputeHash(f);
@@ -816,10 +816,10 @@ namespace JKLauncher
                     return success;
                 }
             }
+            String currentFolder = Directory.GetCurrentDirectory();
             try
             {
                 // Set current folder to the temp folder
-                String currentFolder = Directory.GetCurrentDirectory();
                 String arg1 = GameEngineFileNames.jk;
                 String arg2 = GameEngineFileNames.jk;
                 Directory.SetCurrentDirectory(tempFolder);
@@ -837,6 +837,7 @@ namespace JKLauncher
             }
             catch
             {
+                Directory.SetCurrentDirectory(currentFolder);
                 return success;
             }
 

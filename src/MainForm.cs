@@ -575,6 +575,8 @@ namespace JKLauncher
                     {
                         this.OwnedForms[i].Hide();
                     }
+                    JKLauncherApp.motsOptionsWindow.Hide();
+                    JKLauncherApp.jkOptionsWindow.Hide();
                     Hide();
                     openJKLauncherToolStripMenuItem.Enabled = true;
                     closeJKLauncherToolStripMenuItem.Enabled = false;

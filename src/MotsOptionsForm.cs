@@ -906,9 +906,7 @@ namespace JKLauncher
             activeModsFolder = "";
             modsFolder = "";
 
-            // With no game program configured, the active folders stay "".
-            // Directory.CreateDirectory("") throws, so all four paths end up cleared, including
-            // the user data ones.
+            // With no game program configured, the active folders stay "" and are not created.
             if (JKLauncherApp.jklauncherSettings.MotSGameExeFileName != "")
             {
                 gameExe = JKLauncherApp.jklauncherSettings.MotSGameExeFileName;
@@ -928,7 +926,7 @@ namespace JKLauncher
 
             try
             {
-                if (!Directory.Exists(activeLevelsFolder))
+                if (activeLevelsFolder != "" && !Directory.Exists(activeLevelsFolder))
                 {
                     Directory.CreateDirectory(activeLevelsFolder);
                 }
@@ -938,7 +936,7 @@ namespace JKLauncher
                     Directory.CreateDirectory(levelsFolder);
                 }
 
-                if (!Directory.Exists(activeModsFolder))
+                if (activeModsFolder != "" && !Directory.Exists(activeModsFolder))
                 {
                     Directory.CreateDirectory(activeModsFolder);
                 }
@@ -1370,11 +1368,11 @@ namespace JKLauncher
 
             else
             {
-                // The backup already exists, but the live program must still hash as the original.
-                // Temp is then refilled from the backup.
+                // The backup already exists, and must still hash as the original. Temp is then
+                // refilled from the backup, whatever the live program holds.
                 try
                 {
-                    fileStream = new FileStream(gameExe, FileMode.Open, FileAccess.Read);
+                    fileStream = new FileStream(originalCopyOfMotsExeFile, FileMode.Open, FileAccess.Read);
                     rawChecksum = checksum.ComputeHash(fileStream);
                     fileStream.Close();
 
@@ -1399,7 +1397,7 @@ namespace JKLauncher
                     }
                     else
                     {
-                        // The MotS exe is already patched, or is a different version.
+                        // The backup is not the original MotS exe.
 
                         return patched;
                     }
@@ -1412,12 +1410,11 @@ namespace JKLauncher
 
 // Run UnofficialPatcher.exe in the temp folder.
 
+            // The current directory is saved so it can be restored after the patcher runs. It
+            // is process-wide and would otherwise stay pointed at temp.
+            string currentDirecory = Directory.GetCurrentDirectory();
             try
             {
-                // The current directory is saved so it can be restored after the patcher runs. It
-                // is process-wide and would otherwise stay pointed at temp.
-                string currentDirecory = Directory.GetCurrentDirectory();
-
                 // The same bare file name is passed for input and output, so the patcher works in
                 // place on the copy in temp. This only resolves because the current directory is
                 // set to tempPath just below.
@@ -1443,6 +1440,7 @@ namespace JKLauncher
             }
             catch
             {
+                Directory.SetCurrentDirectory(currentDirecory);
                 return patched;
             }
 

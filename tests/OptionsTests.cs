@@ -248,6 +248,55 @@ namespace JKLauncher.Tests
     }
 
     [Fact]
+    public void WithNoExeTheUserDataLevelsAndModsFoldersAreStillMade()
+    {
+      using (new JkOptionsForm())
+      using (new MotsOptionsForm())
+      {
+        Assert.True(Directory.Exists(Path.Combine(dir, "jk data", "levels")));
+        Assert.True(Directory.Exists(Path.Combine(dir, "mots data", "mods")));
+      }
+    }
+
+    [Fact]
+    public void AReplyWithoutTheUpdateNodesIsAnError()
+    {
+      JKLauncherApp.jklauncherSettings.JKGameExeFileName = Exe("Jedi Knight", "jk.exe", "placeholder");
+      // A patch server whose reply has no features, url or hash.
+      string url = "http://127.0.0.1:" + AddonsTests.FreePort() + "/";
+      HttpListener server = new HttpListener();
+      server.Prefixes.Add(url);
+      server.Start();
+      server.BeginGetContext(delegate(IAsyncResult request)
+      {
+        HttpListenerResponse response = server.EndGetContext(request).Response;
+        byte[] body = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?>\n<patchUpdate />\n");
+        response.OutputStream.Write(body, 0, body.Length);
+        response.Close();
+      }, null);
+      JKLauncherApp.jklauncherSettings.JKLauncherServer = url + "lister.php";
+      using (JkOptionsForm form = new JkOptionsForm())
+      {
+        form.ShowPatches();
+        Assert.Equal("Error reading the info.", Click(form, "patchesCheckButton"));
+        form.Hide();
+      }
+      server.Close();
+    }
+
+    [Fact]
+    public void CheckingAMovedExeIsAnError()
+    {
+      JKLauncherApp.jklauncherSettings.MotSGameExeFileName = Path.Combine(dir, "moved", "jkm.exe");
+      using (MotsOptionsForm form = new MotsOptionsForm())
+      {
+        form.ShowPatches();
+        Assert.Equal("Error reading the info.", Click(form, "patchesCheckButton"));
+        form.Hide();
+      }
+    }
+
+    [Fact]
     public void CheckShowsTheServersFeaturesAndTellsUpToDateByHash()
     {
       string exe = Exe("Jedi Knight", "jk.exe", PatchedExe("jk"));
