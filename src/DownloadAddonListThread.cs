@@ -76,6 +76,7 @@ namespace JKLauncher
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
+					rstream.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -100,6 +101,7 @@ namespace JKLauncher
 				// this method never saves it.
 				if (root.InnerText == currentVersion)
 				{
+					rstream.Close();
 					args.Result = "uptodate";
 					return;
 				}
@@ -157,6 +159,7 @@ namespace JKLauncher
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
+					rstream.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -178,6 +181,7 @@ namespace JKLauncher
 					//Check for CancellationPending
 					if (CancellationPending == true)
 					{
+						rstream.Close();
 						args.Cancel = true;
 						return;
 					}
@@ -195,6 +199,8 @@ namespace JKLauncher
 						resultInfo.author = node.SelectSingleNode("author").InnerText;
 						resultInfo.released = node.SelectSingleNode("released").InnerText;
 						string gametype = node.SelectSingleNode("gametype").InnerText;
+						// An unknown game type leaves no label, not the previous entry's.
+						resultInfo.gametype = "";
 
 						if (gametype == "sp")
 						{
@@ -218,7 +224,7 @@ namespace JKLauncher
 						}
 
 						resultInfo.screenshotUrl_01 = node.SelectSingleNode("screenshotUrl_01").InnerText;
-						resultInfo.screenshotUrl_02 = node.SelectSingleNode("screenshotUrl_01").InnerText;
+						resultInfo.screenshotUrl_02 = node.SelectSingleNode("screenshotUrl_02").InnerText;
 					}
 					catch
 					{
@@ -301,6 +307,7 @@ namespace JKLauncher
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
+					rstream.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -322,6 +329,7 @@ namespace JKLauncher
 				// Same stamp check as for levels, against the mod settings.
 				if (root.InnerText == currentVersion)
 				{
+					rstream.Close();
 					args.Result = "uptodate";
 					return;
 				}
@@ -376,6 +384,7 @@ namespace JKLauncher
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
+					rstream.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -395,6 +404,7 @@ namespace JKLauncher
 					//Check for CancellationPending
 					if (CancellationPending == true)
 					{
+						rstream.Close();
 						args.Cancel = true;
 						return;
 					}
@@ -411,6 +421,7 @@ namespace JKLauncher
 						resultInfo.author = node.SelectSingleNode("author").InnerText;
 						resultInfo.released = node.SelectSingleNode("released").InnerText;
 						string gametype = node.SelectSingleNode("gametype").InnerText;
+						resultInfo.gametype = "";
 
 						if (gametype == "item")
 						{
@@ -446,7 +457,7 @@ namespace JKLauncher
 						}
 
 						resultInfo.screenshotUrl_01 = node.SelectSingleNode("screenshotUrl_01").InnerText;
-						resultInfo.screenshotUrl_02 = node.SelectSingleNode("screenshotUrl_01").InnerText;
+						resultInfo.screenshotUrl_02 = node.SelectSingleNode("screenshotUrl_02").InnerText;
 						resultInfo.size = node.SelectSingleNode("size").InnerText;
 					}
 					catch

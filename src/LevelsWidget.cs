@@ -269,7 +269,7 @@ namespace JKLauncher
                 levelsDataGridViewJumpText = "";
             }
 
-            int currentRowIndex = levelsDataGridView.CurrentRow.Index;
+            int currentRowIndex = levelsDataGridView.CurrentRow == null ? -1 : levelsDataGridView.CurrentRow.Index;
 
             if (levelsDataGridViewJumpText == "")
             {
@@ -508,7 +508,7 @@ namespace JKLauncher
                     levelsProgressText = "Unable to refresh levels available for download; " +
                                          "JKLauncher Server did not respond.";
                 }
-                else if (result == "error")
+                else if (result == "error" || result == "Error")
                 {
                     levelsProgressText = "Unable to refresh levels available for download; " +
                                          "error reading the level info.";
@@ -585,10 +585,10 @@ namespace JKLauncher
 
                 unzipThreadInfo.zipFileName = e.Result;
 
-                // New packs go to the active folder only while it holds fewer than 64 .gob files,
-                // the same limit shown as "of 64 active". Beyond that they are unpacked into the
-                // inactive folder.
-                string[] levelNames = Directory.GetFiles(activeLevelsFolder, "*.gob");
+                // New packs go to the active folder only while it holds fewer than 64 pack files
+                // of this game, the same limit shown as "of 64 active". Beyond that they are
+                // unpacked into the inactive folder.
+                string[] levelNames = Directory.GetFiles(activeLevelsFolder, "*." + fileExtension);
 
                 if (levelNames.Length < 64)
                 {
@@ -1106,15 +1106,16 @@ namespace JKLauncher
         }
 
         /// <summary>
-        /// This acts on every row with Select set, whatever the current view or game. Files go to
-        /// the Recycle Bin, and the shell may show its own confirmation or error dialogs.
+        /// This acts on every row of this game with Select set, whatever the current view. Files go
+        /// to the Recycle Bin, and the shell may show its own confirmation or error dialogs. A file
+        /// the user keeps there leaves its row as it is.
         /// </summary>
         private void DeleteLevels()
         {
             string fileName;
             JKLauncherSettingsDataSet.LevelRow levelRow;
             JKLauncherSettingsDataSet.LevelRow[] levelRows = (JKLauncherSettingsDataSet.LevelRow[])
-                                                             JKLauncherApp.jklauncherSettingsDataSet.Level.Select("Select = true");
+                                                             JKLauncherApp.jklauncherSettingsDataSet.Level.Select("Game = '" + gameName + "' AND Select = true");
 
             // Rows are walked backwards because local-only rows are removed from the table.
             for (int i = levelRows.Length - 1; i >= 0; i--)
@@ -1126,7 +1127,7 @@ namespace JKLauncher
                 if (File.Exists(fileName))
                 {
                     FileSystem.DeleteFile(fileName, UIOption.AllDialogs,
-                    RecycleOption.SendToRecycleBin);
+                    RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
                 }
 
                 fileName = levelsFolder + "\\" + levelRow.File;
@@ -1134,7 +1135,12 @@ namespace JKLauncher
                 if (File.Exists(fileName))
                 {
                     FileSystem.DeleteFile(fileName, UIOption.AllDialogs,
-                    RecycleOption.SendToRecycleBin);
+                    RecycleOption.SendToRecycleBin, UICancelOption.DoNothing);
+                }
+
+                if (File.Exists(fileName) || File.Exists(activeLevelsFolder + "\\" + levelRow.File))
+                {
+                    continue;
                 }
 
                 if ((string)levelRow["Author"] == "<unavailable>")

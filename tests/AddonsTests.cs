@@ -116,6 +116,13 @@ namespace JKLauncher.Tests
       return Show(widget);
     }
 
+    private ModsWidget ShowMods()
+    {
+      ModsWidget widget = new ModsWidget();
+      widget.Init("mots", active, data, "goo", "MotS Mod Files (*.goo)|*.goo", Path.Combine(root, "userdata"), new Stopwatch());
+      return Show(widget);
+    }
+
     private static JKLauncherSettingsDataSet.LevelRow Level(string id)
     {
       return (JKLauncherSettingsDataSet.LevelRow)JKLauncherApp.jklauncherSettingsDataSet.Level.Rows.Find(id);
@@ -176,6 +183,28 @@ namespace JKLauncher.Tests
     }
 
     [Fact]
+    public void RepeatedChecksOfUnchangedStampsAllGetAnAnswer()
+    {
+      StartServer();
+      JKLauncherApp.jklauncherSettings.JkLevelsUpdate = "2024-05-01";
+      JKLauncherApp.jklauncherSettings.MotsModsUpdate = "2024-05-04";
+      LevelsWidget levels = ShowLevels("jk");
+      ModsWidget mods = ShowMods();
+      ((RadioButton)Find(levels, "levelsAvailableRadioButton")).Checked = true;
+      ((RadioButton)Find(mods, "modsAvailableRadioButton")).Checked = true;
+
+      // Two answers left open would hold both connections to the server and stop the third check.
+      for (int i = 0; i < 3; i++)
+      {
+        Click(levels, "levels", "RefreshButton");
+        Click(mods, "mods", "RefreshButton");
+      }
+
+      Assert.Equal("Levels available for download are up to date.", Text(levels, "levelsProgressTextBox"));
+      Assert.Equal("Mods available for download are up to date.", Text(mods, "modsProgressTextBox"));
+    }
+
+    [Fact]
     public void StoppedServerGivesTheErrorMessage()
     {
       JKLauncherApp.jklauncherSettings.JKLauncherServer = "http://127.0.0.1:" + FreePort() + "/lister.php";
@@ -185,6 +214,32 @@ namespace JKLauncher.Tests
       Click(widget, "levels", "RefreshButton");
 
       Assert.Equal("Unable to refresh levels available for download; JKLauncher Server did not respond.",
+                   Text(widget, "levelsProgressTextBox"));
+    }
+
+    [Fact]
+    public void AListRequestTheServerFailsGivesTheErrorMessage()
+    {
+      // A server that answers the stamp check with a new stamp and the list request with an error.
+      TcpListener fake = new TcpListener(IPAddress.Loopback, 0);
+      fake.Start();
+      new Thread(delegate()
+      {
+        foreach (string answer in new[] { "200 OK\r\n\r\n<update>new</update>", "500 Error\r\n\r\n" })
+          using (Socket client = fake.AcceptSocket())
+          {
+            client.Receive(new byte[4096]);
+            client.Send(System.Text.Encoding.ASCII.GetBytes("HTTP/1.0 " + answer));
+          }
+      }) { IsBackground = true }.Start();
+      JKLauncherApp.jklauncherSettings.JKLauncherServer = "http://127.0.0.1:" + ((IPEndPoint)fake.LocalEndpoint).Port + "/lister.php";
+      LevelsWidget widget = ShowLevels("jk");
+      ((RadioButton)Find(widget, "levelsAvailableRadioButton")).Checked = true;
+
+      Click(widget, "levels", "RefreshButton");
+      fake.Stop();
+
+      Assert.Equal("Unable to refresh levels available for download; error reading the level info.",
                    Text(widget, "levelsProgressTextBox"));
     }
 
@@ -251,6 +306,19 @@ namespace JKLauncher.Tests
       Assert.True(completed.Canceled);
       Assert.False(downloader.IsBusy);
       Assert.False(File.Exists(Path.Combine(data, "pack.zip")));
+    }
+
+    [Fact]
+    public void AKeyInAGridShowingNoRowsIsIgnored()
+    {
+      LevelsWidget levels = ShowLevels("jk");
+      ModsWidget mods = ShowMods();
+
+      foreach (DataGridView grid in new[] { Find(levels, "levelsDataGridView"), Find(mods, "modsDataGridView") })
+      {
+        ChatTests.Call(grid, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.A));
+        Assert.Null(grid.CurrentRow);
+      }
     }
 
     [Fact]

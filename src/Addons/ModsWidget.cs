@@ -213,7 +213,7 @@ namespace JKLauncher.Addons
             }
             else
                 this.modsDataGridViewJumpText = "";
-            int startJumpIndex = modsDataGridView.CurrentRow.Index;
+            int startJumpIndex = modsDataGridView.CurrentRow == null ? -1 : modsDataGridView.CurrentRow.Index;
             if (this.modsDataGridViewJumpText == "")
                 this.modsDataGridViewJumpOriginalRowIndex = startJumpIndex;
             // e.KeyValue is a virtual-key code cast straight to char, so only letter and digit
@@ -393,7 +393,7 @@ namespace JKLauncher.Addons
                     this.modsProgressText = "Unable to refresh mods available for download; JKLauncher Server did not respond.";
                 else if (state == "network error")
                     this.modsProgressText = "Unable to refresh mods available for download; JKLauncher Server did not respond.";
-                else if (state == "error")
+                else if (state == "error" || state == "Error")
                     this.modsProgressText = "Unable to refresh mods available for download; error reading the mod info.";
                 else if (JKLauncherApp.jklauncherSettingsDataSet.Mod.Count == 0)
                 {
@@ -463,10 +463,10 @@ namespace JKLauncher.Addons
                 ShowModsTab();
                 UnzipThreadInfo uzti;
                 uzti.zipFileName = e.Result;
-                // The active folder takes new mods only while it holds fewer than 64 .gob files;
-                // beyond that the mod goes into the inactive folder. modTargetFolder is kept so
-                // the unzip handler can set Active to match.
-                string[] activeFiles = Directory.GetFiles(this.activeModsFolder, "*.gob");
+                // The active folder takes new mods only while it holds fewer than 64 mod files of
+                // this game; beyond that the mod goes into the inactive folder. modTargetFolder is
+                // kept so the unzip handler can set Active to match.
+                string[] activeFiles = Directory.GetFiles(this.activeModsFolder, "*." + fileExtension);
                 if (activeFiles.Length < 64)
                     this.modTargetFolder = this.activeModsFolder;
                 else
@@ -874,24 +874,27 @@ namespace JKLauncher.Addons
         }
 
         /// <summary>
-        /// Acts on every row with Select true across all games and views, not only the visible
-        /// ones. Files go to the Recycle Bin with the system dialogs. Local-only rows are removed,
-        /// while server-listed rows stay as not had so they can be downloaded again.
+        /// Acts on every row of this game with Select true across all views, not only the visible
+        /// ones. Files go to the Recycle Bin with the system dialogs; a file the user keeps there
+        /// leaves its row as it is. Local-only rows are removed, while server-listed rows stay as
+        /// not had so they can be downloaded again.
         /// </summary>
         private void DeleteMods()
         {
             string modFileName;
             JKLauncherSettingsDataSet.ModRow delmodRow;
-            JKLauncherSettingsDataSet.ModRow[] delmodRows = (JKLauncherSettingsDataSet.ModRow[])JKLauncherApp.jklauncherSettingsDataSet.Mod.Select("Select = true");
+            JKLauncherSettingsDataSet.ModRow[] delmodRows = (JKLauncherSettingsDataSet.ModRow[])JKLauncherApp.jklauncherSettingsDataSet.Mod.Select("Game = '" + this.gameName + "' AND Select = true");
             for (int i = delmodRows.Length - 1; i >= 0; i--)
             {
                 delmodRow = delmodRows[i];
                 modFileName = this.activeModsFolder + "\\" + delmodRow.File;
                 if (File.Exists(modFileName))
-                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(modFileName, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(modFileName, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
                 modFileName = this.modsFolder + "\\" + delmodRow.File;
                 if (File.Exists(modFileName))
-                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(modFileName, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                    Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(modFileName, Microsoft.VisualBasic.FileIO.UIOption.AllDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin, Microsoft.VisualBasic.FileIO.UICancelOption.DoNothing);
+                if (File.Exists(modFileName) || File.Exists(this.activeModsFolder + "\\" + delmodRow.File))
+                    continue;
 
                 if ((string)delmodRow["Author"] == "<unavailable>")
                     JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Remove(delmodRow);
