@@ -55,6 +55,25 @@ namespace JKLauncher.Tests
       return port;
     }
 
+    // A web server that answers each request in turn with one of the given status lines and
+    // bodies ("200 OK\r\n\r\n<body>") and then closes; gives its address.
+    internal static string FakeServer(params string[] answers)
+    {
+      TcpListener fake = new TcpListener(IPAddress.Loopback, 0);
+      fake.Start();
+      new Thread(delegate()
+      {
+        foreach (string answer in answers)
+          using (Socket client = fake.AcceptSocket())
+          {
+            client.Receive(new byte[4096]);
+            client.Send(System.Text.Encoding.ASCII.GetBytes("HTTP/1.0 " + answer));
+          }
+        fake.Stop();
+      }) { IsBackground = true }.Start();
+      return "http://127.0.0.1:" + ((IPEndPoint)fake.LocalEndpoint).Port + "/";
+    }
+
     // Starts the stand-in and points the JKLauncherServer setting at it.
     private string StartServer()
     {
@@ -221,23 +240,11 @@ namespace JKLauncher.Tests
     public void AListRequestTheServerFailsGivesTheErrorMessage()
     {
       // A server that answers the stamp check with a new stamp and the list request with an error.
-      TcpListener fake = new TcpListener(IPAddress.Loopback, 0);
-      fake.Start();
-      new Thread(delegate()
-      {
-        foreach (string answer in new[] { "200 OK\r\n\r\n<update>new</update>", "500 Error\r\n\r\n" })
-          using (Socket client = fake.AcceptSocket())
-          {
-            client.Receive(new byte[4096]);
-            client.Send(System.Text.Encoding.ASCII.GetBytes("HTTP/1.0 " + answer));
-          }
-      }) { IsBackground = true }.Start();
-      JKLauncherApp.jklauncherSettings.JKLauncherServer = "http://127.0.0.1:" + ((IPEndPoint)fake.LocalEndpoint).Port + "/lister.php";
+      JKLauncherApp.jklauncherSettings.JKLauncherServer = FakeServer("200 OK\r\n\r\n<update>new</update>", "500 Error\r\n\r\n") + "lister.php";
       LevelsWidget widget = ShowLevels("jk");
       ((RadioButton)Find(widget, "levelsAvailableRadioButton")).Checked = true;
 
       Click(widget, "levels", "RefreshButton");
-      fake.Stop();
 
       Assert.Equal("Unable to refresh levels available for download; error reading the level info.",
                    Text(widget, "levelsProgressTextBox"));

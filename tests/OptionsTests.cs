@@ -263,25 +263,13 @@ namespace JKLauncher.Tests
     {
       JKLauncherApp.jklauncherSettings.JKGameExeFileName = Exe("Jedi Knight", "jk.exe", "placeholder");
       // A patch server whose reply has no features, url or hash.
-      string url = "http://127.0.0.1:" + AddonsTests.FreePort() + "/";
-      HttpListener server = new HttpListener();
-      server.Prefixes.Add(url);
-      server.Start();
-      server.BeginGetContext(delegate(IAsyncResult request)
-      {
-        HttpListenerResponse response = server.EndGetContext(request).Response;
-        byte[] body = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?>\n<patchUpdate />\n");
-        response.OutputStream.Write(body, 0, body.Length);
-        response.Close();
-      }, null);
-      JKLauncherApp.jklauncherSettings.JKLauncherServer = url + "lister.php";
+      JKLauncherApp.jklauncherSettings.JKLauncherServer = AddonsTests.FakeServer("200 OK\r\n\r\n<?xml version=\"1.0\"?>\n<patchUpdate />\n") + "lister.php";
       using (JkOptionsForm form = new JkOptionsForm())
       {
         form.ShowPatches();
         Assert.Equal("Error reading the info.", Click(form, "patchesCheckButton"));
         form.Hide();
       }
-      server.Close();
     }
 
     [Fact]
