@@ -18,10 +18,10 @@ namespace JKLauncher
 		{
 			WorkerReportsProgress = true;
 			WorkerSupportsCancellation = true;
-			DoWork += new DoWorkEventHandler(DownloadLevelListThread_DoWork);
+			DoWork += new DoWorkEventHandler(DownloadAddonListThread_DoWork);
 		}
 
-		private void DownloadLevelListThread_DoWork(object sender, DoWorkEventArgs args)
+		private void DownloadAddonListThread_DoWork(object sender, DoWorkEventArgs args)
 		{
 			DownloadAddonListThreadInfo info = (DownloadAddonListThreadInfo)args.Argument;
 
