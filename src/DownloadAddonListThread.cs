@@ -45,7 +45,7 @@ namespace JKLauncher
 			string tmpActiveFilePath;
 
 			HttpWebRequest req = null;
-			HttpWebResponse rstream = null;
+			HttpWebResponse response = null;
 			Stream istrm = null;
 
 			try
@@ -69,14 +69,14 @@ namespace JKLauncher
 
 				//Send the request
 				req = (HttpWebRequest)HttpWebRequest.Create(url);
-				rstream = (HttpWebResponse)req.GetResponse();
-				istrm = rstream.GetResponseStream();
+				response = (HttpWebResponse)req.GetResponse();
+				istrm = response.GetResponseStream();
 				xDoc.Load(istrm);
 
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
-					rstream.Close();
+					response.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -101,7 +101,7 @@ namespace JKLauncher
 				// this method never saves it.
 				if (root.InnerText == currentVersion)
 				{
-					rstream.Close();
+					response.Close();
 					args.Result = "uptodate";
 					return;
 				}
@@ -116,7 +116,7 @@ namespace JKLauncher
 				// them apart.
 				if (wex.Status == WebExceptionStatus.Timeout)
 				{
-					if (rstream != null) rstream.Close();
+					if (response != null) response.Close();
 					args.Result = "timeout";
 				}
 				else
@@ -128,13 +128,13 @@ namespace JKLauncher
 			}
 			catch
 			{
-				if (rstream != null) rstream.Close();
+				if (response != null) response.Close();
 				args.Result = "error";
 				return;
 			}
 
 			// Close the version-check response before the list request opens a new one.
-			if (rstream != null) rstream.Close();
+			if (response != null) response.Close();
 
 			//Create a new XmlDocument and load our XML from the webserver into it
 			try
@@ -152,14 +152,14 @@ namespace JKLauncher
 
 				//Send the request
 				req = (HttpWebRequest)HttpWebRequest.Create(url);
-				rstream = (HttpWebResponse)req.GetResponse();
-				istrm = rstream.GetResponseStream();
+				response = (HttpWebResponse)req.GetResponse();
+				istrm = response.GetResponseStream();
 				xDoc.Load(istrm);
 
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
-					rstream.Close();
+					response.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -181,7 +181,7 @@ namespace JKLauncher
 					//Check for CancellationPending
 					if (CancellationPending == true)
 					{
-						rstream.Close();
+						response.Close();
 						args.Cancel = true;
 						return;
 					}
@@ -264,7 +264,7 @@ namespace JKLauncher
 				args.Result = "Error";
 			}
 
-			if (rstream != null) rstream.Close();
+			if (response != null) response.Close();
 		}
 
 		private void GetModList(ref DoWorkEventArgs args)
@@ -276,7 +276,7 @@ namespace JKLauncher
 			string tmpActiveFilePath;
 
 			HttpWebRequest req = null;
-			HttpWebResponse rstream = null;
+			HttpWebResponse response = null;
 			Stream istrm = null;
 
 			try
@@ -300,14 +300,14 @@ namespace JKLauncher
 
 				//Send the request
 				req = (HttpWebRequest)HttpWebRequest.Create(url);
-				rstream = (HttpWebResponse)req.GetResponse();
-				istrm = rstream.GetResponseStream();
+				response = (HttpWebResponse)req.GetResponse();
+				istrm = response.GetResponseStream();
 				xDoc.Load(istrm);
 
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
-					rstream.Close();
+					response.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -329,7 +329,7 @@ namespace JKLauncher
 				// Same stamp check as for levels, against the mod settings.
 				if (root.InnerText == currentVersion)
 				{
-					rstream.Close();
+					response.Close();
 					args.Result = "uptodate";
 					return;
 				}
@@ -342,7 +342,7 @@ namespace JKLauncher
 			{
 				if (wex.Status == WebExceptionStatus.Timeout)
 				{
-					if (rstream != null) rstream.Close();
+					if (response != null) response.Close();
 					args.Result = "timeout";
 				}
 				else
@@ -354,12 +354,12 @@ namespace JKLauncher
 			}
 			catch
 			{
-				if (rstream != null) rstream.Close();
+				if (response != null) response.Close();
 				args.Result = "error";
 				return;
 			}
 
-			if (rstream != null) rstream.Close();
+			if (response != null) response.Close();
 
 			//Create a new XmlDocument and load our XML from the webserver into it
 			try
@@ -377,14 +377,14 @@ namespace JKLauncher
 
 				//Send the request
 				req = (HttpWebRequest)HttpWebRequest.Create(url);
-				rstream = (HttpWebResponse)req.GetResponse();
-				istrm = rstream.GetResponseStream();
+				response = (HttpWebResponse)req.GetResponse();
+				istrm = response.GetResponseStream();
 				xDoc.Load(istrm);
 
 				//Check for CancellationPending
 				if (CancellationPending == true)
 				{
-					rstream.Close();
+					response.Close();
 					args.Cancel = true;
 					return;
 				}
@@ -404,7 +404,7 @@ namespace JKLauncher
 					//Check for CancellationPending
 					if (CancellationPending == true)
 					{
-						rstream.Close();
+						response.Close();
 						args.Cancel = true;
 						return;
 					}
@@ -496,7 +496,7 @@ namespace JKLauncher
 				args.Result = "Error";
 			}
 
-			if (rstream != null) rstream.Close();
+			if (response != null) response.Close();
 		}
 	}
 }
