@@ -28,7 +28,7 @@ namespace JKLauncher
         private bool levelsAreDownloading = false;
         private bool levelDownloadingIsStopping = false;
         private DownloadAddonListThread levelsListerThread;
-        private FileDownloader levelsDownloaderThread;
+        private FileDownloader levelsDownloader;
         private UnzipThread levelsUnzipperThread;
         private UpdateDownloadCountThread levelsUpdateThread;
         private int localLevelSelectedCount;
@@ -112,12 +112,12 @@ namespace JKLauncher
             levelsUpdateThread.ProgressChanged += new ProgressChangedEventHandler(levelsUpdateThread_ProgressChanged);
             levelsUpdateThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(levelsUpdateThread_RunWorkerCompleted);
 
-            levelsDownloaderThread = new FileDownloader();
-            levelsDownloaderThread.DownloadCompleted +=
+            levelsDownloader = new FileDownloader();
+            levelsDownloader.DownloadCompleted +=
                 new EventHandler<FileDownloadCompletedEventArgs>(levelsDownloader_DownloadCompleted);
-            levelsDownloaderThread.DownloadProgressChanged +=
+            levelsDownloader.DownloadProgressChanged +=
                 new EventHandler<FileDownloadProgressChangedEventArgs>(levelsDownloader_DownloadProgressChanged);
-            levelsDownloaderThread.DownloadStatusChanged +=
+            levelsDownloader.DownloadStatusChanged +=
                 new EventHandler<FileDownloadStatusChangedEventArgs>(levelsDownloader_DownloadStatusChanged);
 
             levelsUnzipperThread = new UnzipThread();
@@ -398,14 +398,14 @@ namespace JKLauncher
                 levelsListerThread.CancelAsync();
                 ShowLevelsTab();
             }
-            else if (levelsDownloaderThread.IsBusy)
+            else if (levelsDownloader.IsBusy)
             {
                 levelsProgressText = "Stopping downloads...";
                 // Download and unzip errors that arrive after Stop are reported as "stopped"
                 // instead of moving on to the next pack.
                 levelDownloadingIsStopping = true;
 
-                levelsDownloaderThread.DownloadAsyncCancel();
+                levelsDownloader.DownloadAsyncCancel();
                 ShowLevelsTab();
             }
             else if (levelsUnzipperThread.IsBusy)
@@ -1178,7 +1178,7 @@ namespace JKLauncher
                     levelsProgressText = "Downloading: " + levelName;
                     ShowLevelsTab();
 
-                    levelsDownloaderThread.DownloadAsync(levelRow.URL, levelsFolder);
+                    levelsDownloader.DownloadAsync(levelRow.URL, levelsFolder);
                 }
                 catch
                 {

@@ -29,7 +29,7 @@ namespace JKLauncher.Addons
         private string modsProgressText;
         private int modDownloadProgressValue;
         private DownloadAddonListThread modsListerThread;
-        private FileDownloader modsDownloaderThread;
+        private FileDownloader modsDownloader;
         private UnzipThread modsUnzipperThread;
         private UpdateDownloadCountThread modsUpdateThread;
 
@@ -95,10 +95,10 @@ namespace JKLauncher.Addons
             this.modsUpdateThread = new UpdateDownloadCountThread();
             this.modsUpdateThread.ProgressChanged += new ProgressChangedEventHandler(modsUpdateThread_ProgressChanged);
             this.modsUpdateThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(modsUpdateThread_RunWorkerCompleted);
-            this.modsDownloaderThread = new FileDownloader();
-            this.modsDownloaderThread.DownloadCompleted += new EventHandler<FileDownloadCompletedEventArgs>(modsDownloader_DownloadCompleted);
-            this.modsDownloaderThread.DownloadProgressChanged += new EventHandler<FileDownloadProgressChangedEventArgs>(modsDownloader_DownloadProgressChanged);
-            this.modsDownloaderThread.DownloadStatusChanged += new EventHandler<FileDownloadStatusChangedEventArgs>(modsDownloader_DownloadStatusChanged);
+            this.modsDownloader = new FileDownloader();
+            this.modsDownloader.DownloadCompleted += new EventHandler<FileDownloadCompletedEventArgs>(modsDownloader_DownloadCompleted);
+            this.modsDownloader.DownloadProgressChanged += new EventHandler<FileDownloadProgressChangedEventArgs>(modsDownloader_DownloadProgressChanged);
+            this.modsDownloader.DownloadStatusChanged += new EventHandler<FileDownloadStatusChangedEventArgs>(modsDownloader_DownloadStatusChanged);
             this.modsUnzipperThread = new UnzipThread();
             this.modsUnzipperThread.ProgressChanged += new ProgressChangedEventHandler(modsUnzipperThread_ProgressChanged);
             this.modsUnzipperThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(modsUnzipperThread_RunWorkerCompleted);
@@ -321,11 +321,11 @@ namespace JKLauncher.Addons
                 this.modsListerThread.CancelAsync();
                 ShowModsTab();
             }
-            else if (this.modsDownloaderThread.IsBusy)
+            else if (this.modsDownloader.IsBusy)
             {
                 this.modsProgressText = "Stopping downloads...";
                 this.modDownloadingIsStopping = true;
-                this.modsDownloaderThread.DownloadAsyncCancel();
+                this.modsDownloader.DownloadAsyncCancel();
                 ShowModsTab();
             }
             else if (this.modsUnzipperThread.IsBusy)
@@ -924,7 +924,7 @@ namespace JKLauncher.Addons
                     this.modId = modRow.ID;
                     this.modsProgressText = "Downloading: " + this.modName;
                     ShowModsTab();
-                    modsDownloaderThread.DownloadAsync(modRow.URL, this.modsFolder);
+                    modsDownloader.DownloadAsync(modRow.URL, this.modsFolder);
                     break; // break to allow download to happen.  This function will resume later when the download is complete.
                 }
                 catch
