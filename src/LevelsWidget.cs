@@ -455,11 +455,11 @@ namespace JKLauncher
             else if (e.ProgressPercentage == 2)
             {
                 DownloadAddonListThreadResultInfo addonListThreadResultInfo = (DownloadAddonListThreadResultInfo)e.UserState;
-                bool levelIsActive = false;
+                bool levelIsSelected = false;
 
                 try
                 {
-                    JKLauncherApp.jklauncherSettingsDataSet.Level.AddLevelRow(levelIsActive,
+                    JKLauncherApp.jklauncherSettingsDataSet.Level.AddLevelRow(levelIsSelected,
                                     addonListThreadResultInfo.addonIsActive,
                                     addonListThreadResultInfo.addonIsLocal,
                                     addonListThreadResultInfo.name,

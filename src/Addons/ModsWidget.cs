@@ -361,12 +361,12 @@ namespace JKLauncher.Addons
             else if (e.ProgressPercentage == 2)
             {
                 DownloadAddonListThreadResultInfo mui = (DownloadAddonListThreadResultInfo)e.UserState;
-                bool addonIsHave = false;
+                bool modIsSelected = false;
                 try
                 {
-                    // Code 2 adds one server row with Have false. A duplicate key or other failure
+                    // Code 2 adds one server row, not selected. A duplicate key or other failure
                     // is swallowed, so one bad entry does not stop the list.
-                    JKLauncherApp.jklauncherSettingsDataSet.Mod.AddModRow(addonIsHave, mui.addonIsActive, mui.addonIsLocal, mui.name, mui.fileName, mui.description, mui.author, mui.released, "", mui.url, mui.id, mui.gametype, mui.size, this.gameName);
+                    JKLauncherApp.jklauncherSettingsDataSet.Mod.AddModRow(modIsSelected, mui.addonIsActive, mui.addonIsLocal, mui.name, mui.fileName, mui.description, mui.author, mui.released, "", mui.url, mui.id, mui.gametype, mui.size, this.gameName);
                 }
                 catch { }
             }
