@@ -352,21 +352,21 @@ namespace JKLauncher.Addons
                 DataRow[] modsAvailable = JKLauncherApp.jklauncherSettingsDataSet.Mod.Select("Game = '" + this.gameName + "' AND Author <> '<unavailable>'");
                 for (int i = modsAvailable.Length - 1; i >= 0; i--)
                     JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Remove(modsAvailable[i]);
-                DownloadAddonListUpdateThreadInfo mui = (DownloadAddonListUpdateThreadInfo)e.UserState;
+                DownloadAddonListUpdateThreadInfo addonListUpdateThreadInfo = (DownloadAddonListUpdateThreadInfo)e.UserState;
                 if (this.gameName == "jk")
-                    JKLauncherApp.jklauncherSettings.JkModsUpdate = mui.listUpdate;
+                    JKLauncherApp.jklauncherSettings.JkModsUpdate = addonListUpdateThreadInfo.listUpdate;
                 else
-                    JKLauncherApp.jklauncherSettings.MotsModsUpdate = mui.listUpdate;
+                    JKLauncherApp.jklauncherSettings.MotsModsUpdate = addonListUpdateThreadInfo.listUpdate;
             }
             else if (e.ProgressPercentage == 2)
             {
-                DownloadAddonListThreadResultInfo mui = (DownloadAddonListThreadResultInfo)e.UserState;
+                DownloadAddonListThreadResultInfo addonListThreadResultInfo = (DownloadAddonListThreadResultInfo)e.UserState;
                 bool modIsSelected = false;
                 try
                 {
                     // Code 2 adds one server row, not selected. A duplicate key or other failure
                     // is swallowed, so one bad entry does not stop the list.
-                    JKLauncherApp.jklauncherSettingsDataSet.Mod.AddModRow(modIsSelected, mui.addonIsActive, mui.addonIsLocal, mui.name, mui.fileName, mui.description, mui.author, mui.released, "", mui.url, mui.id, mui.gametype, mui.size, this.gameName);
+                    JKLauncherApp.jklauncherSettingsDataSet.Mod.AddModRow(modIsSelected, addonListThreadResultInfo.addonIsActive, addonListThreadResultInfo.addonIsLocal, addonListThreadResultInfo.name, addonListThreadResultInfo.fileName, addonListThreadResultInfo.description, addonListThreadResultInfo.author, addonListThreadResultInfo.released, "", addonListThreadResultInfo.url, addonListThreadResultInfo.id, addonListThreadResultInfo.gametype, addonListThreadResultInfo.size, this.gameName);
                 }
                 catch { }
             }
