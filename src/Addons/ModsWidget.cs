@@ -461,8 +461,8 @@ namespace JKLauncher.Addons
                 this.modsProgressText = "Unzipping: " + this.modName;
                 this.modDownloadProgressValue += 1; // increment progress bar after download completes and upzipping begins;
                 ShowModsTab();
-                UnzipThreadInfo uzti;
-                uzti.zipFileName = e.Result;
+                UnzipThreadInfo unzipThreadInfo;
+                unzipThreadInfo.zipFileName = e.Result;
                 // The active folder takes new mods only while it holds fewer than 64 mod files of
                 // this game; beyond that the mod goes into the inactive folder. modTargetFolder is
                 // kept so the unzip handler can set Active to match.
@@ -471,9 +471,9 @@ namespace JKLauncher.Addons
                     this.modTargetFolder = this.activeModsFolder;
                 else
                     this.modTargetFolder = this.modsFolder;
-                uzti.targetFolder = this.modTargetFolder;
-                uzti.fileExtension = fileExtension;
-                this.modsUnzipperThread.RunWorkerAsync(uzti);
+                unzipThreadInfo.targetFolder = this.modTargetFolder;
+                unzipThreadInfo.fileExtension = fileExtension;
+                this.modsUnzipperThread.RunWorkerAsync(unzipThreadInfo);
             }
         }
 
