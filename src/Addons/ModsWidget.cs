@@ -506,11 +506,11 @@ namespace JKLauncher.Addons
             {
                 // The row is looked up by modId, the primary key; if the row has since been
                 // removed, only the progress moves on.
-                DataRow modHAVE = JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Find(this.modId);
-                if (modHAVE != null)
+                DataRow modRow = JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Find(this.modId);
+                if (modRow != null)
                 {
-                    modHAVE["Active"] = (this.modTargetFolder == this.activeModsFolder);
-                    modHAVE["Have"] = true;
+                    modRow["Active"] = (this.modTargetFolder == this.activeModsFolder);
+                    modRow["Have"] = true;
                 }
                 this.modDownloadProgressValue += 1; // increment progress bar to complete the unzipping step
                 DownloadNextModSelection();
