@@ -610,7 +610,7 @@ namespace JKLauncher.Addons
             DataRow[] modsHave;
             string fileExtensionFilter;
             int numMods;
-            bool modWasSetInactive;
+            bool fileExists;
             try
             {
                 modListIsRefreshing = true;
@@ -627,7 +627,7 @@ namespace JKLauncher.Addons
                 this.modsProgressBar.Maximum = numMods;
                 ShowModsTab();
                 this.Refresh();
-                modWasSetInactive = false;
+                fileExists = false;
                 // Runs backwards because local-only rows ("<unavailable>" author) may be removed
                 // from the table while looping. A server-listed row whose file is gone is kept but
                 // marked not had and not active, so it can still be downloaded.
@@ -637,12 +637,10 @@ namespace JKLauncher.Addons
                     modDownloadProgressValue++;
                     ShowModsTab();
                     this.modsProgressTextBox.Refresh();
-                    // The name is reused as a found-the-file flag: true means the file is present
-                    // in either folder.
-                    modWasSetInactive = File.Exists(diActives.FullName + "\\" + modsHave[i]["File"]);
-                    if (!modWasSetInactive)
-                        modWasSetInactive = File.Exists(diInactives.FullName + "\\" + modsHave[i]["File"]);
-                    if (!modWasSetInactive)
+                    fileExists = File.Exists(diActives.FullName + "\\" + modsHave[i]["File"]);
+                    if (!fileExists)
+                        fileExists = File.Exists(diInactives.FullName + "\\" + modsHave[i]["File"]);
+                    if (!fileExists)
                     {
                         if ((string)modsHave[i]["Author"] == "<unavailable>")
                             JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Remove(modsHave[i]);
