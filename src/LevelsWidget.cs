@@ -57,18 +57,17 @@ namespace JKLauncher
             levelsDataGridView.Columns["Select"].Frozen = true;
             levelsDataGridView.Columns["Select"].MinimumWidth = 20;
             levelsDataGridView.Columns["Select"].SortMode = DataGridViewColumnSortMode.Automatic;
-            // Each of these three check columns is 4 * 5 + 20 + 3 = 43 pixels wide.
-            levelsDataGridView.Columns["Select"].Width = 4 * 5 + 20 + 3;
+            levelsDataGridView.Columns["Select"].Width = 43;
 
             levelsDataGridView.Columns["Active"].MinimumWidth = 20;
             levelsDataGridView.Columns["Active"].SortMode = DataGridViewColumnSortMode.Automatic;
-            levelsDataGridView.Columns["Active"].Width = 4 * 5 + 20 + 3;
+            levelsDataGridView.Columns["Active"].Width = 43;
 
             levelsDataGridView.Columns["Have"].DefaultCellStyle.BackColor = System.Drawing.SystemColors.ScrollBar;
             levelsDataGridView.Columns["Have"].MinimumWidth = 20;
             levelsDataGridView.Columns["Have"].ReadOnly = true;
             levelsDataGridView.Columns["Have"].SortMode = DataGridViewColumnSortMode.Automatic;
-            levelsDataGridView.Columns["Have"].Width = 4 * 5 + 20 + 3;
+            levelsDataGridView.Columns["Have"].Width = 43;
 
             levelsDataGridView.Columns["Name"].MinimumWidth = 25;
             levelsDataGridView.Columns["Name"].ReadOnly = true;
