@@ -639,7 +639,7 @@ namespace JKLauncher
 
                 if (levelRow != null)
                 {
-                    levelRow["Active"] = (levelTargetFolder == activeLevelsFolder) ? true : false;
+                    levelRow["Active"] = (levelTargetFolder == activeLevelsFolder);
                     levelRow["Have"] = true;
                 }
 
