@@ -844,7 +844,6 @@ namespace JKLauncher.Addons
                 string[] modFileNames = openFileDialog.FileNames;
                 string newFileName;
                 string destinationFolder = this.userDataFolder + "\\" + FileLocations.modsFolder;
-                // Counts come from Compute on the table, which needs the edits ended first.
                 FileInfo fileInfo;
                 string episodeName = "";
                 string gametype = "";
