@@ -29,7 +29,6 @@ namespace JKLauncher
             try
             {
                 XmlDocument doc = new XmlDocument();
-                string url = info.url;
                 // Cancellation is checked only once, before the load; a load already started runs
                 // to the end.
                 if (this.CancellationPending)
@@ -37,7 +36,7 @@ namespace JKLauncher
                     args.Cancel = true;
                     return;
                 }
-                doc.Load(url);
+                doc.Load(info.url);
             }
             catch
             {
