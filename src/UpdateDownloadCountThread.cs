@@ -41,9 +41,6 @@ namespace JKLauncher
             catch
             {
             }
-            finally
-            {
-            }
         }
 #endregion
     }
