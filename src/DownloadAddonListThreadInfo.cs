@@ -1,6 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
-using System.Security.Cryptography;
-
 namespace JKLauncher
 {
   struct DownloadAddonListThreadInfo

@@ -1,5 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
-
 namespace JKLauncher
 {
   struct UnzipThreadInfo

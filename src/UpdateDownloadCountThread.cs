@@ -1,6 +1,4 @@
-using Meebey.SmartIrc4net;
 using System.ComponentModel;
-using System.Security.Cryptography;
 using System.Xml;
 
 namespace JKLauncher
