@@ -28,7 +28,7 @@ namespace JKLauncher
         private bool levelsAreDownloading = false;
         private bool levelDownloadingIsStopping = false;
         private DownloadAddonListThread levelsListerThread;
-        private FileDownloader levelsDownloaderThread;
+        private FileDownloader levelsDownloader;
         private UnzipThread levelsUnzipperThread;
         private UpdateDownloadCountThread levelsUpdateThread;
         private int localLevelSelectedCount;
@@ -57,18 +57,17 @@ namespace JKLauncher
             levelsDataGridView.Columns["Select"].Frozen = true;
             levelsDataGridView.Columns["Select"].MinimumWidth = 20;
             levelsDataGridView.Columns["Select"].SortMode = DataGridViewColumnSortMode.Automatic;
-            // Each of these three check columns is 4 * 5 + 20 + 3 = 43 pixels wide.
-            levelsDataGridView.Columns["Select"].Width = 4 * 5 + 20 + 3;
+            levelsDataGridView.Columns["Select"].Width = 43;
 
             levelsDataGridView.Columns["Active"].MinimumWidth = 20;
             levelsDataGridView.Columns["Active"].SortMode = DataGridViewColumnSortMode.Automatic;
-            levelsDataGridView.Columns["Active"].Width = 4 * 5 + 20 + 3;
+            levelsDataGridView.Columns["Active"].Width = 43;
 
             levelsDataGridView.Columns["Have"].DefaultCellStyle.BackColor = System.Drawing.SystemColors.ScrollBar;
             levelsDataGridView.Columns["Have"].MinimumWidth = 20;
             levelsDataGridView.Columns["Have"].ReadOnly = true;
             levelsDataGridView.Columns["Have"].SortMode = DataGridViewColumnSortMode.Automatic;
-            levelsDataGridView.Columns["Have"].Width = 4 * 5 + 20 + 3;
+            levelsDataGridView.Columns["Have"].Width = 43;
 
             levelsDataGridView.Columns["Name"].MinimumWidth = 25;
             levelsDataGridView.Columns["Name"].ReadOnly = true;
@@ -112,12 +111,12 @@ namespace JKLauncher
             levelsUpdateThread.ProgressChanged += new ProgressChangedEventHandler(levelsUpdateThread_ProgressChanged);
             levelsUpdateThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(levelsUpdateThread_RunWorkerCompleted);
 
-            levelsDownloaderThread = new FileDownloader();
-            levelsDownloaderThread.DownloadCompleted +=
+            levelsDownloader = new FileDownloader();
+            levelsDownloader.DownloadCompleted +=
                 new EventHandler<FileDownloadCompletedEventArgs>(levelsDownloader_DownloadCompleted);
-            levelsDownloaderThread.DownloadProgressChanged +=
+            levelsDownloader.DownloadProgressChanged +=
                 new EventHandler<FileDownloadProgressChangedEventArgs>(levelsDownloader_DownloadProgressChanged);
-            levelsDownloaderThread.DownloadStatusChanged +=
+            levelsDownloader.DownloadStatusChanged +=
                 new EventHandler<FileDownloadStatusChangedEventArgs>(levelsDownloader_DownloadStatusChanged);
 
             levelsUnzipperThread = new UnzipThread();
@@ -398,14 +397,14 @@ namespace JKLauncher
                 levelsListerThread.CancelAsync();
                 ShowLevelsTab();
             }
-            else if (levelsDownloaderThread.IsBusy)
+            else if (levelsDownloader.IsBusy)
             {
                 levelsProgressText = "Stopping downloads...";
                 // Download and unzip errors that arrive after Stop are reported as "stopped"
                 // instead of moving on to the next pack.
                 levelDownloadingIsStopping = true;
 
-                levelsDownloaderThread.DownloadAsyncCancel();
+                levelsDownloader.DownloadAsyncCancel();
                 ShowLevelsTab();
             }
             else if (levelsUnzipperThread.IsBusy)
@@ -455,11 +454,11 @@ namespace JKLauncher
             else if (e.ProgressPercentage == 2)
             {
                 DownloadAddonListThreadResultInfo addonListThreadResultInfo = (DownloadAddonListThreadResultInfo)e.UserState;
-                bool levelIsActive = false;
+                bool levelIsSelected = false;
 
                 try
                 {
-                    JKLauncherApp.jklauncherSettingsDataSet.Level.AddLevelRow(levelIsActive,
+                    JKLauncherApp.jklauncherSettingsDataSet.Level.AddLevelRow(levelIsSelected,
                                     addonListThreadResultInfo.addonIsActive,
                                     addonListThreadResultInfo.addonIsLocal,
                                     addonListThreadResultInfo.name,
@@ -640,7 +639,7 @@ namespace JKLauncher
 
                 if (levelRow != null)
                 {
-                    levelRow["Active"] = (levelTargetFolder == activeLevelsFolder) ? true : false;
+                    levelRow["Active"] = (levelTargetFolder == activeLevelsFolder);
                     levelRow["Have"] = true;
                 }
 
@@ -1178,7 +1177,7 @@ namespace JKLauncher
                     levelsProgressText = "Downloading: " + levelName;
                     ShowLevelsTab();
 
-                    levelsDownloaderThread.DownloadAsync(levelRow.URL, levelsFolder);
+                    levelsDownloader.DownloadAsync(levelRow.URL, levelsFolder);
                 }
                 catch
                 {

@@ -1,6 +1,4 @@
-using Meebey.SmartIrc4net;
 using System.ComponentModel;
-using System.Security.Cryptography;
 using System.Xml;
 
 namespace JKLauncher
@@ -29,7 +27,6 @@ namespace JKLauncher
             try
             {
                 XmlDocument doc = new XmlDocument();
-                string url = info.url;
                 // Cancellation is checked only once, before the load; a load already started runs
                 // to the end.
                 if (this.CancellationPending)
@@ -37,12 +34,9 @@ namespace JKLauncher
                     args.Cancel = true;
                     return;
                 }
-                doc.Load(url);
+                doc.Load(info.url);
             }
             catch
-            {
-            }
-            finally
             {
             }
         }

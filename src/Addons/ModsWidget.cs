@@ -29,7 +29,7 @@ namespace JKLauncher.Addons
         private string modsProgressText;
         private int modDownloadProgressValue;
         private DownloadAddonListThread modsListerThread;
-        private FileDownloader modsDownloaderThread;
+        private FileDownloader modsDownloader;
         private UnzipThread modsUnzipperThread;
         private UpdateDownloadCountThread modsUpdateThread;
 
@@ -95,10 +95,10 @@ namespace JKLauncher.Addons
             this.modsUpdateThread = new UpdateDownloadCountThread();
             this.modsUpdateThread.ProgressChanged += new ProgressChangedEventHandler(modsUpdateThread_ProgressChanged);
             this.modsUpdateThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(modsUpdateThread_RunWorkerCompleted);
-            this.modsDownloaderThread = new FileDownloader();
-            this.modsDownloaderThread.DownloadCompleted += new EventHandler<FileDownloadCompletedEventArgs>(modsDownloader_DownloadCompleted);
-            this.modsDownloaderThread.DownloadProgressChanged += new EventHandler<FileDownloadProgressChangedEventArgs>(modsDownloader_DownloadProgressChanged);
-            this.modsDownloaderThread.DownloadStatusChanged += new EventHandler<FileDownloadStatusChangedEventArgs>(modsDownloader_DownloadStatusChanged);
+            this.modsDownloader = new FileDownloader();
+            this.modsDownloader.DownloadCompleted += new EventHandler<FileDownloadCompletedEventArgs>(modsDownloader_DownloadCompleted);
+            this.modsDownloader.DownloadProgressChanged += new EventHandler<FileDownloadProgressChangedEventArgs>(modsDownloader_DownloadProgressChanged);
+            this.modsDownloader.DownloadStatusChanged += new EventHandler<FileDownloadStatusChangedEventArgs>(modsDownloader_DownloadStatusChanged);
             this.modsUnzipperThread = new UnzipThread();
             this.modsUnzipperThread.ProgressChanged += new ProgressChangedEventHandler(modsUnzipperThread_ProgressChanged);
             this.modsUnzipperThread.RunWorkerCompleted += new RunWorkerCompletedEventHandler(modsUnzipperThread_RunWorkerCompleted);
@@ -321,11 +321,11 @@ namespace JKLauncher.Addons
                 this.modsListerThread.CancelAsync();
                 ShowModsTab();
             }
-            else if (this.modsDownloaderThread.IsBusy)
+            else if (this.modsDownloader.IsBusy)
             {
                 this.modsProgressText = "Stopping downloads...";
                 this.modDownloadingIsStopping = true;
-                this.modsDownloaderThread.DownloadAsyncCancel();
+                this.modsDownloader.DownloadAsyncCancel();
                 ShowModsTab();
             }
             else if (this.modsUnzipperThread.IsBusy)
@@ -352,21 +352,21 @@ namespace JKLauncher.Addons
                 DataRow[] modsAvailable = JKLauncherApp.jklauncherSettingsDataSet.Mod.Select("Game = '" + this.gameName + "' AND Author <> '<unavailable>'");
                 for (int i = modsAvailable.Length - 1; i >= 0; i--)
                     JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Remove(modsAvailable[i]);
-                DownloadAddonListUpdateThreadInfo mui = (DownloadAddonListUpdateThreadInfo)e.UserState;
+                DownloadAddonListUpdateThreadInfo addonListUpdateThreadInfo = (DownloadAddonListUpdateThreadInfo)e.UserState;
                 if (this.gameName == "jk")
-                    JKLauncherApp.jklauncherSettings.JkModsUpdate = mui.listUpdate;
+                    JKLauncherApp.jklauncherSettings.JkModsUpdate = addonListUpdateThreadInfo.listUpdate;
                 else
-                    JKLauncherApp.jklauncherSettings.MotsModsUpdate = mui.listUpdate;
+                    JKLauncherApp.jklauncherSettings.MotsModsUpdate = addonListUpdateThreadInfo.listUpdate;
             }
             else if (e.ProgressPercentage == 2)
             {
-                DownloadAddonListThreadResultInfo mui = (DownloadAddonListThreadResultInfo)e.UserState;
-                bool addonIsHave = false;
+                DownloadAddonListThreadResultInfo addonListThreadResultInfo = (DownloadAddonListThreadResultInfo)e.UserState;
+                bool modIsSelected = false;
                 try
                 {
-                    // Code 2 adds one server row with Have false. A duplicate key or other failure
+                    // Code 2 adds one server row, not selected. A duplicate key or other failure
                     // is swallowed, so one bad entry does not stop the list.
-                    JKLauncherApp.jklauncherSettingsDataSet.Mod.AddModRow(addonIsHave, mui.addonIsActive, mui.addonIsLocal, mui.name, mui.fileName, mui.description, mui.author, mui.released, "", mui.url, mui.id, mui.gametype, mui.size, this.gameName);
+                    JKLauncherApp.jklauncherSettingsDataSet.Mod.AddModRow(modIsSelected, addonListThreadResultInfo.addonIsActive, addonListThreadResultInfo.addonIsLocal, addonListThreadResultInfo.name, addonListThreadResultInfo.fileName, addonListThreadResultInfo.description, addonListThreadResultInfo.author, addonListThreadResultInfo.released, "", addonListThreadResultInfo.url, addonListThreadResultInfo.id, addonListThreadResultInfo.gametype, addonListThreadResultInfo.size, this.gameName);
                 }
                 catch { }
             }
@@ -461,8 +461,8 @@ namespace JKLauncher.Addons
                 this.modsProgressText = "Unzipping: " + this.modName;
                 this.modDownloadProgressValue += 1; // increment progress bar after download completes and upzipping begins;
                 ShowModsTab();
-                UnzipThreadInfo uzti;
-                uzti.zipFileName = e.Result;
+                UnzipThreadInfo unzipThreadInfo;
+                unzipThreadInfo.zipFileName = e.Result;
                 // The active folder takes new mods only while it holds fewer than 64 mod files of
                 // this game; beyond that the mod goes into the inactive folder. modTargetFolder is
                 // kept so the unzip handler can set Active to match.
@@ -471,9 +471,9 @@ namespace JKLauncher.Addons
                     this.modTargetFolder = this.activeModsFolder;
                 else
                     this.modTargetFolder = this.modsFolder;
-                uzti.targetFolder = this.modTargetFolder;
-                uzti.fileExtension = fileExtension;
-                this.modsUnzipperThread.RunWorkerAsync(uzti);
+                unzipThreadInfo.targetFolder = this.modTargetFolder;
+                unzipThreadInfo.fileExtension = fileExtension;
+                this.modsUnzipperThread.RunWorkerAsync(unzipThreadInfo);
             }
         }
 
@@ -506,11 +506,11 @@ namespace JKLauncher.Addons
             {
                 // The row is looked up by modId, the primary key; if the row has since been
                 // removed, only the progress moves on.
-                DataRow modHAVE = JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Find(this.modId);
-                if (modHAVE != null)
+                DataRow modRow = JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Find(this.modId);
+                if (modRow != null)
                 {
-                    modHAVE["Active"] = (this.modTargetFolder == this.activeModsFolder);
-                    modHAVE["Have"] = true;
+                    modRow["Active"] = (this.modTargetFolder == this.activeModsFolder);
+                    modRow["Have"] = true;
                 }
                 this.modDownloadProgressValue += 1; // increment progress bar to complete the unzipping step
                 DownloadNextModSelection();
@@ -610,7 +610,7 @@ namespace JKLauncher.Addons
             DataRow[] modsHave;
             string fileExtensionFilter;
             int numMods;
-            bool modWasSetInactive;
+            bool fileExists;
             try
             {
                 modListIsRefreshing = true;
@@ -627,7 +627,7 @@ namespace JKLauncher.Addons
                 this.modsProgressBar.Maximum = numMods;
                 ShowModsTab();
                 this.Refresh();
-                modWasSetInactive = false;
+                fileExists = false;
                 // Runs backwards because local-only rows ("<unavailable>" author) may be removed
                 // from the table while looping. A server-listed row whose file is gone is kept but
                 // marked not had and not active, so it can still be downloaded.
@@ -637,12 +637,10 @@ namespace JKLauncher.Addons
                     modDownloadProgressValue++;
                     ShowModsTab();
                     this.modsProgressTextBox.Refresh();
-                    // The name is reused as a found-the-file flag: true means the file is present
-                    // in either folder.
-                    modWasSetInactive = File.Exists(diActives.FullName + "\\" + modsHave[i]["File"]);
-                    if (!modWasSetInactive)
-                        modWasSetInactive = File.Exists(diInactives.FullName + "\\" + modsHave[i]["File"]);
-                    if (!modWasSetInactive)
+                    fileExists = File.Exists(diActives.FullName + "\\" + modsHave[i]["File"]);
+                    if (!fileExists)
+                        fileExists = File.Exists(diInactives.FullName + "\\" + modsHave[i]["File"]);
+                    if (!fileExists)
                     {
                         if ((string)modsHave[i]["Author"] == "<unavailable>")
                             JKLauncherApp.jklauncherSettingsDataSet.Mod.Rows.Remove(modsHave[i]);
@@ -846,7 +844,6 @@ namespace JKLauncher.Addons
                 string[] modFileNames = openFileDialog.FileNames;
                 string newFileName;
                 string destinationFolder = this.userDataFolder + "\\" + FileLocations.modsFolder;
-                // Counts come from Compute on the table, which needs the edits ended first.
                 FileInfo fileInfo;
                 string episodeName = "";
                 string gametype = "";
@@ -924,7 +921,7 @@ namespace JKLauncher.Addons
                     this.modId = modRow.ID;
                     this.modsProgressText = "Downloading: " + this.modName;
                     ShowModsTab();
-                    modsDownloaderThread.DownloadAsync(modRow.URL, this.modsFolder);
+                    modsDownloader.DownloadAsync(modRow.URL, this.modsFolder);
                     break; // break to allow download to happen.  This function will resume later when the download is complete.
                 }
                 catch
