@@ -1,10 +1,3 @@
-using System.Windows.Forms;
-using System.Net.Sockets;
-using System.Net.Mail;
-using System.Runtime.CompilerServices;
-using ICSharpCode.SharpZipLib.Zip;
-using JKLauncher.Properties;
-
 namespace JKLauncher
 {
     /// <summary>

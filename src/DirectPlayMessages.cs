@@ -1,8 +1,4 @@
-using System;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-using Meebey.SmartIrc4net;
 
 namespace JKLauncher
 {
