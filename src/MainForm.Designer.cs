@@ -9,11 +9,11 @@ namespace JKLauncher
 		private System.Windows.Forms.ToolStripMenuItem gameToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem gameHostGameToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem joinGameToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+		private System.Windows.Forms.ToolStripSeparator enterIPAddressToolStripSeparator;
 		private System.Windows.Forms.ToolStripMenuItem enterIPAddressToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem pasteIPAddressToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem copyIPAddressToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+		private System.Windows.Forms.ToolStripSeparator deleteIPAddressToolStripSeparator;
 		private System.Windows.Forms.ToolStripMenuItem deleteIPAddressToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem jKToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem jkGeneralOptionsToolStripMenuItem;
@@ -25,10 +25,10 @@ namespace JKLauncher
 		private System.Windows.Forms.ToolStripMenuItem motsLevelsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem motsModsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem motsPatchesToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem7;
+		private System.Windows.Forms.ToolStripSeparator optionsToolStripSeparator;
 		private System.Windows.Forms.ToolStripMenuItem skinsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem updateToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem2;
+		private System.Windows.Forms.ToolStripMenuItem JKLauncherOptionsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem jkInstallReinstallToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem aboutJKLauncherToolStripMenuItem;
@@ -38,7 +38,7 @@ namespace JKLauncher
 		private System.Windows.Forms.ToolStripMenuItem exitJKLauncherToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem openJKLauncherToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem closeJKLauncherToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+		private System.Windows.Forms.ToolStripSeparator openJKLauncherToolStripSeparator;
 		private System.Windows.Forms.ToolStripMenuItem showGameInfoToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem playerToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem copyPlayerAddressToolStripMenuItem;
@@ -51,16 +51,16 @@ namespace JKLauncher
 		private System.Windows.Forms.ContextMenuStrip chatServerLogContextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem chatServerLogCloseToolStripMenuItem;
 		private System.Windows.Forms.ContextMenuStrip chatPrivateMessageContextMenuStrip;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+		private System.Windows.Forms.ToolStripMenuItem chatPrivateMessageCloseToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem hostGameToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
+		private System.Windows.Forms.ToolStripSeparator exitJKLauncherToolStripSeparator;
 		private System.Windows.Forms.ToolStripMenuItem jkModsTrayIconToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem stopScanningToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem motsInstallReinstallToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem jkLevelsTrayIconToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem showPlayerInfoToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem8;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
+		private System.Windows.Forms.ToolStripSeparator copyPlayerAddressToolStripSeparator;
+		private System.Windows.Forms.ToolStripSeparator jkLevelsTrayIconToolStripSeparator;
 		private System.Windows.Forms.ToolStripMenuItem motsModsTrayIconToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem motsLevelsTrayIconToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem chatToolStripMenuItem;
@@ -69,8 +69,8 @@ namespace JKLauncher
 		private System.Windows.Forms.ToolStripMenuItem JoinChattingRoomToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem changeNicknameToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem ChatOptionsToolStripMenuItem;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem5;
-		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
+		private System.Windows.Forms.ToolStripSeparator changeNicknameToolStripSeparator;
+		private System.Windows.Forms.ToolStripSeparator updateToolStripSeparator;
 		
 		/// <summary>
 		/// Required designer variable.
@@ -103,30 +103,30 @@ namespace JKLauncher
 			this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.gamesAndPlayersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.chatRoomsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripSeparator();
-			this.optionsToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.optionsToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
+			this.JKLauncherOptionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.skinsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
+			this.updateToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.updateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.gameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.gameHostGameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.joinGameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.showGameInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+			this.enterIPAddressToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.enterIPAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.pasteIPAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyIPAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+			this.deleteIPAddressToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.deleteIPAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.playerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.showPlayerInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
+			this.copyPlayerAddressToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.copyPlayerAddressToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.chatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.JoinGamingRoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.JoinEditingRoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.JoinChattingRoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
+			this.changeNicknameToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.changeNicknameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ChatOptionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.jKToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -147,16 +147,16 @@ namespace JKLauncher
 			this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
 			this.trayContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.hostGameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
+			this.jkLevelsTrayIconToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.jkLevelsTrayIconToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.jkModsTrayIconToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.motsLevelsTrayIconToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.motsModsTrayIconToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+			this.openJKLauncherToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.openJKLauncherToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.closeJKLauncherToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.stopScanningToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+			this.exitJKLauncherToolStripSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.exitJKLauncherToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.chatAccountsTabContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.chatAccountsCloseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -167,7 +167,7 @@ namespace JKLauncher
 			this.chatServerLogContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.chatServerLogCloseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.chatPrivateMessageContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.chatPrivateMessageCloseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.mainMenuStrip.SuspendLayout();
 			this.mainFormSplitContainer.SuspendLayout();
 			this.trayContextMenuStrip.SuspendLayout();
@@ -200,10 +200,10 @@ namespace JKLauncher
 			this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.gamesAndPlayersToolStripMenuItem,
 									this.chatRoomsToolStripMenuItem,
-									this.toolStripMenuItem7,
-									this.optionsToolStripMenuItem2,
+									this.optionsToolStripSeparator,
+									this.JKLauncherOptionsToolStripMenuItem,
 									this.skinsToolStripMenuItem,
-									this.toolStripMenuItem6,
+									this.updateToolStripSeparator,
 									this.updateToolStripMenuItem});
 			this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
 			this.viewToolStripMenuItem.Size = new System.Drawing.Size(76, 20);
@@ -225,17 +225,17 @@ namespace JKLauncher
 			this.chatRoomsToolStripMenuItem.Text = "Show Chat Rooms";
 			this.chatRoomsToolStripMenuItem.Click += new System.EventHandler(this.chatRoomsToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem7
+			// optionsToolStripSeparator
 			// 
-			this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-			this.toolStripMenuItem7.Size = new System.Drawing.Size(195, 6);
+			this.optionsToolStripSeparator.Name = "optionsToolStripSeparator";
+			this.optionsToolStripSeparator.Size = new System.Drawing.Size(195, 6);
 			// 
-			// optionsToolStripMenuItem2
+			// JKLauncherOptionsToolStripMenuItem
 			// 
-			this.optionsToolStripMenuItem2.Name = "optionsToolStripMenuItem2";
-			this.optionsToolStripMenuItem2.Size = new System.Drawing.Size(198, 22);
-			this.optionsToolStripMenuItem2.Text = "Options";
-			this.optionsToolStripMenuItem2.Click += new System.EventHandler(this.JKLauncherOptionsToolStripMenuItem_Click);
+			this.JKLauncherOptionsToolStripMenuItem.Name = "JKLauncherOptionsToolStripMenuItem";
+			this.JKLauncherOptionsToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
+			this.JKLauncherOptionsToolStripMenuItem.Text = "Options";
+			this.JKLauncherOptionsToolStripMenuItem.Click += new System.EventHandler(this.JKLauncherOptionsToolStripMenuItem_Click);
 			// 
 			// skinsToolStripMenuItem
 			// 
@@ -245,11 +245,11 @@ namespace JKLauncher
 			this.skinsToolStripMenuItem.Visible = false;
 			this.skinsToolStripMenuItem.Click += new System.EventHandler(this.JKLauncherThemesToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem6
+			// updateToolStripSeparator
 			// 
-			this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-			this.toolStripMenuItem6.Size = new System.Drawing.Size(195, 6);
-			this.toolStripMenuItem6.Visible = false;
+			this.updateToolStripSeparator.Name = "updateToolStripSeparator";
+			this.updateToolStripSeparator.Size = new System.Drawing.Size(195, 6);
+			this.updateToolStripSeparator.Visible = false;
 			// 
 			// updateToolStripMenuItem
 			// 
@@ -265,11 +265,11 @@ namespace JKLauncher
 									this.gameHostGameToolStripMenuItem,
 									this.joinGameToolStripMenuItem,
 									this.showGameInfoToolStripMenuItem,
-									this.toolStripSeparator2,
+									this.enterIPAddressToolStripSeparator,
 									this.enterIPAddressToolStripMenuItem,
 									this.pasteIPAddressToolStripMenuItem,
 									this.copyIPAddressToolStripMenuItem,
-									this.toolStripSeparator1,
+									this.deleteIPAddressToolStripSeparator,
 									this.deleteIPAddressToolStripMenuItem});
 			this.gameToolStripMenuItem.Name = "gameToolStripMenuItem";
 			this.gameToolStripMenuItem.Size = new System.Drawing.Size(47, 20);
@@ -297,10 +297,10 @@ namespace JKLauncher
 			this.showGameInfoToolStripMenuItem.Text = "Show Game Details";
 			this.showGameInfoToolStripMenuItem.Click += new System.EventHandler(this.showGameInfoToolStripMenuItem_Click);
 			// 
-			// toolStripSeparator2
+			// enterIPAddressToolStripSeparator
 			// 
-			this.toolStripSeparator2.Name = "toolStripSeparator2";
-			this.toolStripSeparator2.Size = new System.Drawing.Size(167, 6);
+			this.enterIPAddressToolStripSeparator.Name = "enterIPAddressToolStripSeparator";
+			this.enterIPAddressToolStripSeparator.Size = new System.Drawing.Size(167, 6);
 			// 
 			// enterIPAddressToolStripMenuItem
 			// 
@@ -324,10 +324,10 @@ namespace JKLauncher
 			this.copyIPAddressToolStripMenuItem.Text = "Copy IP Address";
 			this.copyIPAddressToolStripMenuItem.Click += new System.EventHandler(this.copyIPAddressToolStripMenuItem_Click);
 			// 
-			// toolStripSeparator1
+			// deleteIPAddressToolStripSeparator
 			// 
-			this.toolStripSeparator1.Name = "toolStripSeparator1";
-			this.toolStripSeparator1.Size = new System.Drawing.Size(167, 6);
+			this.deleteIPAddressToolStripSeparator.Name = "deleteIPAddressToolStripSeparator";
+			this.deleteIPAddressToolStripSeparator.Size = new System.Drawing.Size(167, 6);
 			// 
 			// deleteIPAddressToolStripMenuItem
 			// 
@@ -341,7 +341,7 @@ namespace JKLauncher
 			// 
 			this.playerToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.showPlayerInfoToolStripMenuItem,
-									this.toolStripMenuItem8,
+									this.copyPlayerAddressToolStripSeparator,
 									this.copyPlayerAddressToolStripMenuItem});
 			this.playerToolStripMenuItem.Name = "playerToolStripMenuItem";
 			this.playerToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
@@ -354,10 +354,10 @@ namespace JKLauncher
 			this.showPlayerInfoToolStripMenuItem.Text = "Show Player Details";
 			this.showPlayerInfoToolStripMenuItem.Click += new System.EventHandler(this.showPlayerInfoToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem8
+			// copyPlayerAddressToolStripSeparator
 			// 
-			this.toolStripMenuItem8.Name = "toolStripMenuItem8";
-			this.toolStripMenuItem8.Size = new System.Drawing.Size(168, 6);
+			this.copyPlayerAddressToolStripSeparator.Name = "copyPlayerAddressToolStripSeparator";
+			this.copyPlayerAddressToolStripSeparator.Size = new System.Drawing.Size(168, 6);
 			// 
 			// copyPlayerAddressToolStripMenuItem
 			// 
@@ -373,7 +373,7 @@ namespace JKLauncher
 									this.JoinGamingRoomToolStripMenuItem,
 									this.JoinEditingRoomToolStripMenuItem,
 									this.JoinChattingRoomToolStripMenuItem,
-									this.toolStripMenuItem5,
+									this.changeNicknameToolStripSeparator,
 									this.changeNicknameToolStripMenuItem,
 									this.ChatOptionsToolStripMenuItem});
 			this.chatToolStripMenuItem.Name = "chatToolStripMenuItem";
@@ -401,10 +401,10 @@ namespace JKLauncher
 			this.JoinChattingRoomToolStripMenuItem.Text = "Join Chatting Room";
 			this.JoinChattingRoomToolStripMenuItem.Click += new System.EventHandler(this.showChattingRoomToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem5
+			// changeNicknameToolStripSeparator
 			// 
-			this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-			this.toolStripMenuItem5.Size = new System.Drawing.Size(171, 6);
+			this.changeNicknameToolStripSeparator.Name = "changeNicknameToolStripSeparator";
+			this.changeNicknameToolStripSeparator.Size = new System.Drawing.Size(171, 6);
 			// 
 			// changeNicknameToolStripMenuItem
 			// 
@@ -558,18 +558,18 @@ namespace JKLauncher
 			// 
 			this.trayContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.hostGameToolStripMenuItem,
-									this.toolStripMenuItem4,
+									this.jkLevelsTrayIconToolStripSeparator,
 									this.jkLevelsTrayIconToolStripMenuItem,
 									this.jkModsTrayIconToolStripMenuItem,
 									this.motsLevelsTrayIconToolStripMenuItem,
 									this.motsModsTrayIconToolStripMenuItem,
-									this.toolStripMenuItem1,
+									this.openJKLauncherToolStripSeparator,
 									this.openJKLauncherToolStripMenuItem,
 									this.closeJKLauncherToolStripMenuItem,
 									this.stopScanningToolStripMenuItem,
-									this.toolStripMenuItem3,
+									this.exitJKLauncherToolStripSeparator,
 									this.exitJKLauncherToolStripMenuItem});
-			this.trayContextMenuStrip.Name = "contextMenuStrip1";
+			this.trayContextMenuStrip.Name = "trayContextMenuStrip";
 			this.trayContextMenuStrip.Size = new System.Drawing.Size(185, 220);
 			this.trayContextMenuStrip.Text = "Exit JKLauncher";
 			this.trayContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.trayContextMenuStrip_Opening);
@@ -581,10 +581,10 @@ namespace JKLauncher
 			this.hostGameToolStripMenuItem.Text = "Host Game...";
 			this.hostGameToolStripMenuItem.Click += new System.EventHandler(this.hostGameToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem4
+			// jkLevelsTrayIconToolStripSeparator
 			// 
-			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-			this.toolStripMenuItem4.Size = new System.Drawing.Size(181, 6);
+			this.jkLevelsTrayIconToolStripSeparator.Name = "jkLevelsTrayIconToolStripSeparator";
+			this.jkLevelsTrayIconToolStripSeparator.Size = new System.Drawing.Size(181, 6);
 			// 
 			// jkLevelsTrayIconToolStripMenuItem
 			// 
@@ -614,10 +614,10 @@ namespace JKLauncher
 			this.motsModsTrayIconToolStripMenuItem.Text = "MotS Mods";
 			this.motsModsTrayIconToolStripMenuItem.Click += new System.EventHandler(this.motsModsTrayIconToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem1
+			// openJKLauncherToolStripSeparator
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(181, 6);
+			this.openJKLauncherToolStripSeparator.Name = "openJKLauncherToolStripSeparator";
+			this.openJKLauncherToolStripSeparator.Size = new System.Drawing.Size(181, 6);
 			// 
 			// openJKLauncherToolStripMenuItem
 			// 
@@ -640,10 +640,10 @@ namespace JKLauncher
 			this.stopScanningToolStripMenuItem.Text = "Stop Scanning";
 			this.stopScanningToolStripMenuItem.Click += new System.EventHandler(this.stopScanningToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem3
+			// exitJKLauncherToolStripSeparator
 			// 
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Size = new System.Drawing.Size(181, 6);
+			this.exitJKLauncherToolStripSeparator.Name = "exitJKLauncherToolStripSeparator";
+			this.exitJKLauncherToolStripSeparator.Size = new System.Drawing.Size(181, 6);
 			// 
 			// exitJKLauncherToolStripMenuItem
 			// 
@@ -656,7 +656,7 @@ namespace JKLauncher
 			// 
 			this.chatAccountsTabContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.chatAccountsCloseToolStripMenuItem});
-			this.chatAccountsTabContextMenuStrip.Name = "chatTabContextMenuStrip";
+			this.chatAccountsTabContextMenuStrip.Name = "chatAccountsTabContextMenuStrip";
 			this.chatAccountsTabContextMenuStrip.Size = new System.Drawing.Size(104, 26);
 			// 
 			// chatAccountsCloseToolStripMenuItem
@@ -669,7 +669,7 @@ namespace JKLauncher
 			// 
 			this.chatServerContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.chatServerLogoutToolStripMenuItem});
-			this.chatServerContextMenuStrip.Name = "chatTabContextMenuStrip";
+			this.chatServerContextMenuStrip.Name = "chatServerContextMenuStrip";
 			this.chatServerContextMenuStrip.Size = new System.Drawing.Size(111, 26);
 			// 
 			// chatServerLogoutToolStripMenuItem
@@ -682,7 +682,7 @@ namespace JKLauncher
 			// 
 			this.chatRoomContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.chatRoomCloseToolStripMenuItem});
-			this.chatRoomContextMenuStrip.Name = "chatTabContextMenuStrip";
+			this.chatRoomContextMenuStrip.Name = "chatRoomContextMenuStrip";
 			this.chatRoomContextMenuStrip.Size = new System.Drawing.Size(201, 26);
 			// 
 			// chatRoomCloseToolStripMenuItem
@@ -695,7 +695,7 @@ namespace JKLauncher
 			// 
 			this.chatServerLogContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 									this.chatServerLogCloseToolStripMenuItem});
-			this.chatServerLogContextMenuStrip.Name = "chatTabContextMenuStrip";
+			this.chatServerLogContextMenuStrip.Name = "chatServerLogContextMenuStrip";
 			this.chatServerLogContextMenuStrip.Size = new System.Drawing.Size(104, 26);
 			// 
 			// chatServerLogCloseToolStripMenuItem
@@ -707,15 +707,15 @@ namespace JKLauncher
 			// chatPrivateMessageContextMenuStrip
 			// 
 			this.chatPrivateMessageContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-									this.toolStripMenuItem2});
-			this.chatPrivateMessageContextMenuStrip.Name = "chatTabContextMenuStrip";
+									this.chatPrivateMessageCloseToolStripMenuItem});
+			this.chatPrivateMessageContextMenuStrip.Name = "chatPrivateMessageContextMenuStrip";
 			this.chatPrivateMessageContextMenuStrip.Size = new System.Drawing.Size(104, 26);
 			// 
-			// toolStripMenuItem2
+			// chatPrivateMessageCloseToolStripMenuItem
 			// 
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Size = new System.Drawing.Size(103, 22);
-			this.toolStripMenuItem2.Text = "Close";
+			this.chatPrivateMessageCloseToolStripMenuItem.Name = "chatPrivateMessageCloseToolStripMenuItem";
+			this.chatPrivateMessageCloseToolStripMenuItem.Size = new System.Drawing.Size(103, 22);
+			this.chatPrivateMessageCloseToolStripMenuItem.Text = "Close";
 			// 
 			// MainForm
 			// 

@@ -186,7 +186,7 @@ namespace JKLauncher.Tests
       MainForm mainForm = Start();
       try
       {
-        LobbyTests.Get<ToolStripMenuItem>(mainForm, "optionsToolStripMenuItem2").PerformClick();
+        LobbyTests.Get<ToolStripMenuItem>(mainForm, "JKLauncherOptionsToolStripMenuItem").PerformClick();
         JKLauncherOptionsForm optionsWindow = JKLauncherApp.JKLauncherOptionsWindow;
         Assert.True(optionsWindow.Visible);
         LobbyTests.Get<TextBox>(optionsWindow, "jklauncherServerTextBox").Text = "http://127.0.0.1:8080/lister.php";
