@@ -676,7 +676,7 @@ namespace JKLauncher
             {
                 // This is the inverse of the constructor's calculation. For example, 248 / 488 is
                 // about 0.508. DBNull or a null row is swallowed by the catch.
-                JKLauncherApp.jklauncherSettings.MainFormSplitterPercentage = (float)mainFormSplitContainer.SplitterDistance / (float)mainFormSplitContainer.Height;
+                JKLauncherApp.jklauncherSettings.MainFormSplitterPercentage = (float)mainFormSplitContainer.SplitterDistance / mainFormSplitContainer.Height;
             }
             catch
             {

@@ -33,7 +33,7 @@ namespace JKLauncher
     public static string GetRelativePathName(string absolutePathFileName, string relativeToPathName)
     {
       System.Text.StringBuilder path = new System.Text.StringBuilder(260);
-      bool result = PathRelativePathTo(path, relativeToPathName, FILE_ATTRIBUTE_DIRECTORY, absolutePathFileName, System.Convert.ToInt32(0));
+      PathRelativePathTo(path, relativeToPathName, FILE_ATTRIBUTE_DIRECTORY, absolutePathFileName, 0);
       return path.ToString();
     }
 
