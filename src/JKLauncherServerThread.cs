@@ -81,12 +81,12 @@ namespace JKLauncher
         XmlNodeList listOfPatchUpdate = xmlDoc.SelectNodes(@"/patchUpdate");
         try
         {
-          XmlNode pathUpdate = listOfPatchUpdate.Item(0);
+          XmlNode patchUpdate = listOfPatchUpdate.Item(0);
 
-          myResult.patchFeatures = pathUpdate.SelectSingleNode("features").InnerText;
+          myResult.patchFeatures = patchUpdate.SelectSingleNode("features").InnerText;
 
-          fileURL = pathUpdate.SelectSingleNode("url").InnerText;
-          myResult.patchExeHash = pathUpdate.SelectSingleNode("hash").InnerText;
+          fileURL = patchUpdate.SelectSingleNode("url").InnerText;
+          myResult.patchExeHash = patchUpdate.SelectSingleNode("hash").InnerText;
         }
         catch { throw; }
       }
@@ -177,15 +177,15 @@ namespace JKLauncher
             return;
           }
 
-          string downloadFileName = (myInput.game == "mots" ? JKLauncherApp.jklauncherSettings.MotsUserDataFolder : JKLauncherApp.jklauncherSettings.JkUserDataFolder) + @"\" + FileLocations.patchesFolder;
-          if (!Directory.Exists(downloadFileName))
+          string downloadFolder = (myInput.game == "mots" ? JKLauncherApp.jklauncherSettings.MotsUserDataFolder : JKLauncherApp.jklauncherSettings.JkUserDataFolder) + @"\" + FileLocations.patchesFolder;
+          if (!Directory.Exists(downloadFolder))
           {
-            Directory.CreateDirectory(downloadFileName);
+            Directory.CreateDirectory(downloadFolder);
           }
           try
           {
             FileDownloader myDownloader = new FileDownloader();
-            myDownloader.Download(fileURL, downloadFileName);
+            myDownloader.Download(fileURL, downloadFolder);
 
             myResult.patchFileName = myDownloader.DownloadingTo;
           }
@@ -199,10 +199,10 @@ namespace JKLauncher
           // unzip file
           try
           {
-            string tmpphile = downloadFileName + "\\" + "temp" + @"\";
-            if (!Directory.Exists(tmpphile))
+            string tempFolder = downloadFolder + "\\" + "temp" + @"\";
+            if (!Directory.Exists(tempFolder))
             {
-              Directory.CreateDirectory(tmpphile);
+              Directory.CreateDirectory(tempFolder);
             }
 
             using (ZipInputStream s = new ZipInputStream(File.OpenRead(myResult.patchFileName)))
@@ -211,11 +211,11 @@ namespace JKLauncher
               ZipEntry theEntry;
               while ((theEntry = s.GetNextEntry()) != null)
               {
-                string directoryName = Path.GetFileName(theEntry.Name);
-                if (directoryName == string.Empty)
+                string entryFileName = Path.GetFileName(theEntry.Name);
+                if (entryFileName == string.Empty)
                   continue;
 
-                string fileName = tmpphile + @"\" + directoryName;
+                string fileName = tempFolder + @"\" + entryFileName;
                 using (FileStream streamWriter = File.Create(fileName))
                 {
                   int size = 2048;
