@@ -24,19 +24,19 @@ namespace JKLauncher
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.jklauncherServerLabel = new System.Windows.Forms.Label();
             this.jklauncherServerTextBox = new System.Windows.Forms.TextBox();
             this.soundsAreEnabledCheckBox = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
-            // label1
+            // jklauncherServerLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(94, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "JKLauncher Server:";
+            this.jklauncherServerLabel.AutoSize = true;
+            this.jklauncherServerLabel.Location = new System.Drawing.Point(12, 15);
+            this.jklauncherServerLabel.Name = "jklauncherServerLabel";
+            this.jklauncherServerLabel.Size = new System.Drawing.Size(94, 13);
+            this.jklauncherServerLabel.TabIndex = 0;
+            this.jklauncherServerLabel.Text = "JKLauncher Server:";
             // 
             // jklauncherServerTextBox
             // 
@@ -62,7 +62,7 @@ namespace JKLauncher
             this.ClientSize = new System.Drawing.Size(472, 74);
             this.Controls.Add(this.soundsAreEnabledCheckBox);
             this.Controls.Add(this.jklauncherServerTextBox);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.jklauncherServerLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -78,7 +78,7 @@ namespace JKLauncher
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label jklauncherServerLabel;
         private System.Windows.Forms.TextBox jklauncherServerTextBox;
         private System.Windows.Forms.CheckBox soundsAreEnabledCheckBox;
     }

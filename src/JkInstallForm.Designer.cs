@@ -24,24 +24,24 @@ namespace JKLauncher
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.cdFolderLabel = new System.Windows.Forms.Label();
             this.cdFolderTextBox = new System.Windows.Forms.TextBox();
             this.cdFolderButton = new System.Windows.Forms.Button();
-            this.label2 = new System.Windows.Forms.Label();
+            this.installFolderLabel = new System.Windows.Forms.Label();
             this.installFolderTextBox = new System.Windows.Forms.TextBox();
             this.installFolderButton = new System.Windows.Forms.Button();
             this.installButton = new System.Windows.Forms.Button();
             this.statusLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // label1
+            // cdFolderLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(25, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "CD:";
+            this.cdFolderLabel.AutoSize = true;
+            this.cdFolderLabel.Location = new System.Drawing.Point(12, 15);
+            this.cdFolderLabel.Name = "cdFolderLabel";
+            this.cdFolderLabel.Size = new System.Drawing.Size(25, 13);
+            this.cdFolderLabel.TabIndex = 0;
+            this.cdFolderLabel.Text = "CD:";
             // 
             // cdFolderTextBox
             // 
@@ -60,14 +60,14 @@ namespace JKLauncher
             this.cdFolderButton.UseVisualStyleBackColor = true;
             this.cdFolderButton.Click += new System.EventHandler(this.cdFolderButton_Click);
             // 
-            // label2
+            // installFolderLabel
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 44);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(70, 13);
-            this.label2.TabIndex = 3;
-            this.label2.Text = "Install Folder:";
+            this.installFolderLabel.AutoSize = true;
+            this.installFolderLabel.Location = new System.Drawing.Point(12, 44);
+            this.installFolderLabel.Name = "installFolderLabel";
+            this.installFolderLabel.Size = new System.Drawing.Size(70, 13);
+            this.installFolderLabel.TabIndex = 3;
+            this.installFolderLabel.Text = "Install Folder:";
             // 
             // installFolderTextBox
             // 
@@ -112,10 +112,10 @@ namespace JKLauncher
             this.Controls.Add(this.installButton);
             this.Controls.Add(this.installFolderButton);
             this.Controls.Add(this.installFolderTextBox);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.installFolderLabel);
             this.Controls.Add(this.cdFolderButton);
             this.Controls.Add(this.cdFolderTextBox);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cdFolderLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -131,10 +131,10 @@ namespace JKLauncher
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label cdFolderLabel;
         private System.Windows.Forms.TextBox cdFolderTextBox;
         private System.Windows.Forms.Button cdFolderButton;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label installFolderLabel;
         private System.Windows.Forms.TextBox installFolderTextBox;
         private System.Windows.Forms.Button installFolderButton;
         private System.Windows.Forms.Button installButton;
