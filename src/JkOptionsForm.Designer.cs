@@ -19,8 +19,8 @@ namespace JKLauncher
             this.generalTabPage = new System.Windows.Forms.TabPage();
             this.jkUserDataPathButton = new System.Windows.Forms.Button();
             this.jkUserDataPathTextBox = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.userDataPathLabel = new System.Windows.Forms.Label();
+            this.gameExeLabel = new System.Windows.Forms.Label();
             this.jkGameExeTextBox = new System.Windows.Forms.TextBox();
             this.jkGameExeButton = new System.Windows.Forms.Button();
             this.jkWindowGuiCheckBox = new System.Windows.Forms.CheckBox();
@@ -49,13 +49,13 @@ namespace JKLauncher
             this.patchesTabPage = new System.Windows.Forms.TabPage();
             this.splitContainer6 = new System.Windows.Forms.SplitContainer();
             this.splitContainer8 = new System.Windows.Forms.SplitContainer();
-            this.label11 = new System.Windows.Forms.Label();
+            this.patchesInstalledDateLabel = new System.Windows.Forms.Label();
             this.patchesInstalledDateTextBox = new System.Windows.Forms.TextBox();
-            this.label7 = new System.Windows.Forms.Label();
+            this.patchesInstalledFeaturesLabel = new System.Windows.Forms.Label();
             this.patchesInstalledFeaturesTextBox = new System.Windows.Forms.TextBox();
-            this.label10 = new System.Windows.Forms.Label();
+            this.patchesCheckedDateLabel = new System.Windows.Forms.Label();
             this.patchesCheckedDateTextBox = new System.Windows.Forms.TextBox();
-            this.label9 = new System.Windows.Forms.Label();
+            this.patchesLatestFeaturesLabel = new System.Windows.Forms.Label();
             this.patchesLatestFeaturesTextBox = new System.Windows.Forms.TextBox();
             this.patchesProgressTextBox = new System.Windows.Forms.TextBox();
             this.patchesCheckButton = new System.Windows.Forms.Button();
@@ -94,8 +94,8 @@ namespace JKLauncher
             // 
             this.generalTabPage.Controls.Add(this.jkUserDataPathButton);
             this.generalTabPage.Controls.Add(this.jkUserDataPathTextBox);
-            this.generalTabPage.Controls.Add(this.label3);
-            this.generalTabPage.Controls.Add(this.label1);
+            this.generalTabPage.Controls.Add(this.userDataPathLabel);
+            this.generalTabPage.Controls.Add(this.gameExeLabel);
             this.generalTabPage.Controls.Add(this.jkGameExeTextBox);
             this.generalTabPage.Controls.Add(this.jkGameExeButton);
             this.generalTabPage.Controls.Add(this.jkWindowGuiCheckBox);
@@ -127,23 +127,23 @@ namespace JKLauncher
             this.jkUserDataPathTextBox.Size = new System.Drawing.Size(496, 20);
             this.jkUserDataPathTextBox.TabIndex = 8;
             // 
-            // label3
+            // userDataPathLabel
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(7, 325);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(73, 13);
-            this.label3.TabIndex = 7;
-            this.label3.Text = "JK User Data:";
+            this.userDataPathLabel.AutoSize = true;
+            this.userDataPathLabel.Location = new System.Drawing.Point(7, 325);
+            this.userDataPathLabel.Name = "userDataPathLabel";
+            this.userDataPathLabel.Size = new System.Drawing.Size(73, 13);
+            this.userDataPathLabel.TabIndex = 7;
+            this.userDataPathLabel.Text = "JK User Data:";
             // 
-            // label1
+            // gameExeLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(7, 11);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(62, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Game EXE:";
+            this.gameExeLabel.AutoSize = true;
+            this.gameExeLabel.Location = new System.Drawing.Point(7, 11);
+            this.gameExeLabel.Name = "gameExeLabel";
+            this.gameExeLabel.Size = new System.Drawing.Size(62, 13);
+            this.gameExeLabel.TabIndex = 0;
+            this.gameExeLabel.Text = "Game EXE:";
             // 
             // jkGameExeTextBox
             // 
@@ -438,27 +438,27 @@ namespace JKLauncher
             this.splitContainer8.Location = new System.Drawing.Point(0, 0);
             this.splitContainer8.Name = "splitContainer8";
             this.splitContainer8.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.splitContainer8.Panel1.Controls.Add(this.label11);
+            this.splitContainer8.Panel1.Controls.Add(this.patchesInstalledDateLabel);
             this.splitContainer8.Panel1.Controls.Add(this.patchesInstalledDateTextBox);
-            this.splitContainer8.Panel1.Controls.Add(this.label7);
+            this.splitContainer8.Panel1.Controls.Add(this.patchesInstalledFeaturesLabel);
             this.splitContainer8.Panel1.Controls.Add(this.patchesInstalledFeaturesTextBox);
-            this.splitContainer8.Panel2.Controls.Add(this.label10);
+            this.splitContainer8.Panel2.Controls.Add(this.patchesCheckedDateLabel);
             this.splitContainer8.Panel2.Controls.Add(this.patchesCheckedDateTextBox);
-            this.splitContainer8.Panel2.Controls.Add(this.label9);
+            this.splitContainer8.Panel2.Controls.Add(this.patchesLatestFeaturesLabel);
             this.splitContainer8.Panel2.Controls.Add(this.patchesLatestFeaturesTextBox);
             this.splitContainer8.Size = new System.Drawing.Size(618, 362);
             this.splitContainer8.SplitterDistance = 180;
             this.splitContainer8.TabIndex = 0;
             // 
-            // label11
+            // patchesInstalledDateLabel
             // 
-            this.label11.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(386, 6);
-            this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(49, 13);
-            this.label11.TabIndex = 5;
-            this.label11.Text = "Installed:";
+            this.patchesInstalledDateLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.patchesInstalledDateLabel.AutoSize = true;
+            this.patchesInstalledDateLabel.Location = new System.Drawing.Point(386, 6);
+            this.patchesInstalledDateLabel.Name = "patchesInstalledDateLabel";
+            this.patchesInstalledDateLabel.Size = new System.Drawing.Size(49, 13);
+            this.patchesInstalledDateLabel.TabIndex = 5;
+            this.patchesInstalledDateLabel.Text = "Installed:";
             // 
             // patchesInstalledDateTextBox
             // 
@@ -470,14 +470,14 @@ namespace JKLauncher
             this.patchesInstalledDateTextBox.TabIndex = 0;
             this.patchesInstalledDateTextBox.WordWrap = false;
             // 
-            // label7
+            // patchesInstalledFeaturesLabel
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(3, 6);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(124, 13);
-            this.label7.TabIndex = 1;
-            this.label7.Text = "Installed Patch Features:";
+            this.patchesInstalledFeaturesLabel.AutoSize = true;
+            this.patchesInstalledFeaturesLabel.Location = new System.Drawing.Point(3, 6);
+            this.patchesInstalledFeaturesLabel.Name = "patchesInstalledFeaturesLabel";
+            this.patchesInstalledFeaturesLabel.Size = new System.Drawing.Size(124, 13);
+            this.patchesInstalledFeaturesLabel.TabIndex = 1;
+            this.patchesInstalledFeaturesLabel.Text = "Installed Patch Features:";
             // 
             // patchesInstalledFeaturesTextBox
             // 
@@ -492,15 +492,15 @@ namespace JKLauncher
             this.patchesInstalledFeaturesTextBox.Size = new System.Drawing.Size(618, 155);
             this.patchesInstalledFeaturesTextBox.TabIndex = 1;
             // 
-            // label10
+            // patchesCheckedDateLabel
             // 
-            this.label10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(384, 6);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(53, 13);
-            this.label10.TabIndex = 3;
-            this.label10.Text = "Checked:";
+            this.patchesCheckedDateLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.patchesCheckedDateLabel.AutoSize = true;
+            this.patchesCheckedDateLabel.Location = new System.Drawing.Point(384, 6);
+            this.patchesCheckedDateLabel.Name = "patchesCheckedDateLabel";
+            this.patchesCheckedDateLabel.Size = new System.Drawing.Size(53, 13);
+            this.patchesCheckedDateLabel.TabIndex = 3;
+            this.patchesCheckedDateLabel.Text = "Checked:";
             // 
             // patchesCheckedDateTextBox
             // 
@@ -512,14 +512,14 @@ namespace JKLauncher
             this.patchesCheckedDateTextBox.TabIndex = 0;
             this.patchesCheckedDateTextBox.WordWrap = false;
             // 
-            // label9
+            // patchesLatestFeaturesLabel
             // 
-            this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(3, 6);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(114, 13);
-            this.label9.TabIndex = 1;
-            this.label9.Text = "Latest Patch Features:";
+            this.patchesLatestFeaturesLabel.AutoSize = true;
+            this.patchesLatestFeaturesLabel.Location = new System.Drawing.Point(3, 6);
+            this.patchesLatestFeaturesLabel.Name = "patchesLatestFeaturesLabel";
+            this.patchesLatestFeaturesLabel.Size = new System.Drawing.Size(114, 13);
+            this.patchesLatestFeaturesLabel.TabIndex = 1;
+            this.patchesLatestFeaturesLabel.Text = "Latest Patch Features:";
             // 
             // patchesLatestFeaturesTextBox
             // 
@@ -617,8 +617,8 @@ namespace JKLauncher
         private System.Windows.Forms.TabPage patchesTabPage;
         private System.Windows.Forms.Button jkUserDataPathButton;
         private System.Windows.Forms.TextBox jkUserDataPathTextBox;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label userDataPathLabel;
+        private System.Windows.Forms.Label gameExeLabel;
         private System.Windows.Forms.TextBox jkGameExeTextBox;
         private System.Windows.Forms.Button jkGameExeButton;
         private System.Windows.Forms.CheckBox jkWindowGuiCheckBox;
@@ -642,17 +642,17 @@ namespace JKLauncher
         private System.Windows.Forms.RadioButton jkVerbose2RadioButton;
         private System.Windows.Forms.SplitContainer splitContainer6;
         private System.Windows.Forms.SplitContainer splitContainer8;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label patchesInstalledFeaturesLabel;
         private System.Windows.Forms.TextBox patchesInstalledFeaturesTextBox;
-        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label patchesLatestFeaturesLabel;
         private System.Windows.Forms.TextBox patchesLatestFeaturesTextBox;
         private System.Windows.Forms.Button patchesInstallButton;
         private System.Windows.Forms.Button patchesRevertButton;
         private System.Windows.Forms.Button patchesCheckButton;
         private System.Windows.Forms.TextBox patchesCheckedDateTextBox;
-        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label patchesInstalledDateLabel;
         private System.Windows.Forms.TextBox patchesInstalledDateTextBox;
-        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label patchesCheckedDateLabel;
         private System.Windows.Forms.TextBox patchesProgressTextBox;
         private System.Windows.Forms.TabPage LevelsTabPage;
         private LevelsWidget LevelsWidget;

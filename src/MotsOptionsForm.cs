@@ -32,8 +32,8 @@ namespace JKLauncher
         private TabPage generalTabPage;
         private Button jkUserDataPathButton;
         private TextBox UserDataPathTextBox;
-        private Label label3;
-        private Label label1;
+        private Label userDataPathLabel;
+        private Label gameExeLabel;
         private TextBox GameExeTextBox;
         private Button jkGameExeButton;
         private CheckBox WindowGuiCheckBox;
@@ -62,13 +62,13 @@ namespace JKLauncher
         private TabPage patchesTabPage;
         private SplitContainer splitContainer6;
         private SplitContainer splitContainer8;
-        private Label label11;
+        private Label patchesInstalledDateLabel;
         private TextBox patchesInstalledDateTextBox;
-        private Label label7;
+        private Label patchesInstalledFeaturesLabel;
         private TextBox patchesInstalledFeaturesTextBox;
-        private Label label10;
+        private Label patchesCheckedDateLabel;
         private TextBox patchesCheckedDateTextBox;
-        private Label label9;
+        private Label patchesLatestFeaturesLabel;
         private TextBox patchesLatestFeaturesTextBox;
         private TextBox patchesProgressTextBox;
         private Button patchesCheckButton;
@@ -1570,8 +1570,8 @@ namespace JKLauncher
             generalTabPage = new TabPage();
             jkUserDataPathButton = new Button();
             UserDataPathTextBox = new TextBox();
-            label3 = new Label();
-            label1 = new Label();
+            userDataPathLabel = new Label();
+            gameExeLabel = new Label();
             GameExeTextBox = new TextBox();
             jkGameExeButton = new Button();
             WindowGuiCheckBox = new CheckBox();
@@ -1604,13 +1604,13 @@ namespace JKLauncher
             patchesTabPage = new TabPage();
             splitContainer6 = new SplitContainer();
             splitContainer8 = new SplitContainer();
-            label11 = new Label();
+            patchesInstalledDateLabel = new Label();
             patchesInstalledDateTextBox = new TextBox();
-            label7 = new Label();
+            patchesInstalledFeaturesLabel = new Label();
             patchesInstalledFeaturesTextBox = new TextBox();
-            label10 = new Label();
+            patchesCheckedDateLabel = new Label();
             patchesCheckedDateTextBox = new TextBox();
-            label9 = new Label();
+            patchesLatestFeaturesLabel = new Label();
             patchesLatestFeaturesTextBox = new TextBox();
             patchesProgressTextBox = new TextBox();
             patchesCheckButton = new Button();
@@ -1649,8 +1649,8 @@ namespace JKLauncher
             // 
             generalTabPage.Controls.Add(jkUserDataPathButton);
             generalTabPage.Controls.Add(UserDataPathTextBox);
-            generalTabPage.Controls.Add(label3);
-            generalTabPage.Controls.Add(label1);
+            generalTabPage.Controls.Add(userDataPathLabel);
+            generalTabPage.Controls.Add(gameExeLabel);
             generalTabPage.Controls.Add(GameExeTextBox);
             generalTabPage.Controls.Add(jkGameExeButton);
             generalTabPage.Controls.Add(WindowGuiCheckBox);
@@ -1682,23 +1682,23 @@ namespace JKLauncher
             UserDataPathTextBox.Size = new System.Drawing.Size(483, 20);
             UserDataPathTextBox.TabIndex = 8;
             // 
-            // label3
+            // userDataPathLabel
             // 
-            label3.AutoSize = true;
-            label3.Location = new System.Drawing.Point(7, 325);
-            label3.Name = "label3";
-            label3.Size = new System.Drawing.Size(86, 13);
-            label3.TabIndex = 7;
-            label3.Text = "MotS User Data:";
+            userDataPathLabel.AutoSize = true;
+            userDataPathLabel.Location = new System.Drawing.Point(7, 325);
+            userDataPathLabel.Name = "userDataPathLabel";
+            userDataPathLabel.Size = new System.Drawing.Size(86, 13);
+            userDataPathLabel.TabIndex = 7;
+            userDataPathLabel.Text = "MotS User Data:";
             // 
-            // label1
+            // gameExeLabel
             // 
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(7, 11);
-            label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(62, 13);
-            label1.TabIndex = 0;
-            label1.Text = "Game EXE:";
+            gameExeLabel.AutoSize = true;
+            gameExeLabel.Location = new System.Drawing.Point(7, 11);
+            gameExeLabel.Name = "gameExeLabel";
+            gameExeLabel.Size = new System.Drawing.Size(62, 13);
+            gameExeLabel.TabIndex = 0;
+            gameExeLabel.Text = "Game EXE:";
             // 
             // GameExeTextBox
             // 
@@ -2046,30 +2046,30 @@ namespace JKLauncher
             // 
             // splitContainer8.Panel1
             // 
-            splitContainer8.Panel1.Controls.Add(label11);
+            splitContainer8.Panel1.Controls.Add(patchesInstalledDateLabel);
             splitContainer8.Panel1.Controls.Add(patchesInstalledDateTextBox);
-            splitContainer8.Panel1.Controls.Add(label7);
+            splitContainer8.Panel1.Controls.Add(patchesInstalledFeaturesLabel);
             splitContainer8.Panel1.Controls.Add(patchesInstalledFeaturesTextBox);
             // 
             // splitContainer8.Panel2
             // 
-            splitContainer8.Panel2.Controls.Add(label10);
+            splitContainer8.Panel2.Controls.Add(patchesCheckedDateLabel);
             splitContainer8.Panel2.Controls.Add(patchesCheckedDateTextBox);
-            splitContainer8.Panel2.Controls.Add(label9);
+            splitContainer8.Panel2.Controls.Add(patchesLatestFeaturesLabel);
             splitContainer8.Panel2.Controls.Add(patchesLatestFeaturesTextBox);
             splitContainer8.Size = new System.Drawing.Size(618, 362);
             splitContainer8.SplitterDistance = 181;
             splitContainer8.TabIndex = 0;
             // 
-            // label11
+            // patchesInstalledDateLabel
             // 
-            label11.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            label11.AutoSize = true;
-            label11.Location = new System.Drawing.Point(386, 6);
-            label11.Name = "label11";
-            label11.Size = new System.Drawing.Size(49, 13);
-            label11.TabIndex = 5;
-            label11.Text = "Installed:";
+            patchesInstalledDateLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            patchesInstalledDateLabel.AutoSize = true;
+            patchesInstalledDateLabel.Location = new System.Drawing.Point(386, 6);
+            patchesInstalledDateLabel.Name = "patchesInstalledDateLabel";
+            patchesInstalledDateLabel.Size = new System.Drawing.Size(49, 13);
+            patchesInstalledDateLabel.TabIndex = 5;
+            patchesInstalledDateLabel.Text = "Installed:";
             // 
             // patchesInstalledDateTextBox
             // 
@@ -2081,14 +2081,14 @@ namespace JKLauncher
             patchesInstalledDateTextBox.TabIndex = 0;
             patchesInstalledDateTextBox.WordWrap = false;
             // 
-            // label7
+            // patchesInstalledFeaturesLabel
             // 
-            label7.AutoSize = true;
-            label7.Location = new System.Drawing.Point(3, 6);
-            label7.Name = "label7";
-            label7.Size = new System.Drawing.Size(124, 13);
-            label7.TabIndex = 1;
-            label7.Text = "Installed Patch Features:";
+            patchesInstalledFeaturesLabel.AutoSize = true;
+            patchesInstalledFeaturesLabel.Location = new System.Drawing.Point(3, 6);
+            patchesInstalledFeaturesLabel.Name = "patchesInstalledFeaturesLabel";
+            patchesInstalledFeaturesLabel.Size = new System.Drawing.Size(124, 13);
+            patchesInstalledFeaturesLabel.TabIndex = 1;
+            patchesInstalledFeaturesLabel.Text = "Installed Patch Features:";
             // 
             // patchesInstalledFeaturesTextBox
             // 
@@ -2101,15 +2101,15 @@ namespace JKLauncher
             patchesInstalledFeaturesTextBox.Size = new System.Drawing.Size(618, 156);
             patchesInstalledFeaturesTextBox.TabIndex = 1;
             // 
-            // label10
+            // patchesCheckedDateLabel
             // 
-            label10.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            label10.AutoSize = true;
-            label10.Location = new System.Drawing.Point(384, 6);
-            label10.Name = "label10";
-            label10.Size = new System.Drawing.Size(53, 13);
-            label10.TabIndex = 3;
-            label10.Text = "Checked:";
+            patchesCheckedDateLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            patchesCheckedDateLabel.AutoSize = true;
+            patchesCheckedDateLabel.Location = new System.Drawing.Point(384, 6);
+            patchesCheckedDateLabel.Name = "patchesCheckedDateLabel";
+            patchesCheckedDateLabel.Size = new System.Drawing.Size(53, 13);
+            patchesCheckedDateLabel.TabIndex = 3;
+            patchesCheckedDateLabel.Text = "Checked:";
             // 
             // patchesCheckedDateTextBox
             // 
@@ -2121,14 +2121,14 @@ namespace JKLauncher
             patchesCheckedDateTextBox.TabIndex = 0;
             patchesCheckedDateTextBox.WordWrap = false;
             // 
-            // label9
+            // patchesLatestFeaturesLabel
             // 
-            label9.AutoSize = true;
-            label9.Location = new System.Drawing.Point(3, 6);
-            label9.Name = "label9";
-            label9.Size = new System.Drawing.Size(114, 13);
-            label9.TabIndex = 1;
-            label9.Text = "Latest Patch Features:";
+            patchesLatestFeaturesLabel.AutoSize = true;
+            patchesLatestFeaturesLabel.Location = new System.Drawing.Point(3, 6);
+            patchesLatestFeaturesLabel.Name = "patchesLatestFeaturesLabel";
+            patchesLatestFeaturesLabel.Size = new System.Drawing.Size(114, 13);
+            patchesLatestFeaturesLabel.TabIndex = 1;
+            patchesLatestFeaturesLabel.Text = "Latest Patch Features:";
             // 
             // patchesLatestFeaturesTextBox
             // 
