@@ -30,12 +30,12 @@ namespace JKLauncher
 
         private TabControl OptionsTabControl;
         private TabPage generalTabPage;
-        private Button jkUserDataPathButton;
+        private Button UserDataPathButton;
         private TextBox UserDataPathTextBox;
         private Label userDataPathLabel;
         private Label gameExeLabel;
         private TextBox GameExeTextBox;
-        private Button jkGameExeButton;
+        private Button GameExeButton;
         private CheckBox WindowGuiCheckBox;
         private CheckBox StopScanningWhenGameEnteredCheckBox;
         private CheckBox CloseJKLauncherWhenGameStartsCheckBox;
@@ -1568,12 +1568,12 @@ namespace JKLauncher
         {
             OptionsTabControl = new TabControl();
             generalTabPage = new TabPage();
-            jkUserDataPathButton = new Button();
+            UserDataPathButton = new Button();
             UserDataPathTextBox = new TextBox();
             userDataPathLabel = new Label();
             gameExeLabel = new Label();
             GameExeTextBox = new TextBox();
-            jkGameExeButton = new Button();
+            GameExeButton = new Button();
             WindowGuiCheckBox = new CheckBox();
             StopScanningWhenGameEnteredCheckBox = new CheckBox();
             CloseJKLauncherWhenGameStartsCheckBox = new CheckBox();
@@ -1647,12 +1647,12 @@ namespace JKLauncher
             // 
             // generalTabPage
             // 
-            generalTabPage.Controls.Add(jkUserDataPathButton);
+            generalTabPage.Controls.Add(UserDataPathButton);
             generalTabPage.Controls.Add(UserDataPathTextBox);
             generalTabPage.Controls.Add(userDataPathLabel);
             generalTabPage.Controls.Add(gameExeLabel);
             generalTabPage.Controls.Add(GameExeTextBox);
-            generalTabPage.Controls.Add(jkGameExeButton);
+            generalTabPage.Controls.Add(GameExeButton);
             generalTabPage.Controls.Add(WindowGuiCheckBox);
             generalTabPage.Controls.Add(StopScanningWhenGameEnteredCheckBox);
             generalTabPage.Controls.Add(CloseJKLauncherWhenGameStartsCheckBox);
@@ -1665,15 +1665,15 @@ namespace JKLauncher
             generalTabPage.Text = "General";
             generalTabPage.UseVisualStyleBackColor = true;
             // 
-            // jkUserDataPathButton
+            // UserDataPathButton
             // 
-            jkUserDataPathButton.Location = new System.Drawing.Point(588, 320);
-            jkUserDataPathButton.Name = "jkUserDataPathButton";
-            jkUserDataPathButton.Size = new System.Drawing.Size(28, 23);
-            jkUserDataPathButton.TabIndex = 9;
-            jkUserDataPathButton.Text = "...";
-            jkUserDataPathButton.UseVisualStyleBackColor = true;
-            jkUserDataPathButton.Click += new EventHandler(UserDataPathButton_Click);
+            UserDataPathButton.Location = new System.Drawing.Point(588, 320);
+            UserDataPathButton.Name = "UserDataPathButton";
+            UserDataPathButton.Size = new System.Drawing.Size(28, 23);
+            UserDataPathButton.TabIndex = 9;
+            UserDataPathButton.Text = "...";
+            UserDataPathButton.UseVisualStyleBackColor = true;
+            UserDataPathButton.Click += new EventHandler(UserDataPathButton_Click);
             // 
             // UserDataPathTextBox
             // 
@@ -1707,15 +1707,15 @@ namespace JKLauncher
             GameExeTextBox.Size = new System.Drawing.Size(507, 20);
             GameExeTextBox.TabIndex = 1;
             // 
-            // jkGameExeButton
+            // GameExeButton
             // 
-            jkGameExeButton.Location = new System.Drawing.Point(588, 6);
-            jkGameExeButton.Name = "jkGameExeButton";
-            jkGameExeButton.Size = new System.Drawing.Size(28, 23);
-            jkGameExeButton.TabIndex = 2;
-            jkGameExeButton.Text = "...";
-            jkGameExeButton.UseVisualStyleBackColor = true;
-            jkGameExeButton.Click += new EventHandler(GameExeButton_Click);
+            GameExeButton.Location = new System.Drawing.Point(588, 6);
+            GameExeButton.Name = "GameExeButton";
+            GameExeButton.Size = new System.Drawing.Size(28, 23);
+            GameExeButton.TabIndex = 2;
+            GameExeButton.Text = "...";
+            GameExeButton.UseVisualStyleBackColor = true;
+            GameExeButton.Click += new EventHandler(GameExeButton_Click);
             // 
             // WindowGuiCheckBox
             // 

@@ -241,7 +241,7 @@ namespace JKLauncher.Tests
       {
         form.ShowGeneralOptions();
         Find<TextBox>(form, "GameExeTextBox").Text = Path.Combine(dir, "missing.exe");
-        BrowseAndCancel(form, "jkGameExeButton");
+        BrowseAndCancel(form, "GameExeButton");
         Assert.Equal("(Unchecked)", Find<TextBox>(form, "patchesInstalledDateTextBox").Text);
         form.Hide();
       }
