@@ -73,12 +73,12 @@ namespace JKLauncher
 
         private void BrowseFolder(String description, TextBox folderTextBox)
         {
-            FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
-            folderBrowserDialog1.Description = description;
-            folderBrowserDialog1.SelectedPath = folderTextBox.Text;
-            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            folderBrowserDialog.Description = description;
+            folderBrowserDialog.SelectedPath = folderTextBox.Text;
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                folderTextBox.Text = folderBrowserDialog1.SelectedPath;
+                folderTextBox.Text = folderBrowserDialog.SelectedPath;
             }
         }
     }

@@ -61,37 +61,37 @@ namespace JKLauncher
             {
                 this.jkGameExeTextBox.Text = "";
 
-                String key = null;
-                RegistryKeyAndField[] p = JKLauncherApp.registryJK.PotentialJKExeRegistrySettings;
+                String path = null;
+                RegistryKeyAndField[] keyAndFields = JKLauncherApp.registryJK.PotentialJKExeRegistrySettings;
                 for (Int32 i = 0; i < 4; i++)
                 {
-                    key = (String)Registry.GetValue(p[i].key, p[i].field, "empty");
-                    if ((key != null) && (key != "empty"))
+                    path = (String)Registry.GetValue(keyAndFields[i].key, keyAndFields[i].field, "empty");
+                    if ((path != null) && (path != "empty"))
                     {
                         if (i == 1)
                         {
-                            key += "\\" + GameEngineFileNames.jk;
+                            path += "\\" + GameEngineFileNames.jk;
                         }
                         if (i == 2 || i == 3)
                         {
-                            String gogInstallPath = (String)Registry.GetValue(p[4].key, p[4].field, "empty");
-                            if ((gogInstallPath != null) && (gogInstallPath != "empty"))
+                            String exeFileName = (String)Registry.GetValue(keyAndFields[4].key, keyAndFields[4].field, "empty");
+                            if ((exeFileName != null) && (exeFileName != "empty"))
                             {
-                                key += "\\" + gogInstallPath;
+                                path += "\\" + exeFileName;
                             }
                             else
                             {
-                                key += "\\" + GameEngineFileNames.jk;
+                                path += "\\" + GameEngineFileNames.jk;
                             }
                         }
                         try
                         {
-                            FileInfo f = new FileInfo(key);
+                            FileInfo f = new FileInfo(path);
                             if (f.Exists)
                             {
-                                key = Path.GetFullPath(key);
-                                this.jkGameExeTextBox.Text = key;
-                                JKLauncherApp.jklauncherSettings.JKGameExeFileName = key;
+                                path = Path.GetFullPath(path);
+                                this.jkGameExeTextBox.Text = path;
+                                JKLauncherApp.jklauncherSettings.JKGameExeFileName = path;
                                 break;
                             }
                         }
@@ -302,22 +302,22 @@ namespace JKLauncher
 
         private void jkGameExeButton_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1;
-            openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Title = "Jedi Knight Game EXE";
+            OpenFileDialog gameExeDialog;
+            gameExeDialog = new OpenFileDialog();
+            gameExeDialog.Title = "Jedi Knight Game EXE";
             if (this.jkGameExeTextBox.Text != null)
             {
                 if (this.jkGameExeTextBox.Text != "")
                 {
-                    openFileDialog1.FileName = this.jkGameExeTextBox.Text;
+                    gameExeDialog.FileName = this.jkGameExeTextBox.Text;
                 }
             }
-            openFileDialog1.Filter = "Executable files (*.exe)|*.exe";
-            openFileDialog1.FilterIndex = 1;
-            openFileDialog1.CheckFileExists = true;
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            gameExeDialog.Filter = "Executable files (*.exe)|*.exe";
+            gameExeDialog.FilterIndex = 1;
+            gameExeDialog.CheckFileExists = true;
+            if (gameExeDialog.ShowDialog() == DialogResult.OK)
             {
-                this.jkGameExeTextBox.Text = openFileDialog1.FileName;
+                this.jkGameExeTextBox.Text = gameExeDialog.FileName;
             } 
             this.InitGameEngineFileNames();
             this.CheckExe("", "(Unknown.)");
@@ -521,27 +521,27 @@ namespace JKLauncher
 
         private String SetUserDataPathViaBrowseWindow(String description, String userDataFolder, ref TextBox userDataTextBox, String fileExtension)
         {
-            FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
-            folderBrowserDialog1.Description = description;
-            folderBrowserDialog1.RootFolder = Environment.SpecialFolder.Desktop;
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            folderBrowserDialog.Description = description;
+            folderBrowserDialog.RootFolder = Environment.SpecialFolder.Desktop;
             if (userDataFolder != "")
             {
-                folderBrowserDialog1.SelectedPath = userDataFolder;
+                folderBrowserDialog.SelectedPath = userDataFolder;
             }
 
-            DialogResult dr = folderBrowserDialog1.ShowDialog();
+            DialogResult dr = folderBrowserDialog.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                if (userDataTextBox.Text != folderBrowserDialog1.SelectedPath)
+                if (userDataTextBox.Text != folderBrowserDialog.SelectedPath)
                 {
                     DirectoryInfo di;
                     String previousUserDataRootPath = userDataTextBox.Text;
                     String previousLevelsPath = userDataTextBox.Text + "\\" + FileLocations.levelsFolder;
                     String previousModsPath = userDataTextBox.Text + "\\" + FileLocations.modsFolder;
                     
-                    String newUserDataRootPath = folderBrowserDialog1.SelectedPath;
-                    String newLevelsPath = folderBrowserDialog1.SelectedPath + "\\" + FileLocations.levelsFolder;
-                    String newModsPath = folderBrowserDialog1.SelectedPath + "\\" + FileLocations.modsFolder;
+                    String newUserDataRootPath = folderBrowserDialog.SelectedPath;
+                    String newLevelsPath = folderBrowserDialog.SelectedPath + "\\" + FileLocations.levelsFolder;
+                    String newModsPath = folderBrowserDialog.SelectedPath + "\\" + FileLocations.modsFolder;
 
                     // Create the folder (if it doesn't exist), move levels from old path to new path,
                     // send any levels in old path to the recycle bin if they already exist in the new path,
@@ -611,9 +611,9 @@ namespace JKLauncher
                 }
                 
                 // Update UI textbox
-                userDataTextBox.Text = folderBrowserDialog1.SelectedPath;
+                userDataTextBox.Text = folderBrowserDialog.SelectedPath;
                 
-                return folderBrowserDialog1.SelectedPath;
+                return folderBrowserDialog.SelectedPath;
 
             }
             else
@@ -739,8 +739,8 @@ namespace JKLauncher
             }
             String patchesFolder = JKLauncherApp.jklauncherSettings.JkUserDataFolder + "\\" + FileLocations.patchesFolder + "\\";
             String tempFolder = patchesFolder + "temp\\";
-            String tempSpeakFile = tempFolder + "UnofficialPatcher.exe";
-            if (!File.Exists(tempSpeakFile))
+            String unofficialPatcherFile = tempFolder + "UnofficialPatcher.exe";
+            if (!File.Exists(unofficialPatcherFile))
             {
                 // No patch to apply
                 return success;
@@ -820,14 +820,14 @@ namespace JKLauncher
             try
             {
                 // Set current folder to the temp folder
-                String arg1 = GameEngineFileNames.jk;
-                String arg2 = GameEngineFileNames.jk;
+                String oldExeBinary = GameEngineFileNames.jk;
+                String newExeBinary = GameEngineFileNames.jk;
                 Directory.SetCurrentDirectory(tempFolder);
 
                 Process process = new Process();
                 // Configure the process using the StartInfo properties.
-                process.StartInfo.FileName = tempSpeakFile;
-                process.StartInfo.Arguments = (arg1 + " " + arg2 + " UnofficialPatch.dat");
+                process.StartInfo.FileName = unofficialPatcherFile;
+                process.StartInfo.Arguments = (oldExeBinary + " " + newExeBinary + " UnofficialPatch.dat");
                 process.StartInfo.UseShellExecute = false;
                 process.Start();
                 // Wait up to 15 seconds so a stalled patcher does not hold up the launcher

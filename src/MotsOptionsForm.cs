@@ -348,10 +348,10 @@ namespace JKLauncher
                         {
                             // This tries to use the exe file name stored in the registry, falling back to the default one.
 
-                            string temp = (string)Registry.GetValue(keyAndFields[4].key, keyAndFields[4].field, "empty");
-                            if (temp != null && temp != "empty")
+                            string exeFileName = (string)Registry.GetValue(keyAndFields[4].key, keyAndFields[4].field, "empty");
+                            if (exeFileName != null && exeFileName != "empty")
                             {
-                                path = path + "\\" + temp;
+                                path = path + "\\" + exeFileName;
                             }
 
                             else
@@ -812,19 +812,19 @@ namespace JKLauncher
             {
                 // Result is read only when not cancelled. Reading it after an exception in the
                 // worker would throw, so the worker's statuses are the only expected outcomes.
-                JKLauncherServerThreadOutput e = (JKLauncherServerThreadOutput)args.Result; // Convert object to type Result
+                JKLauncherServerThreadOutput result = (JKLauncherServerThreadOutput)args.Result; // Convert object to type Result
 
-                if (e.status == "timeout")
+                if (result.status == "timeout")
                 {
                     patchesProgressTextBox.Text = "JKLauncher Server did not respond.";
                 }
 
-                else if (e.status == "network error")
+                else if (result.status == "network error")
                 {
                     patchesProgressTextBox.Text = "JKLauncher Server did not respond.";
                 }
 
-                else if (e.status == "error")
+                else if (result.status == "error")
                 {
                     patchesProgressTextBox.Text = "Error reading the info.";
                 }
@@ -833,14 +833,14 @@ namespace JKLauncher
                 {
                     string updateMessage;
 
-                    if (e.status == "up-to-date")
+                    if (result.status == "up-to-date")
                     {
                         // "(Unchecked)" without a period is the date placeholder. The features
                         // placeholder carries a period; the two must not be swapped.
                         if (patchesInstalledDateTextBox.Text == "(Unchecked)")
                         {
                             patchesInstalledDateTextBox.Text = "(Unknown)";
-                            patchesInstalledFeaturesTextBox.Text = e.patchFeatures;
+                            patchesInstalledFeaturesTextBox.Text = result.patchFeatures;
                         }
 
                         // The stamp puts hours and minutes together; for example 14:05 becomes
@@ -851,14 +851,14 @@ namespace JKLauncher
                         patchesProgressTextBox.Text = "MotS is up to date with latest patch.";
                     }
 
-                    else if (e.status == "checked")
+                    else if (result.status == "checked")
                     {
                         patchesCheckedDateTextBox.Text = DateTime.Now.ToString("yyyy-MM-dd-HHmm");
-                        patchesLatestFeaturesTextBox.Text = e.patchFeatures;
+                        patchesLatestFeaturesTextBox.Text = result.patchFeatures;
 
                         // Compares the local program with the server's hash, so the installed
                         // features are updated only when they really match.
-                        CheckExe(e.patchExeHash, e.patchFeatures); // Check if local exe matches the new one in server
+                        CheckExe(result.patchExeHash, result.patchFeatures); // Check if local exe matches the new one in server
 
                         if (patchesInstalledDateTextBox.Text == "(Unchecked)")
                         {
@@ -868,13 +868,13 @@ namespace JKLauncher
                         patchesProgressTextBox.Text = "MotS has been checked. Info refreshed.";
                     }
 
-                    else if (e.status == "downloaded")
+                    else if (result.status == "downloaded")
                     {
-                        updateMessage = e.patchFeatures;
+                        updateMessage = result.patchFeatures;
 
                         // PatchExe may rewrite updateMessage through ref. The installed-features
                         // box takes whatever it returns.
-                        if (PatchExe(e.patchExeHash, ref updateMessage))
+                        if (PatchExe(result.patchExeHash, ref updateMessage))
                         {
                             patchesInstalledDateTextBox.Text = DateTime.Now.ToString("yyyy-MM-dd-HHmm");
                             patchesInstalledFeaturesTextBox.Text = updateMessage;
@@ -1503,12 +1503,10 @@ namespace JKLauncher
                 // Cleanup runs on success and on a hash mismatch. Directory.Delete is not
                 // recursive, so temp stays if it holds subfolders.
                 string[] fileListing = Directory.GetFiles(tempPath);
-                string filePath;
 
                 foreach (string file in fileListing)
                 {
-                    filePath = file;
-                    File.Delete(filePath);
+                    File.Delete(file);
                 }
 
                 Directory.Delete(tempPath);
