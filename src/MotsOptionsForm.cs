@@ -30,12 +30,12 @@ namespace JKLauncher
 
         private TabControl OptionsTabControl;
         private TabPage generalTabPage;
-        private Button jkUserDataPathButton;
+        private Button UserDataPathButton;
         private TextBox UserDataPathTextBox;
-        private Label label3;
-        private Label label1;
+        private Label userDataPathLabel;
+        private Label gameExeLabel;
         private TextBox GameExeTextBox;
-        private Button jkGameExeButton;
+        private Button GameExeButton;
         private CheckBox WindowGuiCheckBox;
         private CheckBox StopScanningWhenGameEnteredCheckBox;
         private CheckBox CloseJKLauncherWhenGameStartsCheckBox;
@@ -62,13 +62,13 @@ namespace JKLauncher
         private TabPage patchesTabPage;
         private SplitContainer splitContainer6;
         private SplitContainer splitContainer8;
-        private Label label11;
+        private Label patchesInstalledDateLabel;
         private TextBox patchesInstalledDateTextBox;
-        private Label label7;
+        private Label patchesInstalledFeaturesLabel;
         private TextBox patchesInstalledFeaturesTextBox;
-        private Label label10;
+        private Label patchesCheckedDateLabel;
         private TextBox patchesCheckedDateTextBox;
-        private Label label9;
+        private Label patchesLatestFeaturesLabel;
         private TextBox patchesLatestFeaturesTextBox;
         private TextBox patchesProgressTextBox;
         private Button patchesCheckButton;
@@ -348,10 +348,10 @@ namespace JKLauncher
                         {
                             // This tries to use the exe file name stored in the registry, falling back to the default one.
 
-                            string temp = (string)Registry.GetValue(keyAndFields[4].key, keyAndFields[4].field, "empty");
-                            if (temp != null && temp != "empty")
+                            string exeFileName = (string)Registry.GetValue(keyAndFields[4].key, keyAndFields[4].field, "empty");
+                            if (exeFileName != null && exeFileName != "empty")
                             {
-                                path = path + "\\" + temp;
+                                path = path + "\\" + exeFileName;
                             }
 
                             else
@@ -812,19 +812,19 @@ namespace JKLauncher
             {
                 // Result is read only when not cancelled. Reading it after an exception in the
                 // worker would throw, so the worker's statuses are the only expected outcomes.
-                JKLauncherServerThreadOutput e = (JKLauncherServerThreadOutput)args.Result; // Convert object to type Result
+                JKLauncherServerThreadOutput result = (JKLauncherServerThreadOutput)args.Result; // Convert object to type Result
 
-                if (e.status == "timeout")
+                if (result.status == "timeout")
                 {
                     patchesProgressTextBox.Text = "JKLauncher Server did not respond.";
                 }
 
-                else if (e.status == "network error")
+                else if (result.status == "network error")
                 {
                     patchesProgressTextBox.Text = "JKLauncher Server did not respond.";
                 }
 
-                else if (e.status == "error")
+                else if (result.status == "error")
                 {
                     patchesProgressTextBox.Text = "Error reading the info.";
                 }
@@ -833,14 +833,14 @@ namespace JKLauncher
                 {
                     string updateMessage;
 
-                    if (e.status == "up-to-date")
+                    if (result.status == "up-to-date")
                     {
                         // "(Unchecked)" without a period is the date placeholder. The features
                         // placeholder carries a period; the two must not be swapped.
                         if (patchesInstalledDateTextBox.Text == "(Unchecked)")
                         {
                             patchesInstalledDateTextBox.Text = "(Unknown)";
-                            patchesInstalledFeaturesTextBox.Text = e.patchFeatures;
+                            patchesInstalledFeaturesTextBox.Text = result.patchFeatures;
                         }
 
                         // The stamp puts hours and minutes together; for example 14:05 becomes
@@ -851,14 +851,14 @@ namespace JKLauncher
                         patchesProgressTextBox.Text = "MotS is up to date with latest patch.";
                     }
 
-                    else if (e.status == "checked")
+                    else if (result.status == "checked")
                     {
                         patchesCheckedDateTextBox.Text = DateTime.Now.ToString("yyyy-MM-dd-HHmm");
-                        patchesLatestFeaturesTextBox.Text = e.patchFeatures;
+                        patchesLatestFeaturesTextBox.Text = result.patchFeatures;
 
                         // Compares the local program with the server's hash, so the installed
                         // features are updated only when they really match.
-                        CheckExe(e.patchExeHash, e.patchFeatures); // Check if local exe matches the new one in server
+                        CheckExe(result.patchExeHash, result.patchFeatures); // Check if local exe matches the new one in server
 
                         if (patchesInstalledDateTextBox.Text == "(Unchecked)")
                         {
@@ -868,13 +868,13 @@ namespace JKLauncher
                         patchesProgressTextBox.Text = "MotS has been checked. Info refreshed.";
                     }
 
-                    else if (e.status == "downloaded")
+                    else if (result.status == "downloaded")
                     {
-                        updateMessage = e.patchFeatures;
+                        updateMessage = result.patchFeatures;
 
                         // PatchExe may rewrite updateMessage through ref. The installed-features
                         // box takes whatever it returns.
-                        if (PatchExe(e.patchExeHash, ref updateMessage))
+                        if (PatchExe(result.patchExeHash, ref updateMessage))
                         {
                             patchesInstalledDateTextBox.Text = DateTime.Now.ToString("yyyy-MM-dd-HHmm");
                             patchesInstalledFeaturesTextBox.Text = updateMessage;
@@ -1503,12 +1503,10 @@ namespace JKLauncher
                 // Cleanup runs on success and on a hash mismatch. Directory.Delete is not
                 // recursive, so temp stays if it holds subfolders.
                 string[] fileListing = Directory.GetFiles(tempPath);
-                string filePath;
 
                 foreach (string file in fileListing)
                 {
-                    filePath = file;
-                    File.Delete(filePath);
+                    File.Delete(file);
                 }
 
                 Directory.Delete(tempPath);
@@ -1568,12 +1566,12 @@ namespace JKLauncher
         {
             OptionsTabControl = new TabControl();
             generalTabPage = new TabPage();
-            jkUserDataPathButton = new Button();
+            UserDataPathButton = new Button();
             UserDataPathTextBox = new TextBox();
-            label3 = new Label();
-            label1 = new Label();
+            userDataPathLabel = new Label();
+            gameExeLabel = new Label();
             GameExeTextBox = new TextBox();
-            jkGameExeButton = new Button();
+            GameExeButton = new Button();
             WindowGuiCheckBox = new CheckBox();
             StopScanningWhenGameEnteredCheckBox = new CheckBox();
             CloseJKLauncherWhenGameStartsCheckBox = new CheckBox();
@@ -1604,13 +1602,13 @@ namespace JKLauncher
             patchesTabPage = new TabPage();
             splitContainer6 = new SplitContainer();
             splitContainer8 = new SplitContainer();
-            label11 = new Label();
+            patchesInstalledDateLabel = new Label();
             patchesInstalledDateTextBox = new TextBox();
-            label7 = new Label();
+            patchesInstalledFeaturesLabel = new Label();
             patchesInstalledFeaturesTextBox = new TextBox();
-            label10 = new Label();
+            patchesCheckedDateLabel = new Label();
             patchesCheckedDateTextBox = new TextBox();
-            label9 = new Label();
+            patchesLatestFeaturesLabel = new Label();
             patchesLatestFeaturesTextBox = new TextBox();
             patchesProgressTextBox = new TextBox();
             patchesCheckButton = new Button();
@@ -1647,12 +1645,12 @@ namespace JKLauncher
             // 
             // generalTabPage
             // 
-            generalTabPage.Controls.Add(jkUserDataPathButton);
+            generalTabPage.Controls.Add(UserDataPathButton);
             generalTabPage.Controls.Add(UserDataPathTextBox);
-            generalTabPage.Controls.Add(label3);
-            generalTabPage.Controls.Add(label1);
+            generalTabPage.Controls.Add(userDataPathLabel);
+            generalTabPage.Controls.Add(gameExeLabel);
             generalTabPage.Controls.Add(GameExeTextBox);
-            generalTabPage.Controls.Add(jkGameExeButton);
+            generalTabPage.Controls.Add(GameExeButton);
             generalTabPage.Controls.Add(WindowGuiCheckBox);
             generalTabPage.Controls.Add(StopScanningWhenGameEnteredCheckBox);
             generalTabPage.Controls.Add(CloseJKLauncherWhenGameStartsCheckBox);
@@ -1665,15 +1663,15 @@ namespace JKLauncher
             generalTabPage.Text = "General";
             generalTabPage.UseVisualStyleBackColor = true;
             // 
-            // jkUserDataPathButton
+            // UserDataPathButton
             // 
-            jkUserDataPathButton.Location = new System.Drawing.Point(588, 320);
-            jkUserDataPathButton.Name = "jkUserDataPathButton";
-            jkUserDataPathButton.Size = new System.Drawing.Size(28, 23);
-            jkUserDataPathButton.TabIndex = 9;
-            jkUserDataPathButton.Text = "...";
-            jkUserDataPathButton.UseVisualStyleBackColor = true;
-            jkUserDataPathButton.Click += new EventHandler(UserDataPathButton_Click);
+            UserDataPathButton.Location = new System.Drawing.Point(588, 320);
+            UserDataPathButton.Name = "UserDataPathButton";
+            UserDataPathButton.Size = new System.Drawing.Size(28, 23);
+            UserDataPathButton.TabIndex = 9;
+            UserDataPathButton.Text = "...";
+            UserDataPathButton.UseVisualStyleBackColor = true;
+            UserDataPathButton.Click += new EventHandler(UserDataPathButton_Click);
             // 
             // UserDataPathTextBox
             // 
@@ -1682,23 +1680,23 @@ namespace JKLauncher
             UserDataPathTextBox.Size = new System.Drawing.Size(483, 20);
             UserDataPathTextBox.TabIndex = 8;
             // 
-            // label3
+            // userDataPathLabel
             // 
-            label3.AutoSize = true;
-            label3.Location = new System.Drawing.Point(7, 325);
-            label3.Name = "label3";
-            label3.Size = new System.Drawing.Size(86, 13);
-            label3.TabIndex = 7;
-            label3.Text = "MotS User Data:";
+            userDataPathLabel.AutoSize = true;
+            userDataPathLabel.Location = new System.Drawing.Point(7, 325);
+            userDataPathLabel.Name = "userDataPathLabel";
+            userDataPathLabel.Size = new System.Drawing.Size(86, 13);
+            userDataPathLabel.TabIndex = 7;
+            userDataPathLabel.Text = "MotS User Data:";
             // 
-            // label1
+            // gameExeLabel
             // 
-            label1.AutoSize = true;
-            label1.Location = new System.Drawing.Point(7, 11);
-            label1.Name = "label1";
-            label1.Size = new System.Drawing.Size(62, 13);
-            label1.TabIndex = 0;
-            label1.Text = "Game EXE:";
+            gameExeLabel.AutoSize = true;
+            gameExeLabel.Location = new System.Drawing.Point(7, 11);
+            gameExeLabel.Name = "gameExeLabel";
+            gameExeLabel.Size = new System.Drawing.Size(62, 13);
+            gameExeLabel.TabIndex = 0;
+            gameExeLabel.Text = "Game EXE:";
             // 
             // GameExeTextBox
             // 
@@ -1707,15 +1705,15 @@ namespace JKLauncher
             GameExeTextBox.Size = new System.Drawing.Size(507, 20);
             GameExeTextBox.TabIndex = 1;
             // 
-            // jkGameExeButton
+            // GameExeButton
             // 
-            jkGameExeButton.Location = new System.Drawing.Point(588, 6);
-            jkGameExeButton.Name = "jkGameExeButton";
-            jkGameExeButton.Size = new System.Drawing.Size(28, 23);
-            jkGameExeButton.TabIndex = 2;
-            jkGameExeButton.Text = "...";
-            jkGameExeButton.UseVisualStyleBackColor = true;
-            jkGameExeButton.Click += new EventHandler(GameExeButton_Click);
+            GameExeButton.Location = new System.Drawing.Point(588, 6);
+            GameExeButton.Name = "GameExeButton";
+            GameExeButton.Size = new System.Drawing.Size(28, 23);
+            GameExeButton.TabIndex = 2;
+            GameExeButton.Text = "...";
+            GameExeButton.UseVisualStyleBackColor = true;
+            GameExeButton.Click += new EventHandler(GameExeButton_Click);
             // 
             // WindowGuiCheckBox
             // 
@@ -2046,30 +2044,30 @@ namespace JKLauncher
             // 
             // splitContainer8.Panel1
             // 
-            splitContainer8.Panel1.Controls.Add(label11);
+            splitContainer8.Panel1.Controls.Add(patchesInstalledDateLabel);
             splitContainer8.Panel1.Controls.Add(patchesInstalledDateTextBox);
-            splitContainer8.Panel1.Controls.Add(label7);
+            splitContainer8.Panel1.Controls.Add(patchesInstalledFeaturesLabel);
             splitContainer8.Panel1.Controls.Add(patchesInstalledFeaturesTextBox);
             // 
             // splitContainer8.Panel2
             // 
-            splitContainer8.Panel2.Controls.Add(label10);
+            splitContainer8.Panel2.Controls.Add(patchesCheckedDateLabel);
             splitContainer8.Panel2.Controls.Add(patchesCheckedDateTextBox);
-            splitContainer8.Panel2.Controls.Add(label9);
+            splitContainer8.Panel2.Controls.Add(patchesLatestFeaturesLabel);
             splitContainer8.Panel2.Controls.Add(patchesLatestFeaturesTextBox);
             splitContainer8.Size = new System.Drawing.Size(618, 362);
             splitContainer8.SplitterDistance = 181;
             splitContainer8.TabIndex = 0;
             // 
-            // label11
+            // patchesInstalledDateLabel
             // 
-            label11.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            label11.AutoSize = true;
-            label11.Location = new System.Drawing.Point(386, 6);
-            label11.Name = "label11";
-            label11.Size = new System.Drawing.Size(49, 13);
-            label11.TabIndex = 5;
-            label11.Text = "Installed:";
+            patchesInstalledDateLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            patchesInstalledDateLabel.AutoSize = true;
+            patchesInstalledDateLabel.Location = new System.Drawing.Point(386, 6);
+            patchesInstalledDateLabel.Name = "patchesInstalledDateLabel";
+            patchesInstalledDateLabel.Size = new System.Drawing.Size(49, 13);
+            patchesInstalledDateLabel.TabIndex = 5;
+            patchesInstalledDateLabel.Text = "Installed:";
             // 
             // patchesInstalledDateTextBox
             // 
@@ -2081,14 +2079,14 @@ namespace JKLauncher
             patchesInstalledDateTextBox.TabIndex = 0;
             patchesInstalledDateTextBox.WordWrap = false;
             // 
-            // label7
+            // patchesInstalledFeaturesLabel
             // 
-            label7.AutoSize = true;
-            label7.Location = new System.Drawing.Point(3, 6);
-            label7.Name = "label7";
-            label7.Size = new System.Drawing.Size(124, 13);
-            label7.TabIndex = 1;
-            label7.Text = "Installed Patch Features:";
+            patchesInstalledFeaturesLabel.AutoSize = true;
+            patchesInstalledFeaturesLabel.Location = new System.Drawing.Point(3, 6);
+            patchesInstalledFeaturesLabel.Name = "patchesInstalledFeaturesLabel";
+            patchesInstalledFeaturesLabel.Size = new System.Drawing.Size(124, 13);
+            patchesInstalledFeaturesLabel.TabIndex = 1;
+            patchesInstalledFeaturesLabel.Text = "Installed Patch Features:";
             // 
             // patchesInstalledFeaturesTextBox
             // 
@@ -2101,15 +2099,15 @@ namespace JKLauncher
             patchesInstalledFeaturesTextBox.Size = new System.Drawing.Size(618, 156);
             patchesInstalledFeaturesTextBox.TabIndex = 1;
             // 
-            // label10
+            // patchesCheckedDateLabel
             // 
-            label10.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            label10.AutoSize = true;
-            label10.Location = new System.Drawing.Point(384, 6);
-            label10.Name = "label10";
-            label10.Size = new System.Drawing.Size(53, 13);
-            label10.TabIndex = 3;
-            label10.Text = "Checked:";
+            patchesCheckedDateLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            patchesCheckedDateLabel.AutoSize = true;
+            patchesCheckedDateLabel.Location = new System.Drawing.Point(384, 6);
+            patchesCheckedDateLabel.Name = "patchesCheckedDateLabel";
+            patchesCheckedDateLabel.Size = new System.Drawing.Size(53, 13);
+            patchesCheckedDateLabel.TabIndex = 3;
+            patchesCheckedDateLabel.Text = "Checked:";
             // 
             // patchesCheckedDateTextBox
             // 
@@ -2121,14 +2119,14 @@ namespace JKLauncher
             patchesCheckedDateTextBox.TabIndex = 0;
             patchesCheckedDateTextBox.WordWrap = false;
             // 
-            // label9
+            // patchesLatestFeaturesLabel
             // 
-            label9.AutoSize = true;
-            label9.Location = new System.Drawing.Point(3, 6);
-            label9.Name = "label9";
-            label9.Size = new System.Drawing.Size(114, 13);
-            label9.TabIndex = 1;
-            label9.Text = "Latest Patch Features:";
+            patchesLatestFeaturesLabel.AutoSize = true;
+            patchesLatestFeaturesLabel.Location = new System.Drawing.Point(3, 6);
+            patchesLatestFeaturesLabel.Name = "patchesLatestFeaturesLabel";
+            patchesLatestFeaturesLabel.Size = new System.Drawing.Size(114, 13);
+            patchesLatestFeaturesLabel.TabIndex = 1;
+            patchesLatestFeaturesLabel.Text = "Latest Patch Features:";
             // 
             // patchesLatestFeaturesTextBox
             // 
