@@ -17,7 +17,7 @@ namespace JKLauncher
 	{
 		private TcpListener gameRequestListener;
 		private short port;
-		private GameInfo localHostGameInfo;
+		private GameInfo scannedGameInfo;
 
 		public GameScanForInternetScannerThread()
 		{
@@ -28,11 +28,11 @@ namespace JKLauncher
 			//   [RunWorkerCompleted], the work had done completely, reflect on back to UI thread.
 			WorkerSupportsCancellation = true;
 			//Check [CancellationPending] property, to stop this backgroudworker manually.
-			DoWork += new DoWorkEventHandler(HostedGameScanThread_DoWork);
+			DoWork += new DoWorkEventHandler(GameScanForInternetScannerThread_DoWork);
 		}
-		private void HostedGameScanThread_DoWork(object sender, DoWorkEventArgs args)
+		private void GameScanForInternetScannerThread_DoWork(object sender, DoWorkEventArgs args)
 		{
-			String localHostIP = (string)args.Argument;
+			String hostName = (string)args.Argument;
 			args.Result = "completed"; //An error will be put in here
 		
 			// The listener survives between runs, so the port search and the request message patch
@@ -102,13 +102,11 @@ namespace JKLauncher
 
 			//Get the ip address that will be used to to transmit and receive data
 			String hostAddress = "";
-			IPAddress ipAddress;
 			try
 			{
-				IPAddress[] iPAddresses = Dns.GetHostAddresses(localHostIP);
-				foreach (IPAddress element in iPAddresses)
+				IPAddress[] iPAddresses = Dns.GetHostAddresses(hostName);
+				foreach (IPAddress ipAddress in iPAddresses)
 				{
-					ipAddress = element;
 					// Only the first IPv4 address is used, because replies are later matched by
 					// comparing their source address as a string.
 					if (ipAddress.AddressFamily.ToString() == "InterNetwork")
@@ -148,15 +146,14 @@ namespace JKLauncher
 					gameRequestSender.Close();
 			}
 
-			localHostGameInfo = new GameInfo();
+			scannedGameInfo = new GameInfo();
 
 			DateTime requestGamesListDeadline;
 			// Replies are awaited for 2 seconds; the finally block below shortens this to now once
 			// a game is recorded.
 			requestGamesListDeadline = DateTime.Now.AddMilliseconds(2000);
 
-			String directPlayGamesReply = "";
-			Byte[] dataGameRequest;
+			Byte[] replyData;
 			while (true)
 			{
 				// Pending is polled every 50 ms instead of blocking in AcceptTcpClient, so
@@ -199,11 +196,11 @@ namespace JKLauncher
 				try
 				{
 					NetworkStream tcpStreamGameInfo = tcpClient.GetStream();
-					dataGameRequest = new Byte[2048];
-					int readCount = tcpStreamGameInfo.Read(dataGameRequest, 0, dataGameRequest.Length);
+					replyData = new Byte[2048];
+					int readCount = tcpStreamGameInfo.Read(replyData, 0, replyData.Length);
 					// Only a reply whose third byte is 0xb0 and whose sender is the scanned host
 					// gets parsed; other connections are closed and ignored.
-					if (dataGameRequest[2] == 0xb0)
+					if (replyData[2] == 0xb0)
 					{
 						//The request has the source IP as its end point
 						IPEndPoint gameRequestIPEndPoint = (IPEndPoint)tcpClient.Client.RemoteEndPoint;
@@ -214,7 +211,7 @@ namespace JKLauncher
 								// The arguments fill ParseGameInfo's hostAddress with an empty
 								// string and its hostStandardAddress with the scanned host
 								// address.
-								ParseGameInfo(args, dataGameRequest, directPlayGamesReply, hostAddress, "Direct");
+								ParseGameInfo(args, replyData, "", hostAddress, "Direct");
 							}
 							catch
 							{
@@ -231,9 +228,9 @@ namespace JKLauncher
 					tcpClient.Close();
 
 					//Once a registered game has been found, no more need to wait for the timeout before sending a response
-					if (localHostGameInfo.instanceGUID != Guid.Empty
-						&& localHostGameInfo.hostStandardAddress != null //could be impossible
-						&& localHostGameInfo.hostStandardAddress != "")
+					if (scannedGameInfo.instanceGUID != Guid.Empty
+						&& scannedGameInfo.hostStandardAddress != null //could be impossible
+						&& scannedGameInfo.hostStandardAddress != "")
 					{
 						requestGamesListDeadline = DateTime.Now;
 					}
@@ -247,9 +244,9 @@ namespace JKLauncher
 			if (data == null) //There were no more sockets to read
 			{
 				//It's time to tell everyone the sad news abot the universe - which in this case is our localHost
-				localHostGameInfo.hostAddress = hostAddress;
-				localHostGameInfo.hostStandardAddress = hostStandardAddress;
-				localHostGameInfo.scanner = scanner;
+				scannedGameInfo.hostAddress = hostAddress;
+				scannedGameInfo.hostStandardAddress = hostStandardAddress;
+				scannedGameInfo.scanner = scanner;
 			}
 			else
 			{
@@ -262,36 +259,36 @@ namespace JKLauncher
 					GameInfoMessage gameInfo = (GameInfoMessage)Marshal.PtrToStructure(pinnedBuffer.AddrOfPinnedObject(), typeof(GameInfoMessage));
 					pinnedBuffer.Free();
 
-					localHostGameInfo.hostAddress = hostAddress;
-					localHostGameInfo.hostStandardAddress = hostStandardAddress;
-					localHostGameInfo.scanner = scanner;
-					localHostGameInfo.sessionFlags = gameInfo.sessionFlags;
-					localHostGameInfo.sessionUser1 = gameInfo.dwUser1;
-					localHostGameInfo.sessionUser2 = gameInfo.dwUser2;
-					localHostGameInfo.sessionUser3 = gameInfo.dwUser3;
-					localHostGameInfo.sessionUser4 = gameInfo.dwUser4;
-					localHostGameInfo.instanceGUID = new Guid(gameInfo.instanceGUID);
-					localHostGameInfo.applicationGUID = new Guid(gameInfo.applicationGUID);
-					localHostGameInfo.playerCountMaximum = gameInfo.maxPlayers;
-					localHostGameInfo.playerCount = gameInfo.currentPlayers;
+					scannedGameInfo.hostAddress = hostAddress;
+					scannedGameInfo.hostStandardAddress = hostStandardAddress;
+					scannedGameInfo.scanner = scanner;
+					scannedGameInfo.sessionFlags = gameInfo.sessionFlags;
+					scannedGameInfo.sessionUser1 = gameInfo.dwUser1;
+					scannedGameInfo.sessionUser2 = gameInfo.dwUser2;
+					scannedGameInfo.sessionUser3 = gameInfo.dwUser3;
+					scannedGameInfo.sessionUser4 = gameInfo.dwUser4;
+					scannedGameInfo.instanceGUID = new Guid(gameInfo.instanceGUID);
+					scannedGameInfo.applicationGUID = new Guid(gameInfo.applicationGUID);
+					scannedGameInfo.playerCountMaximum = gameInfo.maxPlayers;
+					scannedGameInfo.playerCount = gameInfo.currentPlayers;
 
 					// The upper 16 bits of dwUser3 give forceMax; for 0x00050000 that is 5.
-					localHostGameInfo.forceMax = (UInt16)(gameInfo.dwUser3 >> 16);
+					scannedGameInfo.forceMax = (UInt16)(gameInfo.dwUser3 >> 16);
 
-					localHostGameInfo.teamPlayIsSet = ((gameInfo.dwUser2 & 1U) == 1);
-					localHostGameInfo.friendlyFireIsSet = ((gameInfo.dwUser2 & 2U) == 2);
-					localHostGameInfo.timeLimitIsSet = ((gameInfo.dwUser2 & 8U) == 8);
-					localHostGameInfo.scoreLimitIsSet = ((gameInfo.dwUser2 & 16U) == 16);
-					localHostGameInfo.characterModelIsAllowed = ((gameInfo.dwUser2 & 32U) == 32);
+					scannedGameInfo.teamPlayIsSet = ((gameInfo.dwUser2 & 1U) == 1);
+					scannedGameInfo.friendlyFireIsSet = ((gameInfo.dwUser2 & 2U) == 2);
+					scannedGameInfo.timeLimitIsSet = ((gameInfo.dwUser2 & 8U) == 8);
+					scannedGameInfo.scoreLimitIsSet = ((gameInfo.dwUser2 & 16U) == 16);
+					scannedGameInfo.characterModelIsAllowed = ((gameInfo.dwUser2 & 32U) == 32);
 					// Unlike the other flags, cycling levels counts as set when bit 128 is clear.
-					localHostGameInfo.cyclingLevelsIsSet = ((gameInfo.dwUser2 & 128U) == 0);
-					localHostGameInfo.teamChangeIsAllowed = ((gameInfo.dwUser2 & 256U) == 256);
-					localHostGameInfo.tickRate = (UInt16)gameInfo.dwUser4;
+					scannedGameInfo.cyclingLevelsIsSet = ((gameInfo.dwUser2 & 128U) == 0);
+					scannedGameInfo.teamChangeIsAllowed = ((gameInfo.dwUser2 & 256U) == 256);
+					scannedGameInfo.tickRate = (UInt16)gameInfo.dwUser4;
 
 					Int32 offset = Marshal.SizeOf(typeof(GameInfoMessage));
 					//get a good size for reading what's left of the unicode string
-					String dp = Encoding.Unicode.GetString(data, offset, 1024 - offset);
-					GCHandle pinnedBuffer2 = GCHandle.Alloc(dp, GCHandleType.Pinned);
+					String messageBodyText = Encoding.Unicode.GetString(data, offset, 1024 - offset);
+					GCHandle pinnedBuffer2 = GCHandle.Alloc(messageBodyText, GCHandleType.Pinned);
 					String directPlayGamesMessageBody = Marshal.PtrToStringUni(pinnedBuffer2.AddrOfPinnedObject());
 					pinnedBuffer2.Free();
 
@@ -300,20 +297,20 @@ namespace JKLauncher
 					// makes Substring throw, and the empty catch keeps whatever was already set.
 					int end = directPlayGamesMessageBody.IndexOf(":", start);
 					// extract team play property, string ends at end index of another character in string
-					localHostGameInfo.gameName = directPlayGamesMessageBody.Substring(start, end);
+					scannedGameInfo.gameName = directPlayGamesMessageBody.Substring(start, end);
 					start = end + 1;
 					end = directPlayGamesMessageBody.IndexOf(":", start);
-					localHostGameInfo.episodeGobName = directPlayGamesMessageBody.Substring(start, end - start);
+					scannedGameInfo.episodeGobName = directPlayGamesMessageBody.Substring(start, end - start);
 					start = end + 1;
-					localHostGameInfo.levelFileName = directPlayGamesMessageBody.Substring(start);
+					scannedGameInfo.levelFileName = directPlayGamesMessageBody.Substring(start);
 					//The rest of this is the list of players
-					localHostGameInfo.players = new PlayerInfo[localHostGameInfo.playerCount];
+					scannedGameInfo.players = new PlayerInfo[scannedGameInfo.playerCount];
 					// 2 character unicode \0 terminates *gametype and *gobname
 					offset += ((directPlayGamesMessageBody.Length) * 2 + 2);
 					List<DirectPlayReceivedMsgPlayer10> directPlayPlayerInfoShort = new List<DirectPlayReceivedMsgPlayer10>();
 					// First pass: collect the 20-byte short player entries, each followed by a
 					// 33-byte block that starts 0x20 0x02 0x00.
-					for (UInt32 i = 0; i < localHostGameInfo.playerCount; i++)
+					for (UInt32 i = 0; i < scannedGameInfo.playerCount; i++)
 					{
 						CheckStructureBounds(data, offset, typeof(DirectPlayReceivedMsgPlayer10));
 						pinnedBuffer = GCHandle.Alloc(data, GCHandleType.Pinned);
@@ -332,7 +329,7 @@ namespace JKLauncher
 						offset += 33;  // after the sixth word there is a cycle of 8 byte struct, 20 bytes of "Player" as unicode then terminated with a \0\0
 					}
 					int shortCount = 0;
-					for (UInt32 i = 0; i < localHostGameInfo.playerCount; i++)
+					for (UInt32 i = 0; i < scannedGameInfo.playerCount; i++)
 					{
 						// PlayerInfoStruct - The 52 long version is always following a 20 byte short version 16 bytes later
 						CheckStructureBounds(data, offset, typeof(DirectPlayReceivedMsgPlayer10));
@@ -343,42 +340,42 @@ namespace JKLauncher
 						// the next unused short entry; shortCount moves on only on a match.
 						if (infoPlayerShort.playerlongs10_4 != directPlayPlayerInfoShort[shortCount].playerlongs10_2)
 						{
-							localHostGameInfo.players[i].isValidJKPlayer = false; //There is a player - just no info to get
+							scannedGameInfo.players[i].isValidJKPlayer = false; //There is a player - just no info to get
 						}
 						else
 						{
-							localHostGameInfo.players[i].isValidJKPlayer = true;
+							scannedGameInfo.players[i].isValidJKPlayer = true;
 							shortCount++;
 						}
 						offset += 8; //8 byte secondary struct
-						localHostGameInfo.players[i].directPlayID = BitConverter.ToUInt32(data, offset);
+						scannedGameInfo.players[i].directPlayID = BitConverter.ToUInt32(data, offset);
 						offset += 12;// ref was (offset += (sizeof(UINT) +       sizeof(WORD) +         sizeof(WORD) +        sizeof(WCHAR);)
-						String p = Encoding.Unicode.GetString(data, offset, data.Length-offset);
+						String playerNameText = Encoding.Unicode.GetString(data, offset, data.Length-offset);
 						// Cast the byte array to a string
-						pinnedBuffer2 = GCHandle.Alloc(p, GCHandleType.Pinned);
-						localHostGameInfo.players[i].shortName = Marshal.PtrToStringUni(pinnedBuffer2.AddrOfPinnedObject());
+						pinnedBuffer2 = GCHandle.Alloc(playerNameText, GCHandleType.Pinned);
+						scannedGameInfo.players[i].shortName = Marshal.PtrToStringUni(pinnedBuffer2.AddrOfPinnedObject());
 						pinnedBuffer2.Free();
 						// The name takes two bytes per character plus the two-byte null; "Kyle"
 						// uses 10 bytes.
-						offset += localHostGameInfo.players[i].shortName.Length * 2 + 2;
+						offset += scannedGameInfo.players[i].shortName.Length * 2 + 2;
 						
 						offset += 3;// End of 52 byte struct - 3 words
 						// Note: This is server side port and readonly and of no interest to client launchers.  I wouldn't recommend trying to connect to it, but it's there.
-						localHostGameInfo.players[i].gamePort1 = (UInt16)IPAddress.NetworkToHostOrder((Int16)BitConverter.ToUInt16(data, offset));
+						scannedGameInfo.players[i].gamePort1 = (UInt16)IPAddress.NetworkToHostOrder((Int16)BitConverter.ToUInt16(data, offset));
 						offset += 2;
 						// The IPv4 bytes are passed as they are, because IPAddress reads a long in
 						// network order.
-						IPAddress ipAddress1 = new IPAddress((Int64)BitConverter.ToUInt32(data, offset));
-						localHostGameInfo.players[i].gameDotAddress1 = ipAddress1.ToString();
+						IPAddress ipAddress1 = new IPAddress(BitConverter.ToUInt32(data, offset));
+						scannedGameInfo.players[i].gameDotAddress1 = ipAddress1.ToString();
 						offset += 4;
 
 						offset += 10;// statics that don't seem to change
 
 						// Port that launchers would connect to - applicable only if there is one player in the game, otherwise 0 - will have to come back for this
-						localHostGameInfo.players[i].gamePort2 = (UInt16)IPAddress.NetworkToHostOrder((Int16)BitConverter.ToUInt16(data, offset));
+						scannedGameInfo.players[i].gamePort2 = (UInt16)IPAddress.NetworkToHostOrder((Int16)BitConverter.ToUInt16(data, offset));
 						offset += 2;
-						IPAddress ipAddress2 = new IPAddress((Int64)BitConverter.ToUInt32(data, offset));
-						localHostGameInfo.players[i].gameDotAddress2 = ipAddress2.ToString();
+						IPAddress ipAddress2 = new IPAddress(BitConverter.ToUInt32(data, offset));
+						scannedGameInfo.players[i].gameDotAddress2 = ipAddress2.ToString();
 						offset += 4;
 
 						offset += 8; // repeat of 10 statics
@@ -391,10 +388,10 @@ namespace JKLauncher
 			// On cancellation the partly filled data is not reported.
 			if (this.CancellationPending)
 			{
-				//localHostServerInfo is sparsely populated at this point
+				//scannedGameInfo is sparsely populated at this point
 				args.Cancel = true;
 			}
-			else this.ReportProgress(0, localHostGameInfo);
+			else this.ReportProgress(0, scannedGameInfo);
 		}
 
 		private static void CheckStructureBounds(Byte[] data, Int32 offset, Type structureType)
