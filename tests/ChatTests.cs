@@ -216,7 +216,7 @@ namespace JKLauncher.Tests
     {
       ExtendedRichTextBox input = Info(tabPage).inputTextBox;
       input.Text = text;
-      Call(tabPage.Controls[0], "chatRoomInputTextBox_KeyPress", input, new KeyPressEventArgs((char)Keys.Enter));
+      Call(tabPage.Controls[0], "chatInputTextBox_KeyPress", input, new KeyPressEventArgs((char)Keys.Enter));
     }
 
     /// <summary>Connects and waits until the auto-joined Gaming room lists that many people.</summary>
@@ -317,9 +317,9 @@ namespace JKLauncher.Tests
 
       // Under Mono the box would insert the Tab on KeyDown, before KeyPress completes.
       KeyEventArgs keyDown = new KeyEventArgs(Keys.Tab);
-      Call(gaming.Controls[0], "chatRoomInputTextBox_KeyDown", input, keyDown);
+      Call(gaming.Controls[0], "chatInputTextBox_KeyDown", input, keyDown);
       Assert.True(keyDown.Handled);
-      Call(gaming.Controls[0], "chatRoomInputTextBox_KeyPress", input, new KeyPressEventArgs('\t'));
+      Call(gaming.Controls[0], "chatInputTextBox_KeyPress", input, new KeyPressEventArgs('\t'));
       Assert.Equal("hi " + nick + "Bobby", input.Text);
     }
 

@@ -94,8 +94,8 @@ namespace JKLauncher.Chat
             chatOutputRichTextBox.Size = new System.Drawing.Size(725, 154);
             chatOutputRichTextBox.TabIndex = 13;
             chatOutputRichTextBox.Text = "";
-            chatOutputRichTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chatRoomOutputTextBox_KeyDown);
-            chatOutputRichTextBox.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.ChatRoomOutputTextBox_LinkClicked);
+            chatOutputRichTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chatOutputRichTextBox_KeyDown);
+            chatOutputRichTextBox.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.chatOutputRichTextBox_LinkClicked);
             // 
             // chatInputTextBox
             // 
@@ -108,8 +108,8 @@ namespace JKLauncher.Chat
             chatInputTextBox.Name = "chatInputTextBox";
             chatInputTextBox.Size = new System.Drawing.Size(725, 31);
             chatInputTextBox.TabIndex = 11;
-            chatInputTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chatRoomInputTextBox_KeyDown);
-            chatInputTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chatRoomInputTextBox_KeyPress);
+            chatInputTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.chatInputTextBox_KeyDown);
+            chatInputTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chatInputTextBox_KeyPress);
             // 
             // chatPeopleCountTextBox
             // 

@@ -45,7 +45,7 @@ namespace JKLauncher.Chat
             
         }
 
-        private void chatRoomOutputTextBox_KeyDown(object sender, KeyEventArgs e)
+        private void chatOutputRichTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             if ( e.Control )
             {
@@ -71,7 +71,7 @@ namespace JKLauncher.Chat
             }
         }
 
-        private void ChatRoomOutputTextBox_LinkClicked(object sender, LinkClickedEventArgs e)
+        private void chatOutputRichTextBox_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             Uri linkUri;
             // Text without a scheme fails as an absolute URI, so it is retried as http; only http
@@ -88,7 +88,7 @@ namespace JKLauncher.Chat
             }
         }
 
-        private void chatRoomInputTextBox_KeyDown(object sender, KeyEventArgs e)
+        private void chatInputTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             // Mono's text box inserts a Tab on KeyDown; handled here, it reaches KeyPress only.
             if ( e.KeyCode == Keys.Tab )
@@ -131,7 +131,7 @@ namespace JKLauncher.Chat
             }
         }
 
-        private void chatRoomInputTextBox_KeyPress(object sender, KeyPressEventArgs e)
+        private void chatInputTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             int inputStartIndex;
             ExtendedRichTextBox inputTextBox;
