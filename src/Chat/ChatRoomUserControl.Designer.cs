@@ -30,8 +30,6 @@ namespace JKLauncher.Chat
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.chatVerticalSplitContainer = new System.Windows.Forms.SplitContainer();
             this.chatHorizontalSplitContainer = new System.Windows.Forms.SplitContainer();
-            System.Windows.Forms.SplitContainer splitContainer1 = new System.Windows.Forms.SplitContainer();
-            System.Windows.Forms.SplitContainer splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.chatOutputRichTextBox = new ExtendedRichTextBox();
             this.chatInputTextBox = new ExtendedRichTextBox();
             this.chatPeopleCountTextBox = new System.Windows.Forms.TextBox();
@@ -40,7 +38,7 @@ namespace JKLauncher.Chat
             System.Windows.Forms.DataGridViewTextBoxColumn modesColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn nicknameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             System.Windows.Forms.DataGridViewTextBoxColumn statusColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            System.Windows.Forms.DataGridViewTextBoxColumn fillColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             chatVerticalSplitContainer.Panel1.SuspendLayout();
             chatVerticalSplitContainer.Panel2.SuspendLayout();
             chatVerticalSplitContainer.SuspendLayout();
@@ -48,12 +46,6 @@ namespace JKLauncher.Chat
             chatHorizontalSplitContainer.Panel2.SuspendLayout();
             chatHorizontalSplitContainer.SuspendLayout();
             ( (System.ComponentModel.ISupportInitialize)( chatPeopleDataGridView ) ).BeginInit();
-            splitContainer1.Panel1.SuspendLayout();
-            splitContainer1.Panel2.SuspendLayout();
-            splitContainer1.SuspendLayout();
-            splitContainer2.Panel1.SuspendLayout();
-            splitContainer2.Panel2.SuspendLayout();
-            splitContainer2.SuspendLayout();
             // 
             // chatVerticalSplitContainer
             // 
@@ -144,7 +136,7 @@ namespace JKLauncher.Chat
             nicknameColumn,
             modesColumn,
             statusColumn,
-            dataGridViewTextBoxColumn3});
+            fillColumn});
             chatPeopleDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             chatPeopleDataGridView.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             chatPeopleDataGridView.GridColor = System.Drawing.SystemColors.Window;
@@ -186,25 +178,19 @@ namespace JKLauncher.Chat
             statusColumn.ReadOnly = true;
             statusColumn.Width = 50;
             // 
-            // dataGridViewTextBoxColumn3
+            // fillColumn
             // 
-            dataGridViewTextBoxColumn3.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            dataGridViewTextBoxColumn3.HeaderText = "";
-            dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
-            dataGridViewTextBoxColumn3.ReadOnly = true;
+            fillColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            fillColumn.HeaderText = "";
+            fillColumn.Name = "fillColumn";
+            fillColumn.ReadOnly = true;
             chatVerticalSplitContainer.Panel1.ResumeLayout(false);
             chatVerticalSplitContainer.Panel2.ResumeLayout(false);
             chatVerticalSplitContainer.ResumeLayout(false);
             chatHorizontalSplitContainer.Panel1.ResumeLayout(false);
             chatHorizontalSplitContainer.Panel2.ResumeLayout(false);
             chatHorizontalSplitContainer.ResumeLayout(false);
-            splitContainer1.Panel1.ResumeLayout(false);
-            splitContainer1.Panel2.ResumeLayout(false);
-            splitContainer1.ResumeLayout(false);
             ( (System.ComponentModel.ISupportInitialize)( chatPeopleDataGridView ) ).EndInit();
-            splitContainer2.Panel1.ResumeLayout(false);
-            splitContainer2.Panel2.ResumeLayout(false);
-            splitContainer2.ResumeLayout(false);
             chatVerticalSplitContainer.PerformLayout();
             this.Controls.Add(chatVerticalSplitContainer);
         }
