@@ -14,26 +14,26 @@ namespace JKLauncher
     {
         private System.Windows.Forms.Button enterGameButton;
         private System.Windows.Forms.Button enterLobbyButton;
-        private System.Windows.Forms.GroupBox modsGroupBox;
+        private System.Windows.Forms.GroupBox levelsGroupBox;
         private System.Windows.Forms.CheckBox stopScanningWhenGameEnteredCheckBox;
         private System.Windows.Forms.CheckBox closeJKLauncherWhenGameStartsCheckBox;
         private System.Windows.Forms.CheckBox listGameOnInternetScannerCheckBox;
         private System.Windows.Forms.TextBox passwordTextBox;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label passwordLabel;
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.TextBox LevelCountTextBox;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label levelCountLabel;
         private System.Windows.Forms.Button LevelsButton;
         private System.Windows.Forms.DataGridView LevelsDataGridView;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox modsGroupBox;
         private System.Windows.Forms.Button ModsButton;
         private System.Windows.Forms.DataGridView ModsDataGridView;
         private System.Windows.Forms.TextBox ModCountTextBox;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.Label modCountLabel;
+        private System.Windows.Forms.GroupBox gameTypeGroupBox;
         private System.Windows.Forms.RadioButton singlePlayerRadioButton;
         private System.Windows.Forms.RadioButton multiplayerRadioButton;
-        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox gameGroupBox;
         private System.Windows.Forms.RadioButton jkRadioButton;
         private System.Windows.Forms.RadioButton motsRadioButton;
         private System.Windows.Forms.BindingSource levelsBindingSource;
@@ -70,34 +70,34 @@ namespace JKLauncher
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JKLauncher.HostGameForm));
             this.enterGameButton = new System.Windows.Forms.Button();
             this.enterLobbyButton = new System.Windows.Forms.Button();
-            this.modsGroupBox = new System.Windows.Forms.GroupBox();
+            this.levelsGroupBox = new System.Windows.Forms.GroupBox();
             this.LevelsDataGridView = new System.Windows.Forms.DataGridView();
             this.LevelsButton = new System.Windows.Forms.Button();
             this.LevelCountTextBox = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.levelCountLabel = new System.Windows.Forms.Label();
             this.stopScanningWhenGameEnteredCheckBox = new System.Windows.Forms.CheckBox();
             this.closeJKLauncherWhenGameStartsCheckBox = new System.Windows.Forms.CheckBox();
             this.listGameOnInternetScannerCheckBox = new System.Windows.Forms.CheckBox();
             this.passwordTextBox = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.passwordLabel = new System.Windows.Forms.Label();
             this.cancelButton = new System.Windows.Forms.Button();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.modsGroupBox = new System.Windows.Forms.GroupBox();
             this.ModCountTextBox = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.modCountLabel = new System.Windows.Forms.Label();
             this.ModsButton = new System.Windows.Forms.Button();
             this.ModsDataGridView = new System.Windows.Forms.DataGridView();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.gameTypeGroupBox = new System.Windows.Forms.GroupBox();
             this.singlePlayerRadioButton = new System.Windows.Forms.RadioButton();
             this.multiplayerRadioButton = new System.Windows.Forms.RadioButton();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.gameGroupBox = new System.Windows.Forms.GroupBox();
             this.jkRadioButton = new System.Windows.Forms.RadioButton();
             this.motsRadioButton = new System.Windows.Forms.RadioButton();
-            this.modsGroupBox.SuspendLayout();
+            this.levelsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.LevelsDataGridView)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            this.modsGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ModsDataGridView)).BeginInit();
-            this.groupBox2.SuspendLayout();
-            this.groupBox3.SuspendLayout();
+            this.gameTypeGroupBox.SuspendLayout();
+            this.gameGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // enterGameButton
@@ -120,20 +120,20 @@ namespace JKLauncher
             this.enterLobbyButton.Text = "Enter Lobby";
             this.enterLobbyButton.UseVisualStyleBackColor = true;
             this.enterLobbyButton.Visible = false;
-            this.enterLobbyButton.Click += new System.EventHandler(this.EnterLobbyButton_Click);
+            this.enterLobbyButton.Click += new System.EventHandler(this.enterLobbyButton_Click);
             // 
-            // modsGroupBox
+            // levelsGroupBox
             // 
-            this.modsGroupBox.Controls.Add(this.LevelsDataGridView);
-            this.modsGroupBox.Controls.Add(this.LevelsButton);
-            this.modsGroupBox.Controls.Add(this.LevelCountTextBox);
-            this.modsGroupBox.Controls.Add(this.label2);
-            this.modsGroupBox.Location = new System.Drawing.Point(12, 90);
-            this.modsGroupBox.Name = "modsGroupBox";
-            this.modsGroupBox.Size = new System.Drawing.Size(336, 160);
-            this.modsGroupBox.TabIndex = 23;
-            this.modsGroupBox.TabStop = false;
-            this.modsGroupBox.Text = "Active Levels";
+            this.levelsGroupBox.Controls.Add(this.LevelsDataGridView);
+            this.levelsGroupBox.Controls.Add(this.LevelsButton);
+            this.levelsGroupBox.Controls.Add(this.LevelCountTextBox);
+            this.levelsGroupBox.Controls.Add(this.levelCountLabel);
+            this.levelsGroupBox.Location = new System.Drawing.Point(12, 90);
+            this.levelsGroupBox.Name = "levelsGroupBox";
+            this.levelsGroupBox.Size = new System.Drawing.Size(336, 160);
+            this.levelsGroupBox.TabIndex = 23;
+            this.levelsGroupBox.TabStop = false;
+            this.levelsGroupBox.Text = "Active Levels";
             // 
             // LevelsDataGridView
             // 
@@ -184,14 +184,14 @@ namespace JKLauncher
             this.LevelCountTextBox.Size = new System.Drawing.Size(50, 13);
             this.LevelCountTextBox.TabIndex = 13;
             // 
-            // label2
+            // levelCountLabel
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(6, 136);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(134, 13);
-            this.label2.TabIndex = 12;
-            this.label2.Text = "Level Count (64 maximum):";
+            this.levelCountLabel.AutoSize = true;
+            this.levelCountLabel.Location = new System.Drawing.Point(6, 136);
+            this.levelCountLabel.Name = "levelCountLabel";
+            this.levelCountLabel.Size = new System.Drawing.Size(134, 13);
+            this.levelCountLabel.TabIndex = 12;
+            this.levelCountLabel.Text = "Level Count (64 maximum):";
             // 
             // stopScanningWhenGameEnteredCheckBox
             // 
@@ -230,14 +230,14 @@ namespace JKLauncher
             this.passwordTextBox.TabIndex = 12;
             this.passwordTextBox.Text = "[Must enter this in JK or MotS, for now.]";
             // 
-            // label1
+            // passwordLabel
             // 
-            this.label1.Enabled = false;
-            this.label1.Location = new System.Drawing.Point(9, 67);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(56, 13);
-            this.label1.TabIndex = 143;
-            this.label1.Text = "Password:";
+            this.passwordLabel.Enabled = false;
+            this.passwordLabel.Location = new System.Drawing.Point(9, 67);
+            this.passwordLabel.Name = "passwordLabel";
+            this.passwordLabel.Size = new System.Drawing.Size(56, 13);
+            this.passwordLabel.TabIndex = 143;
+            this.passwordLabel.Text = "Password:";
             // 
             // cancelButton
             // 
@@ -249,18 +249,18 @@ namespace JKLauncher
             this.cancelButton.UseVisualStyleBackColor = true;
             this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
-            // groupBox1
+            // modsGroupBox
             // 
-            this.groupBox1.Controls.Add(this.ModCountTextBox);
-            this.groupBox1.Controls.Add(this.label3);
-            this.groupBox1.Controls.Add(this.ModsButton);
-            this.groupBox1.Controls.Add(this.ModsDataGridView);
-            this.groupBox1.Location = new System.Drawing.Point(12, 256);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(336, 160);
-            this.groupBox1.TabIndex = 145;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Active Mods";
+            this.modsGroupBox.Controls.Add(this.ModCountTextBox);
+            this.modsGroupBox.Controls.Add(this.modCountLabel);
+            this.modsGroupBox.Controls.Add(this.ModsButton);
+            this.modsGroupBox.Controls.Add(this.ModsDataGridView);
+            this.modsGroupBox.Location = new System.Drawing.Point(12, 256);
+            this.modsGroupBox.Name = "modsGroupBox";
+            this.modsGroupBox.Size = new System.Drawing.Size(336, 160);
+            this.modsGroupBox.TabIndex = 145;
+            this.modsGroupBox.TabStop = false;
+            this.modsGroupBox.Text = "Active Mods";
             // 
             // ModCountTextBox
             // 
@@ -271,14 +271,14 @@ namespace JKLauncher
             this.ModCountTextBox.Size = new System.Drawing.Size(50, 13);
             this.ModCountTextBox.TabIndex = 15;
             // 
-            // label3
+            // modCountLabel
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(6, 136);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(62, 13);
-            this.label3.TabIndex = 14;
-            this.label3.Text = "Mod Count:";
+            this.modCountLabel.AutoSize = true;
+            this.modCountLabel.Location = new System.Drawing.Point(6, 136);
+            this.modCountLabel.Name = "modCountLabel";
+            this.modCountLabel.Size = new System.Drawing.Size(62, 13);
+            this.modCountLabel.TabIndex = 14;
+            this.modCountLabel.Text = "Mod Count:";
             // 
             // ModsButton
             // 
@@ -320,15 +320,15 @@ namespace JKLauncher
             this.ModsDataGridView.Size = new System.Drawing.Size(324, 106);
             this.ModsDataGridView.TabIndex = 12;
             // 
-            // groupBox2
+            // gameTypeGroupBox
             // 
-            this.groupBox2.Controls.Add(this.singlePlayerRadioButton);
-            this.groupBox2.Controls.Add(this.multiplayerRadioButton);
-            this.groupBox2.Location = new System.Drawing.Point(183, 3);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(165, 55);
-            this.groupBox2.TabIndex = 146;
-            this.groupBox2.TabStop = false;
+            this.gameTypeGroupBox.Controls.Add(this.singlePlayerRadioButton);
+            this.gameTypeGroupBox.Controls.Add(this.multiplayerRadioButton);
+            this.gameTypeGroupBox.Location = new System.Drawing.Point(183, 3);
+            this.gameTypeGroupBox.Name = "gameTypeGroupBox";
+            this.gameTypeGroupBox.Size = new System.Drawing.Size(165, 55);
+            this.gameTypeGroupBox.TabIndex = 146;
+            this.gameTypeGroupBox.TabStop = false;
             // 
             // singlePlayerRadioButton
             // 
@@ -352,15 +352,15 @@ namespace JKLauncher
             this.multiplayerRadioButton.UseVisualStyleBackColor = true;
             this.multiplayerRadioButton.CheckedChanged += new System.EventHandler(this.multiplayerRadioButton_CheckedChanged);
             // 
-            // groupBox3
+            // gameGroupBox
             // 
-            this.groupBox3.Controls.Add(this.jkRadioButton);
-            this.groupBox3.Controls.Add(this.motsRadioButton);
-            this.groupBox3.Location = new System.Drawing.Point(12, 3);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(165, 55);
-            this.groupBox3.TabIndex = 18;
-            this.groupBox3.TabStop = false;
+            this.gameGroupBox.Controls.Add(this.jkRadioButton);
+            this.gameGroupBox.Controls.Add(this.motsRadioButton);
+            this.gameGroupBox.Location = new System.Drawing.Point(12, 3);
+            this.gameGroupBox.Name = "gameGroupBox";
+            this.gameGroupBox.Size = new System.Drawing.Size(165, 55);
+            this.gameGroupBox.TabIndex = 18;
+            this.gameGroupBox.TabStop = false;
             // 
             // jkRadioButton
             // 
@@ -392,16 +392,16 @@ namespace JKLauncher
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(360, 564);
             this.ControlBox = false;
-            this.Controls.Add(this.groupBox3);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.gameGroupBox);
+            this.Controls.Add(this.gameTypeGroupBox);
+            this.Controls.Add(this.modsGroupBox);
             this.Controls.Add(this.cancelButton);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.passwordLabel);
             this.Controls.Add(this.listGameOnInternetScannerCheckBox);
             this.Controls.Add(this.stopScanningWhenGameEnteredCheckBox);
             this.Controls.Add(this.passwordTextBox);
             this.Controls.Add(this.closeJKLauncherWhenGameStartsCheckBox);
-            this.Controls.Add(this.modsGroupBox);
+            this.Controls.Add(this.levelsGroupBox);
             this.Controls.Add(this.enterGameButton);
             this.Controls.Add(this.enterLobbyButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -417,15 +417,15 @@ namespace JKLauncher
             this.Activated += new System.EventHandler(this.HostGameForm_Activated);
             this.VisibleChanged += new System.EventHandler(this.HostGameForm_VisibleChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HostGameForm_FormClosing);
+            this.levelsGroupBox.ResumeLayout(false);
+            this.levelsGroupBox.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.LevelsDataGridView)).EndInit();
             this.modsGroupBox.ResumeLayout(false);
             this.modsGroupBox.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.LevelsDataGridView)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ModsDataGridView)).EndInit();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
+            this.gameTypeGroupBox.ResumeLayout(false);
+            this.gameGroupBox.ResumeLayout(false);
+            this.gameGroupBox.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -741,7 +741,7 @@ namespace JKLauncher
             Close();
         }
 
-        private void EnterLobbyButton_Click(object sender, System.EventArgs e)
+        private void enterLobbyButton_Click(object sender, System.EventArgs e)
         {
             Close();
         }

@@ -34,8 +34,8 @@ namespace JKLauncher
 			private System.Windows.Forms.GroupBox modsGroupBox;
 		
 			private System.Windows.Forms.Button enterGameButton;
-			private System.Windows.Forms.Label label2;
-			private System.Windows.Forms.Label label3;
+			private System.Windows.Forms.Label episodeLabel;
+			private System.Windows.Forms.Label levelLabel;
 			private System.Windows.Forms.TextBox episodeTextBox;
 			private System.Windows.Forms.TextBox levelTextBox;
 			private System.Windows.Forms.Button ModsButton;
@@ -46,13 +46,13 @@ namespace JKLauncher
 			private System.Windows.Forms.Label passwordLabel;
 			private System.Windows.Forms.TextBox passwordTextBox;
 			private System.Windows.Forms.Button cancelButton;
-			private System.Windows.Forms.GroupBox groupBox1;
+			private System.Windows.Forms.GroupBox levelsGroupBox;
 			private System.Windows.Forms.DataGridView LevelsDataGridView;
 			private System.Windows.Forms.Button LevelsButton;
 			private System.Windows.Forms.TextBox LevelCountTextBox;
-			private System.Windows.Forms.Label label1;
+			private System.Windows.Forms.Label levelCountLabel;
 			private System.Windows.Forms.TextBox ModCountTextBox;
-			private System.Windows.Forms.Label label4;
+			private System.Windows.Forms.Label modCountLabel;
 			
 			private System.ComponentModel.IContainer components = null;
 
@@ -552,11 +552,11 @@ namespace JKLauncher
 			this.ModsDataGridView = new System.Windows.Forms.DataGridView();
 			this.modsGroupBox = new System.Windows.Forms.GroupBox();
 			this.ModCountTextBox = new System.Windows.Forms.TextBox();
-			this.label4 = new System.Windows.Forms.Label();
+			this.modCountLabel = new System.Windows.Forms.Label();
 			this.ModsButton = new System.Windows.Forms.Button();
 			this.enterGameButton = new System.Windows.Forms.Button();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label3 = new System.Windows.Forms.Label();
+			this.episodeLabel = new System.Windows.Forms.Label();
+			this.levelLabel = new System.Windows.Forms.Label();
 			this.episodeTextBox = new System.Windows.Forms.TextBox();
 			this.levelTextBox = new System.Windows.Forms.TextBox();
 			this.stopScanningWhenGameEnteredCheckBox = new System.Windows.Forms.CheckBox();
@@ -566,14 +566,14 @@ namespace JKLauncher
 			this.passwordLabel = new System.Windows.Forms.Label();
 			this.passwordTextBox = new System.Windows.Forms.TextBox();
 			this.cancelButton = new System.Windows.Forms.Button();
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.levelsGroupBox = new System.Windows.Forms.GroupBox();
 			this.LevelsDataGridView = new System.Windows.Forms.DataGridView();
 			this.LevelsButton = new System.Windows.Forms.Button();
 			this.LevelCountTextBox = new System.Windows.Forms.TextBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.levelCountLabel = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.ModsDataGridView)).BeginInit();
 			this.modsGroupBox.SuspendLayout();
-			this.groupBox1.SuspendLayout();
+			this.levelsGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.LevelsDataGridView)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -610,7 +610,7 @@ namespace JKLauncher
 			// 
 			this.modsGroupBox.Controls.AddRange(new System.Windows.Forms.Control[] {
 																					   this.ModCountTextBox,
-																					   this.label4,
+																					   this.modCountLabel,
 																					   this.ModsButton,
 																					   this.ModsDataGridView});
 			this.modsGroupBox.Location = new System.Drawing.Point(12, 252);
@@ -629,14 +629,14 @@ namespace JKLauncher
 			this.ModCountTextBox.Size = new System.Drawing.Size(50, 13);
 			this.ModCountTextBox.TabIndex = 17;
 			// 
-			// label4
+			// modCountLabel
 			// 
-			this.label4.AutoSize = true;
-			this.label4.Location = new System.Drawing.Point(6, 136);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(62, 13);
-			this.label4.TabIndex = 16;
-			this.label4.Text = "Mod Count:";
+			this.modCountLabel.AutoSize = true;
+			this.modCountLabel.Location = new System.Drawing.Point(6, 136);
+			this.modCountLabel.Name = "modCountLabel";
+			this.modCountLabel.Size = new System.Drawing.Size(62, 13);
+			this.modCountLabel.TabIndex = 16;
+			this.modCountLabel.Text = "Mod Count:";
 			// 
 			// ModsButton
 			// 
@@ -658,21 +658,21 @@ namespace JKLauncher
 			this.enterGameButton.UseVisualStyleBackColor = true;
 			this.enterGameButton.Click += new System.EventHandler(this.enterGameButton_Click);
 			// 
-			// label2
+			// episodeLabel
 			// 
-			this.label2.Location = new System.Drawing.Point(9, 14);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(51, 13);
-			this.label2.TabIndex = 88;
-			this.label2.Text = "Episode: ";
+			this.episodeLabel.Location = new System.Drawing.Point(9, 14);
+			this.episodeLabel.Name = "episodeLabel";
+			this.episodeLabel.Size = new System.Drawing.Size(51, 13);
+			this.episodeLabel.TabIndex = 88;
+			this.episodeLabel.Text = "Episode: ";
 			// 
-			// label3
+			// levelLabel
 			// 
-			this.label3.Location = new System.Drawing.Point(9, 40);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(39, 13);
-			this.label3.TabIndex = 89;
-			this.label3.Text = "Level: ";
+			this.levelLabel.Location = new System.Drawing.Point(9, 40);
+			this.levelLabel.Name = "levelLabel";
+			this.levelLabel.Size = new System.Drawing.Size(39, 13);
+			this.levelLabel.TabIndex = 89;
+			this.levelLabel.Text = "Level: ";
 			// 
 			// episodeTextBox
 			// 
@@ -761,19 +761,19 @@ namespace JKLauncher
 			this.cancelButton.UseVisualStyleBackColor = true;
 			this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
 			// 
-			// groupBox1
+			// levelsGroupBox
 			// 
-			this.groupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
+			this.levelsGroupBox.Controls.AddRange(new System.Windows.Forms.Control[] {
 																					this.LevelsDataGridView,
 																					this.LevelsButton,
 																					this.LevelCountTextBox,
-																					this.label1});
-			this.groupBox1.Location = new System.Drawing.Point(12, 90);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(336, 160);
-			this.groupBox1.TabIndex = 149;
-			this.groupBox1.TabStop = false;
-			this.groupBox1.Text = "Active Levels";
+																					this.levelCountLabel});
+			this.levelsGroupBox.Location = new System.Drawing.Point(12, 90);
+			this.levelsGroupBox.Name = "levelsGroupBox";
+			this.levelsGroupBox.Size = new System.Drawing.Size(336, 160);
+			this.levelsGroupBox.TabIndex = 149;
+			this.levelsGroupBox.TabStop = false;
+			this.levelsGroupBox.Text = "Active Levels";
 			// 
 			// LevelsDataGridView
 			// 
@@ -824,14 +824,14 @@ namespace JKLauncher
 			this.LevelCountTextBox.Size = new System.Drawing.Size(50, 13);
 			this.LevelCountTextBox.TabIndex = 13;
 			// 
-			// label1
+			// levelCountLabel
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(6, 136);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(134, 13);
-			this.label1.TabIndex = 12;
-			this.label1.Text = "Level Count (64 maximum):";
+			this.levelCountLabel.AutoSize = true;
+			this.levelCountLabel.Location = new System.Drawing.Point(6, 136);
+			this.levelCountLabel.Name = "levelCountLabel";
+			this.levelCountLabel.Size = new System.Drawing.Size(134, 13);
+			this.levelCountLabel.TabIndex = 12;
+			this.levelCountLabel.Text = "Level Count (64 maximum):";
 			// 
 			// JoinGameForm
 			// 
@@ -840,7 +840,7 @@ namespace JKLauncher
 			this.ClientSize = new System.Drawing.Size(360, 564);
 			this.ControlBox = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
-																		  this.groupBox1,
+																		  this.levelsGroupBox,
 																		  this.cancelButton,
 																		  this.passwordLabel,
 																		  this.passwordTextBox,
@@ -850,8 +850,8 @@ namespace JKLauncher
 																		  this.closeJKLauncherWhenGameStartsCheckBox,
 																		  this.levelTextBox,
 																		  this.episodeTextBox,
-																		  this.label3,
-																		  this.label2,
+																		  this.levelLabel,
+																		  this.episodeLabel,
 																		  this.enterGameButton,
 																		  this.modsGroupBox});
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -869,8 +869,8 @@ namespace JKLauncher
 			((System.ComponentModel.ISupportInitialize)(this.ModsDataGridView)).EndInit();
 			this.modsGroupBox.ResumeLayout(false);
 			this.modsGroupBox.PerformLayout();
-			this.groupBox1.ResumeLayout(false);
-			this.groupBox1.PerformLayout();
+			this.levelsGroupBox.ResumeLayout(false);
+			this.levelsGroupBox.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.LevelsDataGridView)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
