@@ -630,49 +630,49 @@ namespace JKLauncher
                     try
                     {
                         // Get the file's selection state.
-                        bool b = (bool)ModsDataGridView.Rows[i].Cells["active"].Value;
+                        bool active = (bool)ModsDataGridView.Rows[i].Cells["active"].Value;
 
                         // Get the mod's name.
-                        string s = (string)ModsDataGridView.Rows[i].Cells["name"].Value;
+                        string modName = (string)ModsDataGridView.Rows[i].Cells["name"].Value;
 
                         // There are two different folders depending upon the game selected.
-                        string w;
-                        string v;
+                        string source;
+                        string destination;
                         // Paths follow the game selected at the moment of closing, not the game
                         // the mods were shown for.
                         if (jkRadioButton.Checked == true)
                         {
-                            w = jkModsFolder + "\\" + @s;
-                            v = jkModFolder + "\\" + @s;
+                            source = jkModsFolder + "\\" + modName;
+                            destination = jkModFolder + "\\" + modName;
                         }
                         else
                         {
-                            w = motsModsFolder + "\\" + @s;
-                            v = motsModFolder + "\\" + @s;
+                            source = motsModsFolder + "\\" + modName;
+                            destination = motsModFolder + "\\" + modName;
                         }
 
                         // An existing copy in the game folder is left as it is and never
                         // overwritten, so a newer stored copy does not replace it.
-                        if (b == true)
+                        if (active == true)
                         {
                             // The mod is now active, so we need to ensure that
                             // a copy in the game folder exists.
-                            if (!File.Exists(v))
-                                File.Copy(w, v);
+                            if (!File.Exists(destination))
+                                File.Copy(source, destination);
                         }
                         else
                         {
                             // The mod is now inactive, so we need to ensure that
                             // no copy remains in the game folder.
-                            if (File.Exists(v))
+                            if (File.Exists(destination))
                             {
                                 // If the store already has the file, the game copy is just
                                 // deleted. Otherwise it is moved into the store so the only copy
                                 // is not lost.
-                                if (File.Exists(w))
-                                    File.Delete(v);
+                                if (File.Exists(source))
+                                    File.Delete(destination);
                                 else
-                                    File.Move(v, w);
+                                    File.Move(destination, source);
                             }
                         }
                     }
@@ -762,9 +762,9 @@ namespace JKLauncher
 
                 // Example: an exe at C:\Games\JK\JK.EXE gives the folder C:\Games\JK, and the
                 // episode and mod folders are built under it.
-                String s = Path.GetDirectoryName(jkGameExe);
-                jkActiveLevelsFolder = s + "\\" + FileLocations.episodeFolder;
-                jkModFolder = s + "\\" + FileLocations.modFolder;
+                String jkGameExeDirectory = Path.GetDirectoryName(jkGameExe);
+                jkActiveLevelsFolder = jkGameExeDirectory + "\\" + FileLocations.episodeFolder;
+                jkModFolder = jkGameExeDirectory + "\\" + FileLocations.modFolder;
             }
             else
             {
@@ -778,9 +778,9 @@ namespace JKLauncher
                 // Tell the class what the current path to the MotS executable is.
                 motsGameExe = JKLauncherApp.jklauncherSettings.MotSGameExeFileName;
 
-                String s = Path.GetDirectoryName(motsGameExe);
-                motsActiveLevelsFolder = s + "\\" + FileLocations.episodeFolder;
-                motsModFolder = s + "\\" + FileLocations.modFolder;
+                String motsGameExeDirectory = Path.GetDirectoryName(motsGameExe);
+                motsActiveLevelsFolder = motsGameExeDirectory + "\\" + FileLocations.episodeFolder;
+                motsModFolder = motsGameExeDirectory + "\\" + FileLocations.modFolder;
             }
             else
             {
