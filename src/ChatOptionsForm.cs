@@ -16,42 +16,42 @@ namespace JKLauncher
         {
             // Each control gets its own BindingContext so each can sit on a different row of the
             // same table; with a shared context all three would show one row.
-            BindingContext nicknameIndexBindingContext = new BindingContext();
-            NicknameTextBox.BindingContext = nicknameIndexBindingContext;
+            BindingContext rowBindingContext = new BindingContext();
+            NicknameTextBox.BindingContext = rowBindingContext;
             NicknameTextBox.DataBindings.Add("Text", JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames, "Nickname", false, DataSourceUpdateMode.OnPropertyChanged);
             // Rows 0 to 2 of ChatNicknames map to the first, second and third choice; the table is
             // expected to hold at least three rows.
-            nicknameIndexBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames].Position = 0;
+            rowBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames].Position = 0;
 
-            nicknameIndexBindingContext = new BindingContext();
-            Nickname2TextBox.BindingContext = nicknameIndexBindingContext;
+            rowBindingContext = new BindingContext();
+            Nickname2TextBox.BindingContext = rowBindingContext;
             Nickname2TextBox.DataBindings.Add("Text", JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames, "Nickname", false, DataSourceUpdateMode.OnPropertyChanged);
-            nicknameIndexBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames].Position = 1;
+            rowBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames].Position = 1;
 
-            nicknameIndexBindingContext = new BindingContext();
-            Nickname3TextBox.BindingContext = nicknameIndexBindingContext;
+            rowBindingContext = new BindingContext();
+            Nickname3TextBox.BindingContext = rowBindingContext;
             Nickname3TextBox.DataBindings.Add("Text", JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames, "Nickname", false, DataSourceUpdateMode.OnPropertyChanged);
-            nicknameIndexBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames].Position = 2;
+            rowBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatNicknames].Position = 2;
 
-            nicknameIndexBindingContext = new BindingContext();
+            rowBindingContext = new BindingContext();
             // The room check boxes bind both the flag and the label to the same row, so row order
             // in ChatAccount fixes which room each box shows.
-            GamingRoomCheckBox.BindingContext = nicknameIndexBindingContext;
+            GamingRoomCheckBox.BindingContext = rowBindingContext;
             GamingRoomCheckBox.DataBindings.Add("Checked", JKLauncherApp.jklauncherSettingsDataSet.ChatAccount, "AutoJoinEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
             GamingRoomCheckBox.DataBindings.Add("Text", JKLauncherApp.jklauncherSettingsDataSet.ChatAccount, "RoomNameVisual", false, DataSourceUpdateMode.OnPropertyChanged);
-            nicknameIndexBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatAccount].Position = 0;
+            rowBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatAccount].Position = 0;
 
-            nicknameIndexBindingContext = new BindingContext();
-            EditingRoomCheckBox.BindingContext = nicknameIndexBindingContext;
+            rowBindingContext = new BindingContext();
+            EditingRoomCheckBox.BindingContext = rowBindingContext;
             EditingRoomCheckBox.DataBindings.Add("Checked", JKLauncherApp.jklauncherSettingsDataSet.ChatAccount, "AutoJoinEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
             EditingRoomCheckBox.DataBindings.Add("Text", JKLauncherApp.jklauncherSettingsDataSet.ChatAccount, "RoomNameVisual", false, DataSourceUpdateMode.OnPropertyChanged);
-            nicknameIndexBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatAccount].Position = 1;
+            rowBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatAccount].Position = 1;
 
-            nicknameIndexBindingContext = new BindingContext();
-            ChattingRoomCheckBox.BindingContext = nicknameIndexBindingContext;
+            rowBindingContext = new BindingContext();
+            ChattingRoomCheckBox.BindingContext = rowBindingContext;
             ChattingRoomCheckBox.DataBindings.Add("Checked", JKLauncherApp.jklauncherSettingsDataSet.ChatAccount, "AutoJoinEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
             ChattingRoomCheckBox.DataBindings.Add("Text", JKLauncherApp.jklauncherSettingsDataSet.ChatAccount, "RoomNameVisual", false, DataSourceUpdateMode.OnPropertyChanged);
-            nicknameIndexBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatAccount].Position = 2;
+            rowBindingContext[JKLauncherApp.jklauncherSettingsDataSet.ChatAccount].Position = 2;
 
             // Timestamps and raw logging bind to the form's own context, so they use the current
             // row of JKLauncherSettings.
