@@ -155,13 +155,13 @@ namespace JKLauncher
               fileLineTrim = fileLine.Trim();
               if (fileLineTrim != "" && fileLineTrim[0] != '#' && fileLineTrim.ToLower() != "end")
               {
-                string[] tempText = fileLineTrim.Split(new char[] { '"' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] fileLineSplit = fileLineTrim.Split(new char[] { '"' }, StringSplitOptions.RemoveEmptyEntries);
 
-                if (levelFileName.ToLower() == tempText[0].ToLower())
+                if (levelFileName.ToLower() == fileLineSplit[0].ToLower())
                 {
                   // The matched line must hold at least three quote-separated parts, with the
                   // display text in the third; fewer make the index throw and the default is kept.
-                  answerText = tempText[2];
+                  answerText = fileLineSplit[2];
                   break;
                 }
               }
