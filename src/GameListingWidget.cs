@@ -754,7 +754,7 @@ namespace JKLauncher
     {
       try
       {
-        JKLauncherApp.jklauncherSettings.PlayerListingSplitterPercentage = (float)gamesAndPlayersSplitContainer.SplitterDistance / (float)gamesAndPlayersSplitContainer.Width;
+        JKLauncherApp.jklauncherSettings.PlayerListingSplitterPercentage = (float)gamesAndPlayersSplitContainer.SplitterDistance / gamesAndPlayersSplitContainer.Width;
       }
       catch
       {
