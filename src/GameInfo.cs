@@ -33,7 +33,7 @@ namespace JKLauncher
     // force maximum
     public ushort forceMax;
 
-    // game settings from sessionUser1
+    // game settings from sessionUser2
     public bool scoreLimitIsSet;
     public bool timeLimitIsSet;
     public bool teamPlayIsSet;
@@ -42,7 +42,7 @@ namespace JKLauncher
     public bool teamChangeIsAllowed;
     public bool cyclingLevelsIsSet;
 
-    // game settings from sessionUser2 (_tickRate)
+    // game setting from sessionUser4
     public ushort tickRate;
 
     public PlayerInfo[] players;
