@@ -9,8 +9,8 @@ namespace JKLauncher
 	/// <summary>
 	/// Runs on a worker thread. The argument must be a DownloadAddonListThreadInfo. Progress 1
 	/// carries the list version stamp and the entry count, and progress 2 carries one entry. Result
-	/// stays null on a normal finish; otherwise it is "uptodate", "timeout", "network error",
-	/// "error" or "Error".
+	/// stays null on a normal finish; otherwise it is "uptodate", "timeout", "network error"
+	/// or "error".
 	/// </summary>
 	class DownloadAddonListThread : BackgroundWorker
 	{
@@ -167,7 +167,7 @@ namespace JKLauncher
 				//Process the XML data in a memory friendly way
 				XmlElement root = xDoc.DocumentElement;
 				// A missing count attribute gives an empty string, which Convert.ToInt32 rejects.
-				// That ends in "Error" before any entry is reported. The count is taken from the
+				// That ends in "error" before any entry is reported. The count is taken from the
 				// attribute, not from the number of nodes found.
 				updateInfo.count = System.Convert.ToInt32(root.GetAttribute("count"));
 
@@ -261,7 +261,7 @@ namespace JKLauncher
 			catch
 			{
 				// Entries already reported stay reported; only the remainder is lost.
-				args.Result = "Error";
+				args.Result = "error";
 			}
 
 			if (response != null) response.Close();
@@ -391,7 +391,7 @@ namespace JKLauncher
 
 				//Process the XML data in a memory friendly way
 				XmlElement root = xDoc.DocumentElement;
-				// Same count rule as for levels: a missing attribute ends in "Error".
+				// Same count rule as for levels: a missing attribute ends in "error".
 				updateInfo.count = System.Convert.ToInt32(root.GetAttribute("count"));
 
 				ReportProgress(1, updateInfo);
@@ -493,7 +493,7 @@ namespace JKLauncher
 			}
 			catch
 			{
-				args.Result = "Error";
+				args.Result = "error";
 			}
 
 			if (response != null) response.Close();

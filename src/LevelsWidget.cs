@@ -507,7 +507,7 @@ namespace JKLauncher
                     levelsProgressText = "Unable to refresh levels available for download; " +
                                          "JKLauncher Server did not respond.";
                 }
-                else if (result == "error" || result == "Error")
+                else if (result == "error")
                 {
                     levelsProgressText = "Unable to refresh levels available for download; " +
                                          "error reading the level info.";

@@ -393,7 +393,7 @@ namespace JKLauncher.Addons
                     this.modsProgressText = "Unable to refresh mods available for download; JKLauncher Server did not respond.";
                 else if (state == "network error")
                     this.modsProgressText = "Unable to refresh mods available for download; JKLauncher Server did not respond.";
-                else if (state == "error" || state == "Error")
+                else if (state == "error")
                     this.modsProgressText = "Unable to refresh mods available for download; error reading the mod info.";
                 else if (JKLauncherApp.jklauncherSettingsDataSet.Mod.Count == 0)
                 {
