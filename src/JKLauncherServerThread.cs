@@ -79,16 +79,12 @@ namespace JKLauncher
         }
 
         XmlNodeList listOfPatchUpdate = xmlDoc.SelectNodes(@"/patchUpdate");
-        try
-        {
-          XmlNode patchUpdate = listOfPatchUpdate.Item(0);
+        XmlNode patchUpdate = listOfPatchUpdate.Item(0);
 
-          myResult.patchFeatures = patchUpdate.SelectSingleNode("features").InnerText;
+        myResult.patchFeatures = patchUpdate.SelectSingleNode("features").InnerText;
 
-          fileURL = patchUpdate.SelectSingleNode("url").InnerText;
-          myResult.patchExeHash = patchUpdate.SelectSingleNode("hash").InnerText;
-        }
-        catch { throw; }
+        fileURL = patchUpdate.SelectSingleNode("url").InnerText;
+        myResult.patchExeHash = patchUpdate.SelectSingleNode("hash").InnerText;
       }
       catch (WebException testWebException)
       {
