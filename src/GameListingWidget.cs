@@ -664,7 +664,13 @@ namespace JKLauncher
 
     private void ShowSelectedGame()
     {
-      gameIsSelected = gamesDataGridView.SelectedRows.Count > 0;
+      gameIsSelected = gamesDataGridView.SelectedRows.Count > 0 && gamesDataGridView.SelectedRows[0].DataBoundItem != null;
+      if (gamesDataGridView.SelectedRows.Count > 0 && !gameIsSelected)
+      {
+        // While a listed row is removed, the grid selects the next row before its bound item is
+        // set; that row is shown once the removal ends.
+        BeginInvoke(new MethodInvoker(ShowSelectedGame));
+      }
       selectedGameInfo = new GameInfo();
       DataRowView selectedRow = null;
       if (gameIsSelected)

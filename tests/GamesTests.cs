@@ -244,13 +244,19 @@ namespace JKLauncher.Tests
       ShowWidget();
       GameSelectionChangedEventArgs selection = null;
       widget.GameSelectionChanged += delegate(object sender, GameSelectionChangedEventArgs e) { selection = e; };
-      // Nothing answers on 127.0.0.2, so the address is listed without a game.
+      // Nothing answers on 127.0.0.2 and 127.0.0.3, so the addresses are listed without a game.
       dataSet.DirectGame.AddDirectGameRow("127.0.0.2");
+      dataSet.DirectGame.AddDirectGameRow("127.0.0.3");
       widget.StartDirectScanning();
-      Pump(() => Games.Rows.Count > 0, 5000);
+      Pump(() => Games.Rows.Count > 1, 5000);
       Games.CurrentCell = Games.Rows[0].Cells[0];
       Assert.True(selection.GameIsSelected && !selection.GameIsActive && selection.GameUsesDirectScanner);
 
+      // Deleting a row that is not the last moves the selection to the next one.
+      widget.DeleteIPAddress();
+      Pump(() => selection.GameIsSelected, 2000);
+      Assert.Equal("127.0.0.3", dataSet.DirectGame[0].Server_Address);
+      Assert.Equal("127.0.0.3", Games.Rows[0].Cells["Address"].Value);
       widget.DeleteIPAddress();
       Assert.Equal(0, dataSet.DirectGame.Count);
       Assert.Equal(0, Games.Rows.Count);
